@@ -1,0 +1,9 @@
+namespace DeviceComm
+{
+    /// <summary>
+    /// Has no members, so constructing it does nothing.
+    /// </summary>
+    public class DriveCommWorkerManager
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace IXRANEX.MotorLib
+{
+    public class MotorLibResource
+    {
+        public MotorLibResource()
+        {
+
+        }
+    }
+}

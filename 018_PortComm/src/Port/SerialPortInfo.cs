@@ -1,0 +1,11 @@
+using System.IO.Ports;
+
+namespace PortComm.Port
+{
+    /// <summary>
+    /// Serial port information class.
+    /// </summary>
+    public class SerialPortInfo
+    {
+    }
+}

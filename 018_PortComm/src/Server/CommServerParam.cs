@@ -1,0 +1,8 @@
+//
+namespace PortComm.Server
+{
+//
+    public class CommServerParam
+    {
+    }
+}

@@ -1,0 +1,8 @@
+//
+namespace PortComm.Worker
+{
+//
+    public class CommWorkerParam
+    {
+    }
+}

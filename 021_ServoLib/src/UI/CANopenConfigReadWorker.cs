@@ -1,0 +1,16 @@
+namespace ServoLib.UI
+{
+    /// <summary>
+    /// CANopenConfigReadWorker
+    /// </summary>
+    public class CANopenConfigReadWorker : DeviceComm.Drive.DrvCommWorker
+    {
+        /// <summary>
+        /// Adds nothing to DrvCommWorker, so it runs whatever DoWork the base defines.
+        /// </summary>
+        public CANopenConfigReadWorker()
+            : base()
+        {
+        }
+    }
+}

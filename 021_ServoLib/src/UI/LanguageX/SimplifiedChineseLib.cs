@@ -1,0 +1,19 @@
+using System.Text;
+using System.Windows.Forms;
+
+
+namespace ServoLib.UI.LanguageX
+{
+    public partial class SimplifiedChineseLib:ServoLib.Language.ILanguage
+    {
+        /// <summary>
+        /// Returns the text for stringName from the SimplifiedChinese resource table.
+        /// </summary>
+        public string GetCommonString(string stringName)
+        {
+            // ResourceManager.GetString yields null when the key is missing, so callers must
+            // handle null.
+            return LanguageX.SimplifiedChinese.ResourceManager.GetString(stringName);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+using Motor;
+using Motor.Work;
+using vmmath;
+using DeviceIOCore.Drive;
+using DeviceCommon.Core;
+using DeviceComm.Drive;
+using SourceGrid.UI;
+using DeviceIOCore.Drive.TuneOnline;
+
+namespace ServoLib.UI
+{
+    #region  参数类
+    /// <summary>
+    /// Carries the tuning data the background tuning task reads and updates.
+    /// </summary>
+    public class TuneFreeWorkerParameter : DrvCommWorkerParam
+    {
+        /// <summary>
+        /// Null until assigned.
+        /// </summary>
+        private TuneFreeData data = null;
+        public TuneFreeData Data
+        {
+            get { return this.data; }
+            set { this.data = value; }
+        }
+    }
+    #endregion
+}
