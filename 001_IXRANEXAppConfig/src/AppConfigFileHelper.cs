@@ -50,12 +50,12 @@ namespace IXRANEX.AppConfig
 				string fileFullName = Path.Combine(filePath, appConfig.AppConfigFileName);
 
 				// 如果配置文件已存在则先备份再删除
-				if (File.Exists(fileFullName) == true)
+				if (System.IO.File.Exists(fileFullName) == true)
 				{
 					// The backup is written before the delete, so Load can fall back to it if
 					// writing the new file fails. An existing backup is overwritten.
-					File.Copy(fileFullName, fileFullName + ".bak", true);
-					File.Delete(fileFullName);
+					System.IO.File.Copy(fileFullName, fileFullName + ".bak", true);
+					System.IO.File.Delete(fileFullName);
 				}
 
 				// 创建XML文档
@@ -77,7 +77,7 @@ namespace IXRANEX.AppConfig
 				// 保存
 				xmlDoc.Save(fileFullName);
 			}
-			catch (Exception e)
+			catch (System.Exception e)
 			{
 				// Errors go no further than this message; the caller gets no signal, and the file
 				// may be left missing with only the backup present.
@@ -127,12 +127,12 @@ namespace IXRANEX.AppConfig
 				string fileFullName = Path.Combine(filePath, appConfig.AppConfigFileName);
 
 				// 如果配置文件不存在则使用备份文件
-				if (!File.Exists(fileFullName))
+				if (!System.IO.File.Exists(fileFullName))
 				{
 					// Falls back to the backup left by Save. If neither file exists, the current
 					// values are kept.
 					fileFullName += ".bak";
-					if (!File.Exists(fileFullName))
+					if (!System.IO.File.Exists(fileFullName))
 						return;
 				}
 
@@ -146,7 +146,7 @@ namespace IXRANEX.AppConfig
 				// 读取应用程序配置信息
 				LoadAppConfig(xmlDoc, appConfig);
 			}
-			catch (Exception e)
+			catch (System.Exception e)
 			{
 				theExceptionMessage = e.Message;
 				return;

@@ -528,7 +528,7 @@ namespace IXRANEX.DriveInfoLoader
                 }
 
                 string theIndexFileName = GetIndexFileName(filePath);
-                if (!File.Exists(theIndexFileName))
+                if (!System.IO.File.Exists(theIndexFileName))
                 {
                     throw new VMServoInfoFileLostException();
                 }
@@ -714,7 +714,7 @@ namespace IXRANEX.DriveInfoLoader
         private static void LoadPnInfoFile(string filePath, string fileName, PnInfoManager pnInfoMgr)
         {
             string pnInfoFileName = GetPnInfoFileName(filePath, fileName);
-            if (!File.Exists(pnInfoFileName))
+            if (!System.IO.File.Exists(pnInfoFileName))
             {
                 throw new VMServoInfoFileLostException();
             }
@@ -889,7 +889,7 @@ namespace IXRANEX.DriveInfoLoader
 
         private static void LoadPnTextInfoFile(PnTextInfo pnTextInfo, string fileName)
         {
-            if (!File.Exists(fileName))
+            if (!System.IO.File.Exists(fileName))
             {
                 throw new VMLoadServoInfoFileCheckException();
             }

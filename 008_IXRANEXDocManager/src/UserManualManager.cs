@@ -53,7 +53,7 @@ namespace IXRANEX.DocManager
 				SearchUserManualItem(theUserManualItem,dirInfo);
 				return true;
 			}
-			catch(Exception ex)
+			catch(System.Exception ex)
 			{
 				// Any IO or permission error anywhere in the recursive scan ends up here as its
 				// message.
@@ -82,7 +82,7 @@ namespace IXRANEX.DocManager
 				SearchUserManualItem(theHelpManualItem,dirInfo);
 				return true;
 			}
-			catch(Exception ex)
+			catch(System.Exception ex)
 			{
 				theExceptionMessage = ex.Message;
 				return false;

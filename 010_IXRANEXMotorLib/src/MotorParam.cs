@@ -265,7 +265,7 @@ namespace IXRANEX.MotorLib
                 {
                     System.Array.Copy(System.BitConverter.GetBytes(value), data, 2);
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     theDummyMessage = ex.Message;
                     // do nothing
@@ -284,7 +284,7 @@ namespace IXRANEX.MotorLib
                 {
                     v = BitConverter.ToUInt16(data, 0);
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     theDummyMessage = ex.Message;
                     v = 0;
@@ -307,7 +307,7 @@ namespace IXRANEX.MotorLib
                 {
                     System.Array.Copy(System.BitConverter.GetBytes(value), data, 4);
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     theDummyMessage = ex.Message;
                     // do nothing
@@ -325,7 +325,7 @@ namespace IXRANEX.MotorLib
                 {
                     f = BitConverter.ToSingle(data, 0);
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     theDummyMessage = ex.Message;
                     f = 0.0f;
@@ -362,7 +362,7 @@ namespace IXRANEX.MotorLib
                         }
                     }
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     theDummyMessage = ex.Message;
                     // do nothing
@@ -381,7 +381,7 @@ namespace IXRANEX.MotorLib
                     // the returned string.
                     s = Encoding.ASCII.GetString(data, 0, dataByteSize);
                 }
-                catch (Exception ex)
+                catch (System.Exception ex)
                 {
                     theDummyMessage = ex.Message;
                     s = "";

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using IXRANEX.ProductInfo;
-using IXRANEX.Core;
-using IXRANEX.Log;
 using IXRANEX.UI.Project.Language;
 using System.Drawing;
 using DevAge.Drawing.VisualElements;
@@ -12,7 +10,6 @@ using SourceGrid.Cells.Editors;
 using SourceGrid.Cells.Controllers;
 using SourceGrid.Cells.Views;
 using SourceGrid.Selection;
-using SourceGrid.Cells.Models;
 
 namespace IXRANEX.UI.Project 
 {

@@ -9,13 +9,7 @@ using DevAge.Drawing.VisualElements;
 using SourceGrid;
 
 using IXRANEX.UI.Project.Language;
-using IXRANEX.Driver.MotionCardLayer;
-using IXRANEX.MotionControlCard;
-using IXRANEX._12PublicClass;
-using IXRANEX.UI.Project.PublicClass;
 using IXRANEX.ProductInfo;
-using IXRANEX.DriveCtrlCls;
-using IXRANEX.PlatformSDKCS;
 
 namespace IXRANEX.UI.Project
 {

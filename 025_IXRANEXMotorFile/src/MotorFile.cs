@@ -42,10 +42,10 @@ namespace IXRANEX.MotorFile
                 //</建立目录>
 
                 //<存储文件备份>
-                if (File.Exists(fileFullName))
+                if (System.IO.File.Exists(fileFullName))
                 {
-                    File.Copy(fileFullName, fileFullName + ".bak", true);
-                    File.Delete(fileFullName);
+                    System.IO.File.Copy(fileFullName, fileFullName + ".bak", true);
+                    System.IO.File.Delete(fileFullName);
                 }
                 //</存储文件备份>
 

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using IXRANEX.File.Comm;
 using IXRANEX.PCMData;
 
 namespace IXRANEX.File

@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using VM.DefinedCommand;
 using IXRANEX.ProductInfo;
 using IXRANEX.ProductInfo.Drive;
 using PortComm.Server;

@@ -1,4 +1,3 @@
-using QLib;
 using PortComm.Server;
 
 namespace DeviceComm.Server

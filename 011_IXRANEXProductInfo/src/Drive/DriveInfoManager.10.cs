@@ -1,4 +1,3 @@
-using IXRANEX.ProtocolInfo;
 using IXRANEX.ProductInfo.Drive.Feature;
 
 namespace IXRANEX.ProductInfo.Drive

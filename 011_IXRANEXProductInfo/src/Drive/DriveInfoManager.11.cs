@@ -2,10 +2,8 @@ using System.Text;
 
 using IXRANEX.ProductInfo;
 using IXRANEX.ProductInfo.Drive;
-using IXRANEX.ProductInfo.Firmware;
 using IXRANEX.ProductInfo.Drive.Feature;
 
-using IXRANEX.ProductInfo.Firmware.Feature;
 
 using IXRANEX.ProductInfo.Language;
 

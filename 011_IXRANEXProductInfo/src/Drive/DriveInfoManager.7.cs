@@ -1,6 +1,5 @@
 using IXRANEX.ProductInfo.Language;
 using IXRANEX.ProductInfo.Drive.Feature;
-using IXRANEX.ProductInfo.ParameterUI;
 using IXRANEX.MotorLib;
 
 namespace IXRANEX.ProductInfo.Drive {

@@ -1,15 +1,9 @@
 using System;
 using System.Text;
 using System.IO;
-using IXRANEX.ProductInfo.Common;
 using IXRANEX.ProductInfo.Language;
-using IXRANEX.ProductInfo.Util.MotorLib;
 using IXRANEX.ProductInfo.Drive.Feature;
-using IXRANEX.ProductInfo.Drive.Communication;
 using System.Windows.Forms;
-using IXRANEX.ProductInfo.Util;
-using IXRANEX.ProductInfo.Drive.Param;
-using IXRANEX.ProductInfo.PIL;
 
 namespace IXRANEX.ProductInfo.Drive
 {

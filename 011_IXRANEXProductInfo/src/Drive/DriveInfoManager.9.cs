@@ -1,12 +1,7 @@
 using System.Text;
 using IXRANEX.MotorLib;
-using IXRANEX.ProductInfo.BackupRestore.DTO;
-using IXRANEX.ProductInfo.Drive.DTO;
 using IXRANEX.ProductInfo.Drive.Feature;
 using IXRANEX.ProductInfo.Language;
-using IXRANEX.ProductInfo.Drive.Info.Types;
-using IXRANEX.ProductInfo.Drive.Info;
-using IXRANEX.ProductInfo.Drive.Feature.ProductConfig;
 
 namespace IXRANEX.ProductInfo.Drive
 {

@@ -181,7 +181,7 @@ namespace IXRANEX.ProductInfo.Drive
                 // Null when no drive matched, the same result as a short array or an invalid date.
                 return result;
             }
-            catch (Exception)
+            catch (System.Exception)
             {
                 return null;
             }

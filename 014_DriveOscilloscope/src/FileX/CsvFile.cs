@@ -15,9 +15,9 @@ namespace DriveOscilloscope.FileX
 
             try
             {
-                if (File.Exists(fileName) == true) //Delete previous version of file
+                if (System.IO.File.Exists(fileName) == true) //Delete previous version of file
                 {
-                    File.Delete(fileName);
+                    System.IO.File.Delete(fileName);
                 }
                 // Encoding.Default is the system ANSI code page; Load reads with the same encoding
                 // so the text round-trips on one machine.

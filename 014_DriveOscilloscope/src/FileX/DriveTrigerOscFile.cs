@@ -10,10 +10,6 @@ using IXRANEX.OEMManager;
 using IXRANEX.ProductInfo;
 using IXRANEX.ProductInfo.Drive;
 
-using OSCL.PublicFunction;
-using OSCL.PublicFunctionNC;
-using OSCD.OscStructDorive;
-using OSCD.OscStructCtl;
 
 namespace DriveOscilloscope.FileX
 {

@@ -4,7 +4,6 @@ namespace DriveOscilloscope.UI.Forms
     using System.Windows.Forms;
     using System.Drawing;
     using DotNetBarColor = DevComponents.DotNetBar.eDotNetBarStyle;
-    using DriveOscilloscope.OcxWrap;
     using DriveOscilloscope.Data;
 
     public partial class TrigerOscForm : Form

@@ -2,25 +2,19 @@ using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Rendering;
 
 using System.Xml.Serialization;
 using System.Resources;
 
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.SuperGrid.Style;
 
 using SourceGrid;
 using SourceGrid.Cells;
 using SourceGrid.Cells.Views;
 using SourceGrid.Cells.Editors;
 
-using DeviceCommon;
 using DeviceComm.Drive;
 
-using DriveOscilloscope.Core;
 using DriveOscilloscope.Data;
-using DriveOscilloscope.Utility;
 using DriveOscilloscope.Comm;
 using DriveOscilloscope.UI.Panes;
 using DriveOscilloscope.UI.Forms;

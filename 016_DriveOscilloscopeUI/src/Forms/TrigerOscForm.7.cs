@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using DriveOscilloscope.BLL;
-using DriveOscilloscope.Model;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 

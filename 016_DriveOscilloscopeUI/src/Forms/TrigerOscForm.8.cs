@@ -1,13 +1,7 @@
-using System.Windows;
 using System.Windows.Forms;
 using System.IO.Ports;
-using DataStorage;
 using DeviceComm;
 using DeviceComm.Drive;
-using DriveDebugger.UI.Forms;
-using DriveLib;
-using DriveOscilloscope.UIHelper;
-using MEParaStruLib;
 
 using Microsoft.CSharp;
 using System.CodeDom.Compiler;

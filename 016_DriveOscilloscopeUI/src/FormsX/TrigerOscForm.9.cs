@@ -3,25 +3,9 @@ using System.Windows.Forms;
 
 using Microsoft.VisualBasic;
 
-using DataConverts.Helpers;
-using DataConverts.Loggers;
-using DataConverts.UIHelpers;
-using DataConverts.Localization;
-using DataConverts.Extensions;
-using DataConverts.GlobalConsts;
-using DataConverts.WinAPI.Helpers;
-using DevComponents.DotNetBar.Rendering;
 
-using DriveOscilloscope.Mapsets;
-using DriveOscilloscope.Loggers;
-using DriveOscilloscope.Extensions;
-using DriveOscilloscope.Properties;
-using DriveOscilloscope.OscDevices;
-using DriveOscilloscope.MSGHelper;
-using DriveOscilloscope.UI.UserCtrls;
 
 using DeviceComm.Drive;
-using DeviceComm.Operations;
 
 namespace DriveOscilloscope.UI.FormsX
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Microsoft.Win32.SafeHandles;
-using DataConverts.Helpers;
 using System.Text.RegularExpressions;
 
 namespace DriveOscilloscope.UI.FormsX

@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Text;
 using System.Windows.Forms;
 using DriveOscilloscope.Data;
-using DriveOscilloscope.Drawing;
 using DriveOscilloscope.Language;
 
 namespace DriveOscilloscope.UI.Panes

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Diagnostics;
 using DriveOscilloscope.Data;
-using DriveOscilloscope.Utilities;
 using DriveOscilloscope.UI;
 #endregion
 

@@ -4,9 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
-using DriveMonitor;
 using DriveOscilloscope.DataX;
-using DriveOscilloscope.DataX.OscSetup;
 
 
 namespace DriveOscilloscope.UI.PanesX

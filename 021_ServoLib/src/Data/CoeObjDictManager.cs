@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VM.Drive.DrvUtility;
 
 namespace ServoLib.Data
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VM_Motion.PDICom;
-using VM_Motion.ProtocolCommand;
-using VMMath;
 
 namespace ServoLib.Data
 {

@@ -1,4 +1,3 @@
-using DotNet.Comm;
 
 namespace ServoLib.Data
 {

@@ -1,5 +1,4 @@
 using System;
-using ServoLib.SharedLib;
 using ServoLib.Data;
 using IXRANEX.ProductInfo;
 

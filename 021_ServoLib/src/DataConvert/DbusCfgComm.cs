@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using ServoLib.SharedLib;
 using ServoLib.Data;
 using IXRANEX.ProductInfo;
 using IXRANEX.ProductInfo.Drive;

@@ -3,10 +3,10 @@
   using System.Linq;
   using System.IO;
   
-  using IXRANEX.VMDataSection;
   using IXRANEX.ProductInfo.Drive;
   using IXRANEX.ProductInfo.Drive.Feature;
   using ServoLib.Data;
+  using DriveInfo = IXRANEX.ProductInfo.Drive.DriveInfo;
   
   namespace ServoLib.DataX
   {

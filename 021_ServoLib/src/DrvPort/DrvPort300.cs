@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Resources;
-using VC32BaseLib;
-using BaseEMC;
-using FH32Servo;
 
 namespace ServoLib.DrvPort
 {

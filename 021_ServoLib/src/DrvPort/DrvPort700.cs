@@ -1,5 +1,4 @@
 using System;
-using ServoLib.DrvPort.Helper;
 using System.Collections.Generic;
 using System.Text;
 

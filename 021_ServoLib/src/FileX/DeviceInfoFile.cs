@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 using System.Security.Cryptography;
-using VM;
 using IXRANEX.Exception;
 
 namespace ServoLib.FileX

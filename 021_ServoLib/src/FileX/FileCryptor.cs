@@ -1,6 +1,5 @@
 using System;
 using System.Security.Cryptography;
-using VM.MathHelper;
 
 namespace ServoLib.FileX
 {

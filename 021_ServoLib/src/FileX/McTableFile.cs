@@ -5,6 +5,7 @@ using IXRANEX.Exception;
 using IXRANEX.ProductInfo.Drive;
 using System.IO;
 using ServoLib.DataX;
+using DriveInfo = IXRANEX.ProductInfo.Drive.DriveInfo;
 
 namespace ServoLib.FileX
 {
@@ -71,11 +72,11 @@ namespace ServoLib.FileX
 
                 // The existing file is copied to .bak and then deleted so that CreateNew below
                 // succeeds. If the write then fails, only the .bak remains.
-                if (File.Exists(fileFullName))
+                if (System.IO.File.Exists(fileFullName))
                 {
                     //文件已存在，则创建备份文件并删除源文件
-                    File.Copy(fileFullName, fileFullName + ".bak", true);
-                    File.Delete(fileFullName);
+                    System.IO.File.Copy(fileFullName, fileFullName + ".bak", true);
+                    System.IO.File.Delete(fileFullName);
                 }
 
                 FileBuffer fileBuffer = new FileBuffer(theBufferSize); // 创建缓冲指定的字节数
@@ -463,7 +464,7 @@ namespace ServoLib.FileX
 
             try
             {
-                if (!File.Exists(fileFullName))
+                if (!System.IO.File.Exists(fileFullName))
                     throw new VMLoadFileLostException(fileFullName);
 
                 FileBuffer fileBuf = new FileBuffer(theBufferSize);

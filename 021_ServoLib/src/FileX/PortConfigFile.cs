@@ -2,9 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 
-using VM;
 using IXRANEX.Exception;
-using VM.MathHelper;
 using IXRANEX.ProductInfo;
 using IXRANEX.ProductInfo.Drive;
 using IXRANEX.ProductInfo.Drive.Feature;
@@ -358,10 +356,10 @@ namespace ServoLib.FileX
                 // An existing file is copied to "<name>.bak" (overwriting any older .bak) and then
                 // deleted. FileMode.CreateNew below needs the path to be free. If a later step
                 // throws, the .bak copy is the only copy left.
-                if (File.Exists(fileFullName))
+                if (System.IO.File.Exists(fileFullName))
                 {
-                    File.Copy(fileFullName, fileFullName + ".bak", true);
-                    File.Delete(fileFullName);
+                    System.IO.File.Copy(fileFullName, fileFullName + ".bak", true);
+                    System.IO.File.Delete(fileFullName);
                 }
 
                 // The whole file is built in memory before the target file is opened. A failure
@@ -1577,7 +1575,7 @@ namespace ServoLib.FileX
             {
                 // A missing file is reported as its own exception type. The catch below still
                 // wraps it in VMLoadPortConfigFileFailException.
-                if (!File.Exists(fileFullName))
+                if (!System.IO.File.Exists(fileFullName))
                 {
                     throw new VMLoadFileLostException(fileFullName);
                 }

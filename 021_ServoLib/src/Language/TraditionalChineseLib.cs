@@ -1,5 +1,4 @@
 using System.Text;
-using VMSDK;
 
 namespace ServoLib.Language
 {

@@ -8,9 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
-using VFSM;
-using VM.PlatformSDKCS;
-using vmPath = VM.GlobalFileSystemDefine.Path;
 
 using ServoLib.Language;
 using ServoLib.DataX;

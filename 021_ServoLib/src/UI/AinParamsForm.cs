@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using ServoLib.UI.Utility;
 using ServoLib.Language;
 using ServoLib.Project;
 using ServoLib.Device;

@@ -5,17 +5,11 @@ using System.Text;
 using DeviceComm;
 using DeviceComm.Drive;
 
-using VM;
-using VHF;
 using IXRANEX.UI;
-using VM.General;
-using VM.BasicLang;
 using IXRANEX.ProductInfo.Drive;
 
 
 
-using vmprotocol.Device;
-using vmprotocol.Resolve;
 
 namespace ServoLib.UI
 {

@@ -18,7 +18,6 @@ using IXRANEX.ProductInfo.Drive.Feature;
 
 
 using ServoLib.Data;
-using ServoLib.UI.Utility;
 using ServoLib.Project;
 using ServoLib.UI;
 

@@ -20,7 +20,7 @@ using DeviceComm.Drive;
 using ServoLib.Project;
 using ServoLib.Data;
 using ServoLib.Language;
-using ServoLib.UI.Utility;
+using DriveInfo = IXRANEX.ProductInfo.Drive.DriveInfo;
 
 namespace ServoLib.UI
 {
@@ -30,7 +30,7 @@ namespace ServoLib.UI
     public class CANopenMonitorForm : Form
     {
         private TableLayoutPanel tlp_Client;
-        private Grid grid_Monitor;
+        private SourceGrid.Grid grid_Monitor;
         private Panel panel_Operation;
         private System.Windows.Forms.Button button_StartMonitor;
         private System.Windows.Forms.Button button_StopMonitor;

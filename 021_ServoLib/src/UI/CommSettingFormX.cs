@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using PortComm;
-using PortComm.Project;
 using PortComm.Worker;
 
 using ServoLib.DataX;

@@ -1,15 +1,10 @@
 namespace ServoLib.UI
 {
     using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.SuperGrid;
-    using DevComponents.DotNetBar.SuperGrid.Style;
-    using Motors;
     using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Vm;
-    using Vmmath.VmCompoent;
 
     /// <summary>
     /// 连续输出端口控制

@@ -1,7 +1,5 @@
 using System;
 using System.Drawing;
-using VM.Core;
-using VMControls.Winform.Thickness;
 
 namespace ServoLib.UI
 {

@@ -1,19 +1,12 @@
 using System;
 using System.Windows.Forms;
 
-using uiWindow;
-using uiData;
-using uiGlobal;
-using uiModels;
 
-using DataParserLib;
 using DeviceComm.Drive;
-using DeviceComm.InsV2;
 using DevComponents.DotNetBar;
 
 // 新建项目代码文件引用
 using ErrCode = System.UInt32;
-using DDecoder.Config;
 
 namespace ServoLib.UI
 {

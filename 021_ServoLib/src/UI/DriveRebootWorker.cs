@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using DeviceComm.Drive;
-using DeviceComm.Motor;
 using ServoLib.Language;
 using ServoLib.Data;
 

@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using DeviceComm.Drive;
-using DeviceComm.Motor;
 using ServoLib.Language;
 using ServoLib.Data;
 

@@ -3,8 +3,6 @@ using System.Text;
 using System.Windows.Forms;
 using ServoLib.Project;
 using ServoLib.Data;
-using ServoLib.UI.Utility;
-using IXRANEX.MathLib;
 using IXRANEX.ProductInfo.Drive;
 using IXRANEX.ProductInfo.Drive.Feature;
 using ServoLib.Language;
@@ -17,7 +15,6 @@ using System.Drawing;
 using DevAge.Drawing;
 using DeviceComm;
 using DeviceComm.Drive;
-using DeviceComm.Exceptions;
 
 namespace ServoLib.UI
 {

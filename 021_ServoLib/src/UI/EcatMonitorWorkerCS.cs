@@ -3,17 +3,9 @@ using System;
 using DeviceComm;
 using DeviceComm.Drive;
 
-using VM;
-using VHF;
 using IXRANEX.UI;
-using VM.General;
-using VM.BasicLang;
 using IXRANEX.ProductInfo.Drive;
-using VM.OutputQueue;
-using VM.DataBuffer;
 
-using vmprotocol.Device;
-using vmprotocol.Resolve;
 
 namespace ServoLib.UI
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using ServoLib.Comm;
 using ServoLib.Data;
 
 namespace ServoLib.UI

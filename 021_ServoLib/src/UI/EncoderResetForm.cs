@@ -1,7 +1,6 @@
 using ServoLib.Data;
 using ServoLib.Language;
 using ServoLib.Project;
-using ServoLib.UI.Utility;
 using IXRANEX.ProductInfo.Drive;
 using System;
 using System.ComponentModel;

@@ -1,14 +1,9 @@
 namespace ServoLib.UI
 {
     using DevComponents.DotNetBar;
-    using DevComponents.DotNetBar.SuperGrid;
-    using DevComponents.DotNetBar.SuperGrid.Style;
-    using Motors;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Vm;
-    using Vmmath.VmCompoent;
 
     /// <summary>
     /// 状态指示灯

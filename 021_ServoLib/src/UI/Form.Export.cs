@@ -6,8 +6,6 @@ using ServoLib.Language;
 using ServoLib.UI;
 using ServoLib.Project;
 using ServoLib.Data;
-using ServoLib.Data.Axis;
-using ServoLib.UI.Utility;
 
 using IXRANEX.ProductInfo.Drive;
 using IXRANEX.ProductInfo.Drive.Feature;
@@ -190,7 +188,7 @@ namespace ServoLib.UI
         private bool Export_CheckFileName(string fileName)
         {
             // A new file name needs no probe. The dialog does not require the file to exist.
-            if (File.Exists(fileName) == false) return true;
+            if (System.IO.File.Exists(fileName) == false) return true;
             // 開啟檔案, 檢查是否可以存取
             FileInfo info = new FileInfo(fileName);
             if (info == null)

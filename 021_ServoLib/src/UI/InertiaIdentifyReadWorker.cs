@@ -2,7 +2,6 @@ using System;
 
 using ServoLib.Data;
 
-using DeviceComm.Uart;
 using DeviceComm.Drive;
 
 namespace ServoLib.UI

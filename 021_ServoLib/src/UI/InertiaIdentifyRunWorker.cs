@@ -4,7 +4,6 @@ using System.Text;
 using ServoLib.Data;
 using ServoLib.Language;
 
-using DeviceComm.Uart;
 using DeviceComm.Drive;
 
 namespace ServoLib.UI

@@ -3,7 +3,6 @@ using System.Text;
 
 using ServoLib.Data;
 
-using DeviceComm.Uart;
 using DeviceComm.Drive;
 
 namespace ServoLib.UI

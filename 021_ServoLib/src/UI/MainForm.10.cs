@@ -5,11 +5,8 @@ using System.Drawing;
 
 using DevComponents.DotNetBar;
 using DeviceComm.Drive;
-using IXRANEX.MotorFile.Oem;
-using VM.OemMotorLib;
 using IXRANEX.DocManager ;
 using ServoLib.Language;
-using ServoLib.UI.Utility ;
 
 namespace ServoLib.UI
 {

@@ -5,26 +5,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
-using VM;
-using VM.Motion;
-using VM.DefaultUI.Form;
-using VM.Platform;
-using VM.Motion.Unidrive.Setup;
 
 using DevComponents.AdvTree;
-using DevComponents.DotNetBar.SuperGrid;
-using DevComponents.DotNetBar.SuperGrid.Style;
 
-using ServoLib.Command;
-using ServoLib.Reference;
 using ServoLib.Project;
-using ServoLib.Communication;
-using ServoLib.ClientFormManagement;
-using ServoLib.ManualTuning;
-using ServoLib.OperationManagement;
-using ServoLib.Communication.CommServerMode;
-using ServoLib.Document;
-using ServoLib.Device.IODevice;
 using ServoLib.Data;
 
 namespace ServoLib.UI

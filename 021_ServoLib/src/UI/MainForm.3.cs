@@ -4,7 +4,6 @@ using PortComm.Wifi;
 using ServoLib.Data;
 using ServoLib.DataX;
 using DevComponents.AdvTree;
-using DevComponents.Tree;
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -14,14 +13,9 @@ using IXRANEX.UI.Project;
 using IXRANEX.UI;
 using SourceGrid.Cells.Editors;
 using DevComponents.DotNetBar;
-using DevComponents.Editors;
 using ServoLib.File;
 using ServoLib.Project;
-using ServoLib.Util;
-using ServoLib.UI.Shell;
-using ServoLib.Communication;
 using PortComm;
-using ServoLib.Alarm;
 using DriveInfo = IXRANEX.ProductInfo.Drive.DriveInfo;
 
 namespace ServoLib.UI

@@ -2,19 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
 using ServoLib.Project;
-using ServoLib.UI.ParamEditor;
-using ServoLib.UI.Tool;
-using ServoLib.UI.Online.Monitor;
-using ServoLib.UI.Online.Debug;
-using ServoLib.UI.Online.Tuning;
-using ServoLib.UI.Online.Wizard;
-using ServoLib.UI.MachineManagement;
-using ServoLib.UI.Setting;
 using ServoLib.Data;
-using ServoLib.Comm;
-using VCTF.UI.Forms;
-using VCTF.UI.Event;
-using StructLib.Type;
 using PortComm.Server;
 using IXRANEX.ProductInfo.Drive.Feature;
 using DevComponents.DotNetBar;
@@ -23,17 +11,6 @@ namespace ServoLib.UI
 {
     public partial class MainForm : Form
     {
-        private DriveProject theDrvPrj;
-        private CommServer theActiveCommServer;
-        private ProjectTree projectTree = null;
-        private DevComponents.DotNetBar.Bar barProject;
-        private DevComponents.AdvTree.AdvTree advTreeProject;
-
-        private IXRANEX.ProductInfo.Drive.DriveInfo theDrvInfo;
-
-        private ReadBeforeOpenData theReadBeforeOpenData;
-        private ReadBeforeOpenWorker theReadBeforeOpenWorker;
-        private ReadBeforeOpenNoteForm theReadBeforeOpenNoteForm;
 
         /// <summary>
         /// Adds one axis subtree under the given parent: parameter editor, settings, online tools,

@@ -7,24 +7,15 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.Layout;
-using DevComponents.Tree;
 using SourceGrid;
 using ServoLib.Project;
 using ServoLib.DataX;
 using ServoLib.File;
-using ServoLib.ControlX;
-using ServoLib.Function;
-using VM;
 using IXRANEX.ProductInfo.Drive;
 using IXRANEX.ProductInfo.Drive.Feature;
-using ServoLib.UI.CMPrm;
-using ServoLib.UI.SubDrive;
 using ServoLib.UI.ECam;
 using ServoLib.UI.Motor;
 using ServoLib.UI.Scope;
-using DriveOscilloscope.XSophia;
-using DriveOscilloscope.UIBase;
 
 using ServoLib.UI;
 

@@ -8,17 +8,9 @@ using System.Text;
 using System.Windows.Forms;
 
 using DevComponents.DotNetBar;
-using VM.DriveLib;
-using VM.DeviceService;
-using VM.Platform;
-using VM.Motion;
-using VM.Motion.Motors;
-using VM.DataTable;
-using VM.FileService;
 using IXRANEX.MotorFile;
 using IXRANEX.ProductInfo.Drive;
 using IXRANEX.ProductInfo.Drive.Feature;
-using IXRANEX.ProductInfo.ToolMessage;
 
 using ServoLib.Project;
 using ServoLib.Data;

@@ -6,30 +6,12 @@ using PortComm.Port;
 using PortComm.Serial;
 using PortComm.Ethernet;
 using PortComm.Wifi;
-using PortComm.Rs232;
 using PortComm.Server;
 using ServoLib.Project;
-using ServoLib.ProjMgr;
 using ServoLib.DataX;
-using ServoLib.Error;
-using VM;
-using VM.UpdData;
-using VM.SoftReg;
 using IXRANEX.MotorFile;
-using VM.ControlLib.Drive.Data.ProtocolData;
 using IXRANEX.ProductInfo.Drive;
-using VM.ControlLib.Drive.Protocol;
 using DeviceComm.Drive;
-using DeviceComm.ParameterSetting.PR.Utilities;
-using DeviceComm.ParameterSetting.PR.Workers;
-using DeviceComm.Drive.PR.DataOperators.RunMode;
-using DeviceComm.PosTable.Workers;
-using VM.Api.C_ProtocolLib;
-using DeviceComm.Drive.DataOperators.P3PR.DataClasses;
-using VM.Api.C_ProtocolLib.Struct_VOP;
-using VM.ControlLib.Drive.Data.ProtocolData.P3PR.ConfigRelated;
-using VM.ControlLib.Drive.Data.ProtocolData.P3PR.DataClasses;
-using VM.ControlLib.Drive.Data.ProtocolData.P3PR;
 
 namespace ServoLib.UI
 {

@@ -8,61 +8,6 @@ namespace ServoLib.UI
 {
     public partial class MainForm : Form
     {
-        #region 類別實體變數宣告
-
-        /// <summary>
-        /// 伺服驅動器專案物件
-        /// </summary>
-        private Project.DriveProject theDrvPrj;
-        /// <summary>
-        /// 目前主要通訊伺服器
-        /// </summary>
-        private CommServer theActiveCommServer = null;
-        /// <summary>
-        /// 伺服驅動器資訊物件
-        /// </summary>
-        private DriveInfo theDrvInfo = null;
-
-        /// <summary>
-        /// 軸1 伺服使能ON/OFF 控制資料物件
-        /// </summary>
-        private DriveSonToggleData theSonOffData;
-        /// <summary>
-        /// 軸2 伺服使能ON/OFF 控制資料物件
-        /// </summary>
-        private DriveSonToggleData theSonOffData2;
-        /// <summary>
-        /// 軸2 伺服使能ON/OFF 背景工作者物件
-        /// </summary>
-        private DriveSonOffWorker theSonOffWorker2;
-
-        /// <summary>
-        /// 軸1 警報解除控制資料物件
-        /// </summary>
-        private ConfirmAlarmData theConfirmAlarmData;
-        /// <summary>
-        /// 軸1 警報解除 背景工作者物件
-        /// </summary>
-        private ConfirmAlarmWorker theConfirmAlarmWorker;
-        /// <summary>
-        /// 軸2 警報解除控制資料物件
-        /// </summary>
-        private ConfirmAlarmData theConfirmAlarmData2;
-        /// <summary>
-        /// 軸2 警報解除 背景工作者物件
-        /// </summary>
-        private ConfirmAlarmWorker theConfirmAlarmWorker2;
-
-        /// <summary>
-        /// 緊急停止控制資料物件
-        /// </summary>
-        private DriveEmgData theEmgData;
-        /// <summary>
-        /// 緊急停止背景工作者物件
-        /// </summary>
-        private DriveEmgWorker theEmgWorker;
-
-        #endregion
 
         #region 讀取線程工作者(SonOff)事件處理
 

@@ -1,14 +1,8 @@
-using ServoLib.Public.Protocol;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ServoLib.Oscilloscope;
-using ServoLib.Public;
-using ServoLib.Public.Controls;
-using ServoLib.Public.Controls.Controls;
-using ServoLib.Public.Controls.Forms;
 
 namespace ServoLib.UI
 {

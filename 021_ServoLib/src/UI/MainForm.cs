@@ -9,13 +9,11 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
 using PortComm.Server;
-using PortComm.Config;
 
 using IXRANEX.ProductInfo;
 using IXRANEX.ProductInfo.Drive;
 using IXRANEX.OEMManager;
 
-using IXRANEX.UI.Forms;
 
 using ServoLib.Project;
 using ServoLib.File;

@@ -9,12 +9,9 @@ using System.Drawing;
 using DevComponents.DotNetBar;
 using PortComm;
 using ServoLib;
-using ServoLib.Comm;
 using ServoLib.File;
-using ServoLib.Global;
 using ServoLib.Project;
 using IXRANEX.ProductInfo.Drive;
-using IXRANEX.ProductInfo.Firmware;
 
 namespace ServoLib.UI
 {

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Drawing.Design;
 
 using ServoLib.Project;
-using VComman = VM.Command;
-using ComSard = PortComm.Standard;
 using DevComponents.DotNetBar;
 using DeviceComm.Drive;
 

@@ -1,7 +1,6 @@
 namespace ServoLib.UI
 {
     using DeviceComm;
-    using ServoLib.UI.Utility;
     using ServoLib.UI.LanguageX;
 
     using ServoLib.Project;

@@ -1,4 +1,3 @@
-using ServoLib.CM;
 
 namespace ServoLib.UI
 {

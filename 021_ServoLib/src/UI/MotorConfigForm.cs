@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using System.IO;
 
-using ServoLib.IO;
 
 using ServoLib.Device;
 using DeviceComm;
@@ -21,6 +20,7 @@ using IXRANEX.ProductInfo.Drive.Feature;
 
 using IXRANEX.MotorLib;
 using IXRANEX.MotorFile;
+using DriveInfo = IXRANEX.ProductInfo.Drive.DriveInfo;
 
 
 namespace ServoLib.UI
@@ -126,7 +126,7 @@ namespace ServoLib.UI
                 return;
             }
 
-            Motor motorObj = drvFeature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motorObj = drvFeature.MotorCfg.TheMotor;
             if (motorObj == null)
             {
                 return;
@@ -1207,7 +1207,7 @@ namespace ServoLib.UI
         /// </summary>
         private bool Import_CheckFileName(string fileName)
         {
-            if (!File.Exists(fileName))
+            if (!System.IO.File.Exists(fileName))
             {
                 string fileNotExist = GetCommonString("FileNotExist")//文件不存在！
                    + "\n" + fileName;
@@ -1261,7 +1261,7 @@ namespace ServoLib.UI
         /// </summary>
         private bool Export_CheckFileName(string fileName)
         {
-            if (!File.Exists(fileName))
+            if (!System.IO.File.Exists(fileName))
             {
                 return true;
             }
@@ -1325,7 +1325,7 @@ namespace ServoLib.UI
             }
 
 
-            Motor motorObj = drvFeature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motorObj = drvFeature.MotorCfg.TheMotor;
             if (motorObj == null)
             {
                 return;

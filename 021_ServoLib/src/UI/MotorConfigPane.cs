@@ -381,7 +381,7 @@ namespace ServoLib.UI
             MotorLib motorLib = MotorLibService.GetMotorLib(theCfgView.SelectedMotorLibName);
             if (motorLib != null)
             {
-                Motor motor = null;
+                IXRANEX.MotorLib.Motor motor = null;
                 int count = motorLib.MotorCount;
                 for (int i = 0; i < count; i++)
                 {
@@ -433,7 +433,7 @@ namespace ServoLib.UI
 
             if (drvFeature.MotorConfigEnabled)
             {
-                Motor motor = drvFeature.MotorCfg.TheMotor;
+                IXRANEX.MotorLib.Motor motor = drvFeature.MotorCfg.TheMotor;
                 UInt32[] paramIDList = motor.GetParamIDList();
                 MotorParam param = null;
 
@@ -594,7 +594,7 @@ namespace ServoLib.UI
                     return;
                 }
 
-                Motor motor = drv.MotorCfg.TheMotor;
+                IXRANEX.MotorLib.Motor motor = drv.MotorCfg.TheMotor;
                 if (motor == null)
                 {
                     return;
@@ -639,7 +639,7 @@ namespace ServoLib.UI
                     return;
                 }
 
-                Motor motor = drv.MotorCfg.TheMotor;
+                IXRANEX.MotorLib.Motor motor = drv.MotorCfg.TheMotor;
                 if (motor == null)
                 {
                     return;
@@ -791,7 +791,7 @@ namespace ServoLib.UI
             string motorLibName = theCfgView.SelectedMotorLibName;
             string motorModel = theCfgView.SelectedMotorModel;
 
-            Motor motor = MotorLibService.GetMotor(motorLibName, motorModel);
+            IXRANEX.MotorLib.Motor motor = MotorLibService.GetMotor(motorLibName, motorModel);
             if (motor == null)
             {
                 return;
@@ -890,7 +890,7 @@ namespace ServoLib.UI
             bool errFlag = false;
             MotorInfoView infoView = theCfgView.MotorInfoView;
 
-            Motor motor = drvFeature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motor = drvFeature.MotorCfg.TheMotor;
             MotorParam param = null;
 
             MotorParamView paramView = null;

@@ -4,7 +4,6 @@ namespace ServoLib.UI
     using ServoLib.Language;
     using DeviceComm.Drive;
     using System;
-    using VM.DataLib;
     using IXRANEX.MotorLib;
     using IXRANEX.ProductInfo.Drive;
     using IXRANEX.ProductInfo.Drive.Feature;
@@ -178,7 +177,7 @@ namespace ServoLib.UI
             {
                 return;
             }
-            Motor motor = driveFeature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motor = driveFeature.MotorCfg.TheMotor;
             if (motor == null)
             {
                 return;
@@ -251,7 +250,7 @@ namespace ServoLib.UI
         /// pn is the offset without the axis base, so byteIndex lands inside the 100-byte block.
         /// For example, 0x645 gives byte 10, and its parameter ID is (0x645 + base) * 100 + subidx.
         /// </summary>
-        private void Read_ParseParameter(MotorInfoBuffer data, UInt32 pn, UInt32 subidx, Motor motor, AxisInfo axisInfo)
+        private void Read_ParseParameter(MotorInfoBuffer data, UInt32 pn, UInt32 subidx, IXRANEX.MotorLib.Motor motor, AxisInfo axisInfo)
         {
             UInt32 byteIndex = (pn - 0x640) * 2;
             UInt32 parID = (UInt32)((pn + axisInfo.PnAddrBase) * 100 + subidx);

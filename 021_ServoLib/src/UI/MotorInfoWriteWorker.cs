@@ -4,7 +4,6 @@ namespace ServoLib.UI
     using ServoLib.Language;
     using DeviceComm.Drive;
     using System;
-    using VM.DataLib;
     using IXRANEX.MotorLib;
     using IXRANEX.ProductInfo.Drive;
     using IXRANEX.ProductInfo.Drive.Feature;
@@ -242,7 +241,7 @@ namespace ServoLib.UI
             UInt16 checkWord2 = 0;
             byte[] writeBuffer = new byte[200];
             DriveFeature driveFeature = drvInfo.GetDriveFeature(axisInfo.AxisIndex);
-            Motor motor = driveFeature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motor = driveFeature.MotorCfg.TheMotor;
 
             // Copying ReadBuffer first preserves the words and bits that no parameter covers.
             Array.Copy(data.ReadBuffer, data.WriteBuffer, data.ReadBuffer.Length);
@@ -289,7 +288,7 @@ namespace ServoLib.UI
         /*************************************/
         /*  Get需要写入的参数
         /*************************************/
-        private void Write_GetParameter(MotorInfoBuffer data, UInt32 paramID, Motor motor, AxisInfo axisInfo)
+        private void Write_GetParameter(MotorInfoBuffer data, UInt32 paramID, IXRANEX.MotorLib.Motor motor, AxisInfo axisInfo)
         {
             // paramID / 100 drops the sub-index. For example, ID (0x645 + base) * 100 + 2 gives
             // byte index 10.
@@ -422,7 +421,7 @@ namespace ServoLib.UI
             {
                 return;
             }
-            Motor motor = driveFeature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motor = driveFeature.MotorCfg.TheMotor;
             if (motor == null)
             {
                 return;
@@ -485,7 +484,7 @@ namespace ServoLib.UI
             }
         }
 
-        private void Read_ParseParameter(MotorInfoBuffer data, UInt32 pn, UInt32 subidx, Motor motor, AxisInfo axisInfo)
+        private void Read_ParseParameter(MotorInfoBuffer data, UInt32 pn, UInt32 subidx, IXRANEX.MotorLib.Motor motor, AxisInfo axisInfo)
         {
             UInt32 byteIndex = (pn - 0x640) * 2;
             UInt32 parID = (UInt32)((pn + axisInfo.PnAddrBase) * 100 + subidx);

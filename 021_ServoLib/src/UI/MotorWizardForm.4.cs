@@ -2,23 +2,15 @@ using System;
 using System.Windows.Forms;
 using System.Drawing.Drawing2D;
 
-using SCL.Data;
-using SCL.UI;
-using SCL.Project;
-using SCL.UICtrl.Control;
 
-using VM.PdiFile;
 using IXRANEX.MotorFile;
-using IXRANEX.ProductInfo.Motor;
 using IXRANEX.ProductInfo.Drive;
-using IXRANEX.ProductInfo.Drive.Xml.Matcher;
 
 using DeviceComm;
 using DeviceComm.Drive;
 
 using ServoLib.Project;
 using ServoLib.Data;
-using ServoLib.Drive;
 using ServoLib.UI.Motor;
 
 namespace ServoLib.UI

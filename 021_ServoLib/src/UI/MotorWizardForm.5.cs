@@ -2,12 +2,8 @@ using System;
 using System.IO;
 using System.Windows.Forms;
 
-using VM.ExceptionHandle;
-using VM.PlatForm;
-using VM.PlatForm.IOFile;
 
 using IXRANEX.ProductInfo;
-using IXRANEX.ProductInfo.Menu;
 
 using IXRANEX.MotorLib;
 using IXRANEX.MotorFile;
@@ -15,11 +11,9 @@ using IXRANEX.MotorFile;
 using DeviceComm;
 using DeviceComm.Drive;
 
-using VM.Core;
 using ServoLib;
 using ServoLib.Project;
 using ServoLib.Data;
-using ServoLib.UI.CommonControl;
 using ServoLib.UI.Motor;
 
 namespace ServoLib.UI
@@ -1214,7 +1208,7 @@ namespace ServoLib.UI
 		{
 			// The checks run from cheapest to costliest: existence, then motor file format, then
 			// whether the file can be opened.
-			if (!File.Exists(fileName))
+			if (!System.IO.File.Exists(fileName))
 			{
 				string msg = GetCommonString("FileNotExist") + "\n" + fileName;
 				ShowErrorMessageBox(msg);

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.Editors;
 using DevComponents.AdvTree;
 
 using System.ComponentModel;
@@ -10,7 +9,6 @@ using System.IO;
 using DeviceComm.Drive;
 using IXRANEX.ProductInfo;
 using IXRANEX.ProductInfo.Drive;
-using IXRANEX.ProductInfo.Drive.Protocol;
 
 using ServoLib.Data;
 

@@ -1,14 +1,12 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.Editors;
 using DevComponents.AdvTree;
 
 
 using DeviceComm.Drive;
 using IXRANEX.ProductInfo;
 using IXRANEX.ProductInfo.Drive;
-using IXRANEX.ProductInfo.Drive.Protocol;
 
 using ServoLib.Data;
 

@@ -2,12 +2,10 @@ using System;
 using System.Text;
 
 using DeviceComm.Drive;
-using DeviceComm.ModBus;
 
 using ServoLib.Data;
 using ServoLib.Language;
 using IXRANEX.MotorLib;
-using VM.FileAPI.MotorFile;
 using IXRANEX.ProductInfo.Drive.Feature;
 
 namespace ServoLib.UI
@@ -124,7 +122,7 @@ namespace ServoLib.UI
             AxisInfo axisData = data.AxisInfoObject;
             if (axisData == null) return;
             DriveFeature theFeature = param.DrvInfo.GetDriveFeature(axisData.AxisIndex); if (theFeature == null) return;
-            Motor theMotor = theFeature.MotorCfg.TheMotor; if (theMotor == null) return;
+            IXRANEX.MotorLib.Motor theMotor = theFeature.MotorCfg.TheMotor; if (theMotor == null) return;
 
             theTestStopCtrl = false;
 

@@ -2,12 +2,10 @@ using System;
 using System.Text;
 
 using DeviceComm.Drive;
-using DeviceComm.ModBus;
 
 using ServoLib.Data;
 using ServoLib.Language;
 using IXRANEX.MotorLib;
-using VM.FileAPI.MotorFile;
 using IXRANEX.ProductInfo.Drive.Feature;
 
 namespace ServoLib.UI
@@ -66,7 +64,7 @@ namespace ServoLib.UI
             AxisInfo axisData = data.AxisInfoObject;
             if (axisData == null) return;
             DriveFeature theFeature = param.DrvInfo.GetDriveFeature(axisData.AxisIndex); if (theFeature == null) return;
-            Motor theMotor = theFeature.MotorCfg.TheMotor; if (theMotor == null) return;
+            IXRANEX.MotorLib.Motor theMotor = theFeature.MotorCfg.TheMotor; if (theMotor == null) return;
 
             //Read Drive State
             {
@@ -130,7 +128,7 @@ namespace ServoLib.UI
             }
         }
 
-        private DrvCommTask WriteBasicParameters_CreateCommTask(int id, MotorWizardData data, Motor motor, AxisInfo axisInfo)
+        private DrvCommTask WriteBasicParameters_CreateCommTask(int id, MotorWizardData data, IXRANEX.MotorLib.Motor motor, AxisInfo axisInfo)
         {
             uint pnAddrBase = axisInfo.PnAddrBase;
 

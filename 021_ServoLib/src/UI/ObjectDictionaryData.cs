@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ServoLib.CM;
 
 namespace ServoLib.UI
 {

@@ -1,4 +1,3 @@
-using ServoLib.Tools;
 using ServoLib.UI.LanguageX;
 using System;
 using System.Text;

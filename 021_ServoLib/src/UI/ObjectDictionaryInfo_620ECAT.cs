@@ -1,25 +1,10 @@
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using Common;
-using Delta.InfraComm;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using IconLib;
-using ServoLib.Common;
-using ServoLib.Datatool;
-using ServoLib.Parameter;
 using ServoLib.UI;
-using Raltavio.Languages;
-using Raltavio.LanguageX;
 using SourceGrid;
 using SourceGrid.Cells.Editors;
-using SourceGrid.Cells.Real;
-using SourceGrid.MyCustomEditor;
-using VMCommon.DataTool;
-using VMCommon.DevComponents;
-using VMCommon.Forms;
-using VMCommon.Utilities;
-using VMMotor.MotorFile;
 
 namespace ServoLib.UI
 {

@@ -1,5 +1,4 @@
 using System;
-using VM.Motion;
 using DeviceComm;
 using DeviceComm.Drive;
 

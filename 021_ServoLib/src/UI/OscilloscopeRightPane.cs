@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Drawing;
-using System.Windows;
 using System.Windows.Forms;
 
 using ServoLib.Project;

@@ -5,7 +5,6 @@ using System.ComponentModel;
 using CommTypes = PortComm.Types;
 using ServoLib.Device;
 using ServoLib.Data;
-using ServoLib.UI.Utility;
 using ServoLib.Project;
 
 namespace ServoLib.UI

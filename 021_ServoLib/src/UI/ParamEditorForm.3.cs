@@ -13,10 +13,8 @@ using PortComm.Server;
 using ServoLib.Data;
 using ServoLib.Device;
 using ServoLib.File;
-using ServoLib.Languages;
 using ServoLib.Project;
 using ServoLib.UI.Device;
-using ServoLib.UI.Utility;
 namespace ServoLib.UI
 {
     public partial class ParamEditorForm : Form

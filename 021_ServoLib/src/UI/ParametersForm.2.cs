@@ -13,26 +13,13 @@ using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using VMath;
-using vm_tool;
-using vmConvert;
-using IXRANEX.BaseLib;
-using IXRANEX.FileBuffLib;
-using IXRANEX.PlatformSDK;
 using IXRANEX.ProductInfo;
 using IXRANEX.ProductInfo.Drive;
 using IXRANEX.ProductInfo.Drive.Feature;
 using ServoLib.DataX;
 using ServoLib.UI.Grid;
 using pn=IXRANEX.ProductInfo.Drive.ParameterNumber;
-using pv=IXRANEX.ProductInfo.Drive.ParameterNumber.ParnDef;
-using vt=IXRANEX.ProductInfo.Drive.ParameterNumber.PnValueText;
-using vr=IXRANEX.ProductInfo.Drive.ParameterNumber.PnRange;
-using M=IXRANEX.MotionLibrary;
 using F=IXRANEX.ProductInfo.Drive.Feature;
-using L=IXRANEX.DeviceLibrary;
-using C=IXRANEX.CANopenLibrary;
-using A=IXRANEX.ProductInfo.Drive.ProtocolMode.Canopen;
 
 /// <summary>
 ///参数窗口

@@ -2,19 +2,11 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.DotNetBar.SuperGrid.Style;
-using Motor.HMI.Controls;
-using Motor.Lib;
-using ParamCatcher;
-using ServoLib.AppMain;
 using ServoLib.Data;
 using ServoLib.DataX;
-using ServoLib.UI.Axis_ListView_Procedure;
 using SourceGrid;
 using SourceGrid.Cells.Editors;
 using SourceGrid.Cells.Views;
-using VM.Generic.HMI;
-using VM.OsCommunication.OscShell.Cmd.Exp;
 using IXRANEX.ProductInfo.Drive;
 using IXRANEX.ProductInfo.Drive.Feature;
 
@@ -841,7 +833,7 @@ namespace ServoLib.UI
         /// <param name="rowIdx"></param>
         /// <param name="paramData"></param>
         /// <param name="paramInfo"></param>
-        private void UpdateParamValue_CompareToShow(Grid grid, int rowIdx, ParamDataX paramData, PnInfo paramInfo)
+        private void UpdateParamValue_CompareToShow(SourceGrid.Grid grid, int rowIdx, ParamDataX paramData, PnInfo paramInfo)
         {
             // The comparison runs before the null checks, so paramData.CompareResult is updated
             // even when there is no grid or project to show it on.
@@ -914,7 +906,7 @@ namespace ServoLib.UI
             // The page index is checked against theGridItems before it is used as an index.
             if (currentPage < 0 || currentPage >= theGridItems.Length) return null;
 
-            Grid currentGrid = theGridItems[currentPage];
+            SourceGrid.Grid currentGrid = theGridItems[currentPage];
             // Row 0 is excluded, so a header click never returns a parameter.
             if (currentGrid == null || rowIdx < 1 || rowIdx >= currentGrid.RowsCount)
             {
@@ -975,7 +967,7 @@ namespace ServoLib.UI
             int currentPage = (int) superTabControl_Parameters.SelectedTab.Tag;
             if (currentPage < 0 || currentPage >= theGridItems.Length) return null;
 
-            Grid currentGrid = theGridItems[currentPage];
+            SourceGrid.Grid currentGrid = theGridItems[currentPage];
             if (currentGrid == null || rowIdx < 1 ||
                 rowIdx >= currentGrid.RowsCount)
             {

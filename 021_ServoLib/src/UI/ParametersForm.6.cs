@@ -1,26 +1,16 @@
 using System;
 using System.Windows.Forms;
 
-using COMM_PROTOCOL;
 using DeviceComm;
 using DeviceComm.Drive;
-using DeviceComm.Port;
-using DeviceUI;
-using DeviceUI.Port;
-using ServoLib.Controllor;
 using ServoLib.Data;
 using ServoLib.DataX;
 using ServoLib.Project;
 using ServoLib.UI;
-using VM_protocol.ProductInfo.Port;
 using IXRANEX.ProductInfo.Drive;
 using IXRANEX.ProductInfo.Drive.Feature;
-using IXRANEX.ProductInfo.Drive.Feature.Custom;
-using IXRANEX.ProductInfo.Drive.Feature.Parameter;
 
-using VMMessageBoxLib;
 
-using VM_Component.UI_Forms;
 
 namespace ServoLib.UI
 {

@@ -9,28 +9,9 @@ using DevComponents.AdvTree;
 using SourceGrid;
 using SourceGrid.Cells;
 
-using motor.clr.clik;
-using motor.clr.oscommand;
-using motor.clr.oscommu;
-using motor.clr.oscontrol;
-using motor.clr.prtcomm;
-using motor.clr.roboticscontrol;
-using motor.clr.servocommand2;
-using motor.clr.servocomm2;
-using motor.clr.servocontent2;
-using motor.clr.servocomputer2;
-using motor.clr.servocontrol2;
-using motor.clr.servoprotocol2;
-using motor.clr.servostand;
-using motor.clr.servo_servo;
-using motor.clr.vmcomputer;
-using motor.clr.mtrfile;
-using vmathLib;
 
 using ServoLib.Language;
 using ServoLib.DataX;
-using ServoLib.UI.Utility;
-using ServoLib.UI.Common;
 
 namespace ServoLib.UI
 {
@@ -199,7 +180,7 @@ namespace ServoLib.UI
             this.CustomParameters_CompareToShow();
 
             // 显示当前参数数据信息
-            Grid theGridItem = theGridItems[(int)ParamEditUI.CustomParameter];
+            SourceGrid.Grid theGridItem = theGridItems[(int)ParamEditUI.CustomParameter];
             if (theGridItem != null)
             {
                 // The saved row index can point past the end once the list has shrunk. Row 0 is

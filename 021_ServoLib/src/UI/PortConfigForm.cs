@@ -16,7 +16,6 @@ using DeviceComm;
 using DeviceComm.Drive;
 using SourceGrid.Cells.Controllers;
 using SourceGrid.Cells.Editors;
-using SourceGrid.Cells.Models;
 using SourceGrid.Cells.Views;
 using SourceGrid.Cells;
 using SourceGrid.Selection;
@@ -2984,7 +2983,7 @@ namespace ServoLib.UI
         private bool ExportConfig_CheckFileName(string fileFullName)
         {
             // 文件是否存在检测
-            if (!File.Exists(fileFullName))
+            if (!System.IO.File.Exists(fileFullName))
                 return true;
 
             // A file that does not exist passes. An existing file passes if it can be opened for
@@ -3365,7 +3364,7 @@ namespace ServoLib.UI
         private bool ImportParameters_CheckFileName(string fileName)
         {
             // 文件是否存在检测
-            if (!File.Exists(fileName))
+            if (!System.IO.File.Exists(fileName))
             {
                 // Checks run in order: existence, then file format, then a test open. Each failure
                 // shows its own status message and returns false.

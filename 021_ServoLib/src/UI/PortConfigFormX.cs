@@ -10,7 +10,6 @@ using ServoLib.Data;
 using ServoLib.DrvPort;
 using ServoLib.FileX;
 using ServoLib.UI.Grid;
-using ServoLib.UI.Utility;
 
 using DeviceComm;
 using DeviceComm.Drive;

@@ -1,7 +1,4 @@
 using System;
-using VM.MotorManage;
-using VM.Drive;
-using VM.DriveAxis;
 using DeviceComm.Drive;
 using ServoLib.Data;
 

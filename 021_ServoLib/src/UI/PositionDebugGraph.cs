@@ -7,9 +7,7 @@ using System.Drawing.Drawing2D;
 using DevComponents.DotNetBar.Controls;
 
 using ServoLib.Language;
-using ServoLib.Collections;
 using ServoLib.Device;
-using ServoLib.Drive;
 
 namespace ServoLib.UI
 {

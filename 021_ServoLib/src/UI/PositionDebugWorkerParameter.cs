@@ -1,15 +1,10 @@
-using VMControls.Winform.SuperGrid;
 
 using DeviceComm;
 using DeviceComm.Drive;
 
 using ServoLib.Device;
-using ServoLib.Drive;
 using ServoLib.Language;
-using DSP;
-using DSP.UI;
 
-using ServoLib.Collections;
 using System.Windows.Forms;
 
 namespace ServoLib.UI

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using IXRANEX.MotorFile;
-using VML = VM.Library;
 using DevComponents.DotNetBar;
 
-using DCC = DeviceComm.Comm;
 using DCD = DeviceComm.Drive;
 
 namespace ServoLib.UI

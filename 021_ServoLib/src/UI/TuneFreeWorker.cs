@@ -1,4 +1,3 @@
-using DeviceComm.Common;
 using DeviceComm.Drive;
 using ServoLib.Data;
 using System;

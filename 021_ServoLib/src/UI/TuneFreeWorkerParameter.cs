@@ -1,11 +1,4 @@
-using Motor;
-using Motor.Work;
-using vmmath;
-using DeviceIOCore.Drive;
-using DeviceCommon.Core;
 using DeviceComm.Drive;
-using SourceGrid.UI;
-using DeviceIOCore.Drive.TuneOnline;
 
 namespace ServoLib.UI
 {

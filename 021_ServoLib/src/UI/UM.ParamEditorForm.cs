@@ -1,22 +1,14 @@
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using DevComponents.Editors;
-using ServoLib.Comm;
 using ServoLib.Data;
 using ServoLib.Device;
 using ServoLib.Language;
 using ServoLib.Project;
-using ServoLib.Project.Other;
-using ServoLib.UI.Utility;
-using ServoLib.UI.Utility.Notify;
-using ServoLib.UI.Utility.CheckService;
 using SourceGrid;
 using SourceGrid.Cells;
 using SourceGrid.Cells.Controllers;
-using SourceGrid.Cells.Models;
 using SourceGrid.Cells.Editors;
 using SourceGrid.Cells.Views;
-using VMOEM.Project.ServoGroup;
 
 namespace ServoLib.UI
 {

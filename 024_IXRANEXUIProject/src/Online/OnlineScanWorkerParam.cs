@@ -1,8 +1,4 @@
-using PortComm.Utility;
-using CommonCommand.Protocol;
-using CommonCommand.Param;
 using PortComm.Worker;
-using CommMaster;
 
 namespace IXRANEX.UI.Project.Online
 {

@@ -2,7 +2,6 @@ using System;
 
 using DevComponents.DotNetBar;
 using DeviceComm.Drive;
-using DeviceComm.Protocol;
 using ServoLib.Data;
 
 

@@ -3,7 +3,6 @@ using System.Text;
 
 using DevComponents.DotNetBar;
 using DeviceComm.Drive;
-using DeviceComm.Protocol;
 using ServoLib.Data;
 
 

@@ -2,13 +2,8 @@ using System;
 using System.Threading;
 
 using PortComm.Port;
-using PortComm.Util;
-using PortComm.Parser;
-using PortComm.Channel.CANopen;
 using PortComm.Server;
 using DeviceComm;
-using DeviceComm.Channel;
-using DeviceComm.Drive.CanOpen;
 
 namespace ServoLib.UI.ECam
 {

@@ -1,5 +1,4 @@
 using PortComm.Server;
-using PortComm.Channel.CANopen;
 using DeviceComm;
 
 namespace ServoLib.UI.ECam

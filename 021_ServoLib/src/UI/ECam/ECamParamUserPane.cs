@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using ServoLib.Execute.Service;
 using ServoLib.Language;
 
 namespace ServoLib.UI.ECam

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 
-using Internal.TransData;
 using ServoLib.Language;
 
 namespace ServoLib.UI.ECam

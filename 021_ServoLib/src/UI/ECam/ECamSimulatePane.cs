@@ -4,10 +4,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Drawing.Drawing2D;
 
-using DeviceIO.CoordinateIO;
 
-using Internal.TransData;
-using Internal.ResourceAccess;
 
 using ServoLib.Language;
 

@@ -1,6 +1,5 @@
 namespace ServoLib.UI.ECam
 {
-    using ServoLib.UI.Utility;
     using System;
     using System.Collections.Generic;
     using System.Resources;

@@ -3,7 +3,6 @@ using System.Text;
 using DeviceComm;
 using PortComm;
 using PortComm.Server;
-using vmoem;
 
 namespace ServoLib.UI.ECam
 {

@@ -1,13 +1,9 @@
 using System;
-using System.Windows;
 using System.Windows.Forms;
 
 using DeviceComm.Drive;
 
 using PortComm.Port;
-using PortComm.Util;
-using PortComm.Parser;
-using PortComm.Channel.CANopen;
 using PortComm.Server;
 
 

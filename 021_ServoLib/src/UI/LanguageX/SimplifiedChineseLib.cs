@@ -15,5 +15,13 @@ namespace ServoLib.UI.LanguageX
             // handle null.
             return LanguageX.SimplifiedChinese.ResourceManager.GetString(stringName);
         }
+
+        /// <summary>
+        /// Parameter text is not served by this language, so any call throws NotSupportedException.
+        /// </summary>
+        public string GetParamString(string stringName)
+        {
+            throw new System.NotSupportedException();
+        }
     }
 }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using ServoLib;
 using ServoLib.Data;
-using ServoLib.PackageInfo;
 using ServoLib.Language;
 using ServoLib.UI.Grid;
 

@@ -5,13 +5,11 @@ using System.ComponentModel;
 using System.IO;
 
 using IXRANEX.ProductInfo.Drive;
-using VM.NetworkDef.Def;
 
-using MathTools;
 
 using ServoLib.Device;
 using ServoLib.Data;
-using ServoLib.UI.Common;
+using DriveInfo = IXRANEX.ProductInfo.Drive.DriveInfo;
 
 namespace ServoLib.UI.Motor
 {

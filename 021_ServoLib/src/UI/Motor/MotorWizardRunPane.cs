@@ -8,10 +8,6 @@ using ServoLib.Data;
 using ServoLib.UI;
 
 using IXRANEX.ProductInfo.Drive;
-using IXRANEX.ProductInfo.Common;
-using VM.RbtDevice.Comm;
-using VM.RbtDevice.Enum;
-using VM.RbtDevice.Combind;
 
 namespace ServoLib.UI.Motor
 {

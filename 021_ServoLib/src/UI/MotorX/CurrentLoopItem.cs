@@ -1,5 +1,4 @@
 using System.Drawing;
-using VM.Math2D;
 
 namespace ServoLib.UI.MotorX{
 	/// <summary>

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using VM.MessageX;
 using ServoLib.UI.LanguageX;
 using ServoLib.Data;
 using IXRANEX.ProductInfo.Drive;

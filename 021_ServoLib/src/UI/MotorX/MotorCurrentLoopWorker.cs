@@ -2,12 +2,6 @@ using System;
 using System.Text;
 using DeviceComm;
 using DeviceComm.Drive;
-using VM.CommLib.Device;
-using Oit.Core;
-using VM.CommLib.Drive;
-using IXRANEX.ProductInfo.VMDrive;
-using VM.CommLib.Drive.DrvCommTask;
-using Oit.Log;
 using ServoLib.UI.LanguageX;
 using ServoLib.Data;
 

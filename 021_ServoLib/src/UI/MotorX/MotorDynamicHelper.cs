@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using IXRANEX.MotorLib;
-using IXRANEX.ProductInfo.VMMotor;
-using VM.CommLib.Motor;
 using ServoLib.UI.LanguageX;
 using IXRANEX.ProductInfo;
 

@@ -6,7 +6,6 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
-using ServoLib.UI.Utility;
 using ServoLib.UI.LanguageX;
 using ServoLib.Data;
 using ServoLib.Project;
@@ -2838,7 +2837,7 @@ namespace ServoLib.UI.MotorX
 
             DriveFeature feature = theDrvInfo.GetDriveFeature(theAxisInfo.AxisIndex);
             if (feature == null) { return false; }
-            Motor motor = feature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motor = feature.MotorCfg.TheMotor;
             if (motor == null) { return false; }
 
             string commString = GetCommonString("Comm_ModelNotMatchImportFail");
@@ -2897,7 +2896,7 @@ namespace ServoLib.UI.MotorX
             // Checks run in order: the file exists, MotorFile recognises it, and it can be opened
             // for reading. Each failure shows a modal message box rather than the status label,
             // and returns false.
-            if (!File.Exists(fileName))
+            if (!System.IO.File.Exists(fileName))
             {
                 string msg = GetCommonString("Comm_FileNotExist") + "\n" + fileName;
                 ShowErrorMessageBox(msg);
@@ -3037,7 +3036,7 @@ namespace ServoLib.UI.MotorX
 
             DriveFeature feature = theDrvInfo.GetDriveFeature(theAxisInfo.AxisIndex);
             if (feature == null) { return; }
-            Motor motor = feature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motor = feature.MotorCfg.TheMotor;
             if (motor == null) { return; }
 
             uint paramId = 0;
@@ -3069,7 +3068,7 @@ namespace ServoLib.UI.MotorX
 
             DriveFeature feature = theDrvInfo.GetDriveFeature(theAxisInfo.AxisIndex);
             if (feature == null) { return; }
-            Motor motor = feature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motor = feature.MotorCfg.TheMotor;
             if (motor == null) { return; }
 
             // These five drive identification values go into the file so that a later import can
@@ -3115,7 +3114,7 @@ namespace ServoLib.UI.MotorX
             // opened for reading; an IOException, such as a file held open by another process,
             // rejects it with a message box. The overwrite confirmation comes from SaveFileDialog,
             // whose OverwritePrompt defaults to true.
-            if (!File.Exists(fileName)) { return true; }
+            if (!System.IO.File.Exists(fileName)) { return true; }
             FileInfo fileInfo = new FileInfo(fileName);
             if (fileInfo == null)
             {

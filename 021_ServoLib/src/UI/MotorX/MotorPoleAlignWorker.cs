@@ -4,8 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using DeviceComm.Drive;
 using ServoLib.Data;
-using ServoLib.App;
-using ServoLib.Drive;
 using IXRANEX.MotorLib;
 using IXRANEX.ProductInfo.Drive.Feature;
 
@@ -258,7 +256,7 @@ namespace ServoLib.UI.MotorX
             }
 
             // motor
-            Motor motor = driveFeature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motor = driveFeature.MotorCfg.TheMotor;
             if (motor == null)
             {
                 return;

@@ -80,7 +80,7 @@ namespace ServoLib.UI.MotorX
             DriveFeature driveFeature = para.DrvInfo.GetDriveFeature(axisInfo.AxisIndex);
             if (driveFeature == null) { return; }
 
-            Motor motor = driveFeature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motor = driveFeature.MotorCfg.TheMotor;
             if (motor == null) { return; }
 
             DrvCommTask task = new DrvCommTask();

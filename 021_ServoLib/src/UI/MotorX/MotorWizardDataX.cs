@@ -398,7 +398,7 @@ namespace ServoLib.UI.MotorX
         /// 初始化电机参数缓冲区
         /// </summary>
         /// <param name="motor"></param>
-        public void Initialize(Motor motor)
+        public void Initialize(IXRANEX.MotorLib.Motor motor)
         {
             MotorParamBuffer mpb = null;
             MotorParam param = null;

@@ -2,18 +2,11 @@ using System;
 using System.Linq;
 using System.Text;
 using System.IO;
-using Module.File;
 using DeviceComm.Drive;
-using VM.FunctionClass;
 using IXRANEX.MotorLib;
-using VM.MotorFormat;
 using IXRANEX.ProductInfo.Drive;
-using VM.UserAxisManager;
 using IXRANEX.ProductInfo.Drive.Feature;
-using VM.MotorFormat.MElsePay;
 using ServoLib.Data;
-using ServoLib.UI.MotorXFamily;
-using ServoLib.UI.FileFormat.MotorMPS;
 using ServoLib.UI.LanguageX;
 using System.Windows.Forms;
 
@@ -127,7 +120,7 @@ namespace ServoLib.UI.MotorX
             {
                 return;
             }
-            Motor motor = driveFeature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motor = driveFeature.MotorCfg.TheMotor;
             if (motor == null)
             {
                 return;
@@ -315,7 +308,7 @@ namespace ServoLib.UI.MotorX
             ushort wData = 0;
             byte[] writeBuffer = new byte[200];
             DriveFeature driveFeature = drvInfo.GetDriveFeature(axisInfo.AxisIndex);
-            Motor motor = driveFeature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motor = driveFeature.MotorCfg.TheMotor;
             //更新写入缓冲区参数
             Array.Copy(dataBuffer.ReadBuffer, dataBuffer.WriteBuffer, dataBuffer.ReadBuffer.Length);
             // Later IDs in this list overwrite earlier ones when they share a word or bits.
@@ -391,7 +384,7 @@ namespace ServoLib.UI.MotorX
             return task;
         }
 
-        private void Write_GetParameter(MotorInfoBuffer dataBuffer, MotorWizardDataX data, uint paramID, Motor motor, AxisInfo axisInfo)
+        private void Write_GetParameter(MotorInfoBuffer dataBuffer, MotorWizardDataX data, uint paramID, IXRANEX.MotorLib.Motor motor, AxisInfo axisInfo)
         {
             // The ID holds the Pn number times 100, e.g. ID 160512 on base 0 is Pn1605, byte
             // offset (1605-1600)*2 = 10. The ID must fall within this axis's block or the uint

@@ -1,16 +1,10 @@
 using System;
 using System.Text;
-using Module.File;
 using DeviceComm.Drive;
-using VM.FunctionClass;
 using IXRANEX.MotorLib;
-using VM.MotorFormat;
 using IXRANEX.ProductInfo.Drive;
-using VM.UserAxisManager;
 using IXRANEX.ProductInfo.Drive.Feature;
-using VM.MotorFormat.MElsePay;
 using ServoLib.Data;
-using ServoLib.UI.FileFormat.MotorMPS;
 
 namespace ServoLib.UI.MotorX
 {
@@ -82,7 +76,7 @@ namespace ServoLib.UI.MotorX
             {
                 return;
             }
-            Motor motor = driveFeature.MotorCfg.TheMotor;
+            IXRANEX.MotorLib.Motor motor = driveFeature.MotorCfg.TheMotor;
             if (motor == null)
             {
                 return;

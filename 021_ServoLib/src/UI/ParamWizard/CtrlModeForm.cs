@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ServoLib.Language;
-using ServoLib.UI.Customized;
 
 namespace ServoLib.UI.ParamWizard
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using ServoLib.Command;
 using ServoLib.Device;
 using ServoLib.Language;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using ServoLib.Device;
 using ServoLib.Language;
-using ServoLib.UI.CommonTool;
 
 namespace ServoLib.UI.ParamWizard
 {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ServoLib.UI.CommonTool;
 using ServoLib.Device;
 using ServoLib.Language;
 using DevComponents.DotNetBar;

@@ -8,7 +8,6 @@ using DevComponents.DotNetBar.Controls;
 
 using ServoLib.Language;
 using ServoLib.Device;
-using ServoLib.Vm.Data;
 
 namespace ServoLib.UI.ParamWizard
 {

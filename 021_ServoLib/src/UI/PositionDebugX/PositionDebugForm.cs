@@ -7,11 +7,8 @@ namespace ServoLib.UI.PositionDebugX
     using DeviceComm;
     using DeviceComm.Drive;
     using ServoLib.Data;
-    using ServoLib.Data.Drive.Panel;
     using ServoLib.Language;
-    using ServoLib.Operation;
     using ServoLib.Project;
-    using ServoLib.UI.Utility;
     using IXRANEX.ProductInfo.Drive;
     
     /// <summary>

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Drawing;
 using ServoLib.DataX;
 using ServoLib.UI.LanguageX;
-using ServoLib.Services.Scope;
 
 namespace ServoLib.UI.Scope
 {

@@ -3,17 +3,11 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Xml.XPath;
 
-using CMLib;
 using SourceGrid;
 using SourceGrid.Cells.Editors;
 using SourceGrid.Cells.Views;
-using VMMath;
 
 using DriveOscilloscope.DataX;
-using DriveOscilloscope.PropPresent;
-using ServoLib.UI.Drawing;
-using ServoLib.UI.Move;
-using ServoLib.UI.Debug;
 
 namespace ServoLib.UI.Scope
 {

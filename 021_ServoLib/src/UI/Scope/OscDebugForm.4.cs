@@ -5,34 +5,20 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using BCHU;
 
-using vmmath;
 
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
-using DevComponents.DotNetBar.SuperGrid;
 
-using Lordevan.DriveOscilloscope.APC;
-using DriveOscilloscope.CurveCanvas;
 using DriveOscilloscope.DataX;
-using DriveOscilloscope.UI.Controls;
 
 
 
 using DriveOscilloscope.UI;
 using DriveOscilloscope.UI.FormsX;
 
-using MotorLib.Data;
-using slib;
 
-using motorlib.Device;
-using motorlib.Domain;
 using ServoLib.Data;
-using officeUtil.Data;
-using IXRANEX.MotorFile.Core;
-using IXRANEX.MotorFile.Data;
-using Lordevan.DriveOscilloscope.APC.MathAlgorithm;
 
 
 

@@ -3,39 +3,15 @@ using DeviceComm.Drive;
 using DevComponents.DotNetBar;
 using ServoLib.Data;
 using ServoLib.DataX;
-using ServoLib.Model;
-using ServoLib.Model.Loader;
 using ServoLib.Project;
-using ServoLib.UI.Common;
 using System.Windows.Forms;
 using IXRANEX.MotorFile;
 using IXRANEX.ProductInfo.Drive;
-using VMlang;
-using VMmath;
-using VMoem;
 
 namespace ServoLib.UI.Scope
 {
     public partial class OscDebugForm : Form
     {
-        private TorqueDebugPane ucTorqueDebugPane;
-        private SpeedDebugPane ucSpeedDebugPane;
-        private PositionDebugPane ucPositionDebugPane;
-        private JogDebugPane ucJogDebugPane;
-
-        private AxisInfo theAxisInfo;
-        private DriveInfo theDrvInfo;
-        private DriveProject theDrvProj;
-        private OscDebugData theDebugData;
-
-        private ushort? pn1200 = null;
-        private ushort? pn1046 = null;
-        private ushort? pn1500 = null;
-
-        private PositionDebugAbsPositionWorker thePositionDebugAbsPositionWorker;
-        private JogDebugWorker theJogDebugWorker;
-        private JogDebugStopWorker theJogDebugStopWorker;
-        private TorqueWriteWorker theTorqueGainWriteWorker;
 
         //监视函数：在线监视整机运行状态
         private void Monitor_UpdateUI() {

@@ -14,20 +14,7 @@ using DeviceComm;
 using DeviceComm.Drive;
 
 //IXRANEX.Platform
-using IXRANEX.Core;
-using IXRANEX.Platform;
-using IXRANEX.Platform.IconMenu;
-using IXRANEX.Platform.Docking;
 //IXRANEX.Platform.Workarea
-using IXRANEX.Platform.Workarea;
-using IXRANEX.Platform.Workarea.Workbench;
-using IXRANEX.Resource;
-using IXRANEX.Platform.Dialog;
-using IXRANEX.Platform.TreeViewPanel;
-using IXRANEX.Platform.DockingStyle.VisualStudio2012;
-using IXRANEX.Platform.DockingStyle.VisualStudio2005;
-using IXRANEX.Platform.TableGridForm;
-using IXRANEX.Widgets.Chart;
 
 using DevComponents.DotNetBar;
 

@@ -12,9 +12,6 @@ using DevAge.Drawing.VisualElements;
 using SourceGrid.Cells;
 using SourceGrid;
 
-using MotorLib;
-using MotorLib.Drive.Eex;
-using ServoLib.Settings;
 
 namespace ServoLib.UI.Scope
 {

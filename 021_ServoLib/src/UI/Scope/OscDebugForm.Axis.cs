@@ -8,14 +8,10 @@ using DeviceComm.Drive;
 using DriveOscilloscope.DataX;
 using DriveOscilloscope.UI.PanesX;
 
-using RtDataMap;
 using ServoLib.Data;
 using ServoLib.DataX;
 using ServoLib.Project;
 using IXRANEX.MotorFile;
-using IXRANEX.MotorFile.Data;
-using IXRANEX.MotorFile.SignalSource;
-using VM.Platform;
 using IXRANEX.ProductInfo.Drive;
 
 namespace ServoLib.UI.Scope

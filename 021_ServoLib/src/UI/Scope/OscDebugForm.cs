@@ -4,10 +4,7 @@ namespace ServoLib.UI.Scope
     using DriveOscilloscope.CommX;
     using DriveOscilloscope.DataX;
     using DriveOscilloscope.UI.FormsX;
-    using DriveOscilloscope.UI.Panes;
     using DriveOscilloscope.UI.PanesX;
-    using Servo;
-    using ServoLib.Communication;
     using ServoLib.Data;
     using ServoLib.DataX;
     using ServoLib.Project;

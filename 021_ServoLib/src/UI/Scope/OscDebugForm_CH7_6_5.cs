@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
 
-using ServoLib.Code.OscGraph;
 
 using DriveOscilloscope.DataX;
 

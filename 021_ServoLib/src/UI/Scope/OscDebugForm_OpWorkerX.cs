@@ -3,24 +3,16 @@ using System.Windows.Forms;
 
 using IXRANEX.ProductInfo;
 using IXRANEX.ProductInfo.Drive;
-using VMSckComm;
-using VMSckComm.DriveX;
 
 using ServoLib.Data;
-using ServoLib.Data.DriveCommon;
-using ServoLib.UI.Common;
 using ServoLib.Project;
-using ServoLib.Project.DataMgrX;
-using ServoLib.Common;
 using ServoLib.DataX;
 
 using DriveOscilloscope;
 using DriveOscilloscope.DataX;
 using DriveOscilloscope.CommX;
 using DriveOscilloscope.UI;
-using ServoLib.UI.Debug;
 using DeviceComm.Drive;
-using IXRANEX.MotorFile.Common;
 
 namespace ServoLib.UI.Scope
 {

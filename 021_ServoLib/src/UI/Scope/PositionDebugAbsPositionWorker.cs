@@ -4,8 +4,6 @@ using ServoLib.DataX;
 using System;
 using System.Text;
 using IXRANEX.ProductInfo.Drive;
-using VMGlobal;
-using PdiCom;
 
 namespace ServoLib.UI.Scope
 {

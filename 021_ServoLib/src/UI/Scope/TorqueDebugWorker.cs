@@ -2,9 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using DeviceComm.Drive;
-using ServoLib.Calc;
 using ServoLib.Data;
-using ServoLib.Code;
 using ServoLib.DataX;
 using IXRANEX.ProductInfo.Drive;
 

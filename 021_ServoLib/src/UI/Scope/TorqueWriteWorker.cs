@@ -5,8 +5,6 @@ using System;
 using IXRANEX.ProductInfo.Drive;
 using System.Windows.Forms;
 using System.Text;
-using VMGlobal;
-using PdiCom;
 
 namespace ServoLib.UI.Scope
 {

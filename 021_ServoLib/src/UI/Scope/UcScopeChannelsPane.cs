@@ -13,7 +13,6 @@ using SourceGrid;
 using DevAge.Drawing;
 using DevAge.Drawing.VisualElements;
 
-using MotorLib.Drive.Eex;
 
 
 using DeviceComm.Drive;

@@ -4,10 +4,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DriveOscilloscope.Data;
-using ServoLib.Task;
-using ServoLib.DeviceData.TransData;
 using DriveOscilloscope.Language;
-using DriveOscilloscope.Task;
 using DriveOscilloscope.UI.Forms;
 
 namespace ServoLib.UI.Scope
