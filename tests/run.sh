@@ -3,15 +3,21 @@
 # Ends with a line "N passed, N failed"; exits non-zero when the build or a test fails.
 set -o pipefail
 cd "$(dirname "$0")/.."
-dotnet build Lorvebex.sln -nologo -v:q || { echo "0 passed, 1 failed (build)"; exit 1; }
+# ARTIFACTS=<folder> builds into that folder instead of the projects' bin/obj (for side-by-side builds)
+if [ -n "$ARTIFACTS" ]; then
+    dotnet build Lorvebex.sln -nologo -v:q --artifacts-path "$ARTIFACTS" || { echo "0 passed, 1 failed (build)"; exit 1; }
+    OUT=$ARTIFACTS/bin/Lorvebex.Tests/debug
+else
+    dotnet build Lorvebex.sln -nologo -v:q || { echo "0 passed, 1 failed (build)"; exit 1; }
+    OUT=tests/Lorvebex.Tests/bin/Debug/net48
+fi
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
-OUT=tests/Lorvebex.Tests/bin/Debug/net48
 export MONO_IOMAP=all
-xvfb-run -a -s "-screen 0 1600x1000x24" mono "$RUNNER" "$OUT/Lorvebex.Tests.dll" -noshadow -parallel none -xml tests/results.xml "$@" | tee tests/last-run.log
-python3 - <<'PY'
+xvfb-run -a -s "-screen 0 1600x1000x24" mono "$RUNNER" "$OUT/Lorvebex.Tests.dll" -noshadow -parallel none -xml "$OUT/results.xml" "$@" | tee "$OUT/last-run.log"
+python3 - "$OUT/results.xml" <<'PY'
 import xml.etree.ElementTree as ET, sys
 try:
-    a = ET.parse('tests/results.xml').getroot().find('assembly')
+    a = ET.parse(sys.argv[1]).getroot().find('assembly')
     passed, failed = int(a.get('passed')), int(a.get('failed')) + int(a.get('errors', '0'))
 except Exception:
     passed, failed = 0, 1

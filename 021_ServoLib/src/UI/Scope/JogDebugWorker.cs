@@ -7,6 +7,7 @@ using ServoLib.DataX;
 using DeviceComm.Drive;
 using IXRANEX.ProductInfo.Drive;
 using ServoLib.Data;
+using DriveInfo = IXRANEX.ProductInfo.Drive.DriveInfo;
 
 namespace ServoLib.UI.Scope
 {
