@@ -59,11 +59,11 @@ namespace DeviceComm
         /// </summary>
         public CommServer GetCommServer(uint portType, uint protocolType)
         {
-            if (protocolType == ProtocolTypeInfo.PROTOCOLTYPE_PROGPORT)
+            if (protocolType == CommProtocolTypeInfo.PROTOCOLTYPE_PROGPORT)
             {
                 return GetCommServer_ProgPort(portType);
             }
-            else if (protocolType == ProtocolTypeInfo.PROTOCOLTYPE_MODBUSMASTER)
+            else if (protocolType == CommProtocolTypeInfo.PROTOCOLTYPE_MODBUSMASTER)
             {
                 return GetCommServer_ModbusMaster(portType);
             }

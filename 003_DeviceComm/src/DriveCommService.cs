@@ -54,7 +54,7 @@ namespace DeviceComm
         /// </summary>
         public static void Initialize()
         {
-            theDrvCommMgr.SetActiveCommServer(PortTypeInfo.PORTTYPE_SERIAL, ProtocolTypeInfo.PROTOCOLTYPE_PROGPORT);
+            theDrvCommMgr.SetActiveCommServer(PortTypeInfo.PORTTYPE_SERIAL, CommProtocolTypeInfo.PROTOCOLTYPE_PROGPORT);
         }
     }
 }

@@ -268,7 +268,7 @@ namespace IXRANEX.DriveInfoLoader
 
             // The CRC covers bytes 16 to the end. Bytes 4 to 15 are random and not checked. The
             // CRC is computed before encryption and verified after decryption.
-            array = BitConverter.GetBytes(Crc32.Caculate(data, 16, theFileSize - 16));
+            array = BitConverter.GetBytes(IXRANEX.MathHelper.CRC32.Calculate(data, 16, theFileSize - 16));
             Array.Copy(array, 0, data, 0, array.Length);
 
             byte[] dataEncrypt = new byte[theFileSize];
@@ -375,7 +375,7 @@ namespace IXRANEX.DriveInfoLoader
 
             int theFileSize = theIndex;
 
-            array = BitConverter.GetBytes(Crc32.Caculate(data, 16, (uint)(theFileSize - 16)));
+            array = BitConverter.GetBytes(IXRANEX.MathHelper.CRC32.Calculate(data, 16, (uint)(theFileSize - 16)));
             Array.Copy(array, 0, data, 0, array.Length);
 
             byte[] dataEncrypt = new byte[theFileSize];
@@ -595,7 +595,7 @@ namespace IXRANEX.DriveInfoLoader
             theCryptor.DecryptFileBlock(dataEncrypt, 0, theFileSize, data, 0);
 
             uint crc32Value = BitConverter.ToUInt32(data, 0);
-            uint crc32Value2 = Crc32.Caculate(data, 16, (uint)(theFileSize - 16));
+            uint crc32Value2 = IXRANEX.MathHelper.CRC32.Calculate(data, 16, (uint)(theFileSize - 16));
 
             if (crc32Value != crc32Value2)
             {
@@ -603,7 +603,7 @@ namespace IXRANEX.DriveInfoLoader
             }
 
             theIndex += 16;
-            byte[] array = new byte[fileBlockType_PnNoteInfo];
+            byte[] array = new byte[theIndexFileID.Length];
             Array.Copy(data, theIndex, array, 0, array.Length);
             theIndex += 32;
             if (!Encoding.ASCII.GetString(array, 0, array.Length).Equals(theIndexFileID))
@@ -739,13 +739,13 @@ namespace IXRANEX.DriveInfoLoader
 
             // The CRC covers the same range used at save: offset 16 to the end of the read data,
             // padding included.
-            uint crc32Value2 = Crc32.Caculate(data, (uint)theIndex, (uint)(count - theIndex));
+            uint crc32Value2 = IXRANEX.MathHelper.CRC32.Calculate(data, (uint)theIndex, (uint)(count - theIndex));
             if (crc32Value != crc32Value2)
             {
                 throw new VMLoadServoInfoFileCheckException();
             }
 
-            byte[] array = new byte[24];
+            byte[] array = new byte[theDriveInfoFileID.Length];
             Array.Copy(data, theIndex, array, 0, array.Length);
             theIndex += 32;
             if (!Encoding.UTF8.GetString(array, 0, array.Length).Equals(theDriveInfoFileID))

@@ -1,6 +1,7 @@
 using System;
 using System.Threading;
 using PortComm.Server;
+using ServoLib.UI;
 
 namespace ServoLib
 {

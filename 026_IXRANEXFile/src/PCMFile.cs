@@ -167,7 +167,7 @@ namespace IXRANEX.File
             // 检查文件头1
             uint index = 0;
             uint headCheckCode = FileLegacy.BytesToU32(buffer, index); index += 4;
-            uint calcCheckCode = FileLegacy.CRC32(buffer, 4, 508);
+            uint calcCheckCode = MathHelper.CRC32.Calculate(buffer, 4, 508);
             if (headCheckCode != calcCheckCode)
                 throw new Exception.VMLoadFileCheckErrorException(fileName);
 
@@ -199,7 +199,7 @@ namespace IXRANEX.File
                 throw new Exception.VMLoadFileCheckErrorException(fileName);
 
             // 检查文件头4
-            uint calcSum = FileLegacy.CRC32(buffer, (int)offsetTable, (int)sizeTable);
+            uint calcSum = MathHelper.CRC32.Calculate(buffer, (int)offsetTable, (int)sizeTable);
             if (checkSum != calcSum)
                 throw new Exception.VMLoadFileCheckErrorException(fileName);
 

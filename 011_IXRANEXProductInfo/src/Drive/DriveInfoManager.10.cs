@@ -22,7 +22,7 @@ namespace IXRANEX.ProductInfo.Drive
             ParamMonitorItemInfo itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1024;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.U16;
+            itemInfo.DataType = (uint)PnDataType.UInt16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_DriveModeNow");
@@ -34,7 +34,7 @@ namespace IXRANEX.ProductInfo.Drive
             // reason, up to 1008, which covers 1008 and 1009.
             itemInfo.PnAddr = 1000;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "PLS";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_FeedbackPlsAcc");
@@ -44,7 +44,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1002;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "RPM";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_MotorSpeed");
@@ -54,7 +54,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1004;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "PLS";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_TrackErrorPls");
@@ -64,7 +64,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1006;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "PLS";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_InsPlsAcc");
@@ -74,7 +74,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1008;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "Kpps";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_InsPlsFrequency");
@@ -86,7 +86,7 @@ namespace IXRANEX.ProductInfo.Drive
             // The DBUS list below does show 1011 on its own.
             itemInfo.PnAddr = 1010;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             // A raw value of 1234 shown with Scale 0.001 and Format "0.000" reads 1.234 V. A
             // negative raw value such as -500 reads -0.500 V, which is why the type is S16.
             itemInfo.Scale = 0.001f;
@@ -101,7 +101,7 @@ namespace IXRANEX.ProductInfo.Drive
             // by 2 as above.
             itemInfo.PnAddr = 1012;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.U16;
+            itemInfo.DataType = (uint)PnDataType.UInt16;
             itemInfo.Scale = 1;
             // The unit text "1%" is passed through as it stands and is not applied as a factor.
             // Scale stays 1, so a raw 75 shows as 75.
@@ -113,7 +113,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1013;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "1%";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_ActualLoadRate");
@@ -123,7 +123,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1014;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "1%";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_PeakLoadRate");
@@ -133,7 +133,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1015;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "1%";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_InstantTorque");
@@ -143,7 +143,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1016;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "PLS";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_EncoderSingleAbs");
@@ -153,7 +153,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1018;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_EncoderTurns");
@@ -163,7 +163,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1020;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.U16;
+            itemInfo.DataType = (uint)PnDataType.UInt16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "1%";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_LoadInertiaRatio");
@@ -176,7 +176,7 @@ namespace IXRANEX.ProductInfo.Drive
             // of this method runs decides how address 1021 is decoded.
             itemInfo.PnAddr = 1021;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.Float;
+            itemInfo.DataType = (uint)PnDataType.Float;
             itemInfo.Scale = 1;
             itemInfo.Unit = "V";
             itemInfo.Format = "0.00";
@@ -189,7 +189,7 @@ namespace IXRANEX.ProductInfo.Drive
             // Format "0.0" shows as 45.6 ℃.
             itemInfo.PnAddr = 1023;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             itemInfo.Scale = 0.1f;
             itemInfo.Unit = "℃";
             itemInfo.Format = "0.0";
@@ -202,7 +202,7 @@ namespace IXRANEX.ProductInfo.Drive
             // and 1028, after which the list jumps to 1031.
             itemInfo.PnAddr = 1025;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.Float;
+            itemInfo.DataType = (uint)PnDataType.Float;
             itemInfo.Scale = 1;
             itemInfo.Unit = "";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_CurrentLoopFrequency");
@@ -212,7 +212,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1027;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "PLS";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_PositionLoopInsAccWithGear");
@@ -222,7 +222,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1031;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.U16;
+            itemInfo.DataType = (uint)PnDataType.UInt16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_EncoderErrorCount");
@@ -234,7 +234,7 @@ namespace IXRANEX.ProductInfo.Drive
             // in this list reads 1036 or 1037.
             itemInfo.PnAddr = 1032;
             itemInfo.PnCount = 4;
-            itemInfo.DataType = (uint)VarType.U64;
+            itemInfo.DataType = (uint)PnDataType.UInt64;
             itemInfo.Scale = 1;
             itemInfo.Unit = "";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_RunTime");
@@ -244,7 +244,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1038;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.U16;
+            itemInfo.DataType = (uint)PnDataType.UInt16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_Multi-turnAbsoluteValueEncoderState");
@@ -254,7 +254,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1040;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.U16;
+            itemInfo.DataType = (uint)PnDataType.UInt16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_HALLState");
@@ -266,7 +266,7 @@ namespace IXRANEX.ProductInfo.Drive
             // text, not converted to 35.6.
             itemInfo.PnAddr = 1041;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.U16;
+            itemInfo.DataType = (uint)PnDataType.UInt16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "0.1°C";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_MotorTemperature");
@@ -277,7 +277,7 @@ namespace IXRANEX.ProductInfo.Drive
             // Raw 123 with Scale 0.1 shows as 12.3 A.
             itemInfo.PnAddr = 1042;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             itemInfo.Scale = 0.1f;
             itemInfo.Unit = "A";
             itemInfo.Format = "0.0";
@@ -288,7 +288,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1043;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "PLS";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_PosInsCounter");
@@ -368,7 +368,7 @@ namespace IXRANEX.ProductInfo.Drive
             ParamMonitorItemInfo itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1024;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.U16;
+            itemInfo.DataType = (uint)PnDataType.UInt16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_DriveModeNow");
@@ -378,7 +378,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1000;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "PLS";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_FeedbackPlsAcc");
@@ -388,7 +388,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1002;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "RPM";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_MotorSpeed");
@@ -398,7 +398,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1004;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "PLS";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_TrackErrorPls");
@@ -408,7 +408,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1006;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "PLS";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_InsPlsAcc");
@@ -418,7 +418,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1008;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             // Same register as in the S620 list, but the unit text differs: KHz here, Kpps there.
             itemInfo.Unit = "KHz";
@@ -429,7 +429,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1010;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             itemInfo.Scale = 0.001f;
             itemInfo.Unit = "V";
             itemInfo.Format = "0.000";
@@ -442,7 +442,7 @@ namespace IXRANEX.ProductInfo.Drive
             // as -2.500 V.
             itemInfo.PnAddr = 1011;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             itemInfo.Scale = 0.001f;
             itemInfo.Unit = "V";
             itemInfo.Format = "0.000";
@@ -453,7 +453,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1012;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.U16;
+            itemInfo.DataType = (uint)PnDataType.UInt16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "1%";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_RegenerateBrakeLoadRate");
@@ -463,7 +463,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1013;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "1%";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_ActualLoadRate");
@@ -473,7 +473,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1014;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "1%";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_PeakLoadRate");
@@ -483,7 +483,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1015;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "1%";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_InstantTorque");
@@ -493,7 +493,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1016;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "PLS";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_EncoderSingleAbs");
@@ -503,7 +503,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1018;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_EncoderTurns");
@@ -513,7 +513,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1020;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.U16;
+            itemInfo.DataType = (uint)PnDataType.UInt16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "1%";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_LoadInertiaRatio");
@@ -525,7 +525,7 @@ namespace IXRANEX.ProductInfo.Drive
             // 1022, is therefore free to hold the battery voltage.
             itemInfo.PnAddr = 1021;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "V";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_BusVoltage");
@@ -535,7 +535,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1022;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             // Raw 360 with Scale 0.01 and Format "0.00" shows as 3.60 V.
             itemInfo.Scale = 0.01f;
             itemInfo.Unit = "V";
@@ -547,7 +547,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1023;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.S16;
+            itemInfo.DataType = (uint)PnDataType.Int16;
             itemInfo.Scale = 0.1f;
             itemInfo.Unit = "℃";
             itemInfo.Format = "0.0";
@@ -558,7 +558,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1031;
             itemInfo.PnCount = 1;
-            itemInfo.DataType = (uint)VarType.U16;
+            itemInfo.DataType = (uint)PnDataType.UInt16;
             itemInfo.Scale = 1;
             itemInfo.Unit = "";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_EncoderErrorCount");
@@ -570,7 +570,7 @@ namespace IXRANEX.ProductInfo.Drive
             // for separate 1-register items. It ends just before 1043.
             itemInfo.PnAddr = 1041;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "PLS";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_FullLoopPlsCounter");
@@ -580,7 +580,7 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = 1043;
             itemInfo.PnCount = 2;
-            itemInfo.DataType = (uint)VarType.S32;
+            itemInfo.DataType = (uint)PnDataType.Int32;
             itemInfo.Scale = 1;
             itemInfo.Unit = "PLS";
             itemInfo.Name = ProductInfo.Language.LanguageManager.GetString("Name_PosInsCounter");

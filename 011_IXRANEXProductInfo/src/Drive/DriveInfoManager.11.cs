@@ -147,9 +147,9 @@ namespace IXRANEX.ProductInfo.Drive
 					// remaining items come from the 1050 block.
 					item.PnAddr = 30;
 					item.PnCount = 1;
-					// PnCount 1 together with Type16I means one 16-bit register per item. A wider
+					// PnCount 1 together with UInt16 means one 16-bit register per item. A wider
 					// type would need a matching PnCount.
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					// ViewFormat is a display code passed through as is. Items in this file use
 					// 10, 20, 21, 30, 31 and 60, and entries with the same kind of content share a
 					// code, such as the counters, which use 10.
@@ -161,7 +161,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 31;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 60;
 					item.Note = LanguageManager.GetString("Note_CanBaudrate");
 					tmp.AddMonitorItem( item );
@@ -173,7 +173,7 @@ namespace IXRANEX.ProductInfo.Drive
 					// from both the parameter editor and this monitor.
 					item.PnAddr = 1155;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CanControllerMonitorSwitch");
 					tmp.AddMonitorItem( item );
@@ -185,7 +185,7 @@ namespace IXRANEX.ProductInfo.Drive
 					// covers, so they appear only on monitor pages.
 					item.PnAddr = 1050;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 31;
 					item.Note = LanguageManager.GetString("Note_CANopenStatus");
 					tmp.AddMonitorItem( item );
@@ -194,7 +194,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1051;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 20;
 					item.Note = LanguageManager.GetString("Note_NMTState");
 					tmp.AddMonitorItem( item );
@@ -203,7 +203,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1052;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CANopenMainCycle");
 					tmp.AddMonitorItem( item );
@@ -212,7 +212,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1053;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CANopenCommCycle");
 					tmp.AddMonitorItem( item );
@@ -221,7 +221,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1054;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CanControllerResetCounter");
 					tmp.AddMonitorItem( item );
@@ -230,7 +230,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1055;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CanREC");
 					tmp.AddMonitorItem( item );
@@ -239,7 +239,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1056;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CanTEC");
 					tmp.AddMonitorItem( item );
@@ -248,7 +248,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1057;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 30;
 					item.Note = LanguageManager.GetString("Note_CanEFLG");
 					tmp.AddMonitorItem( item );
@@ -257,7 +257,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1058;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 30;
 					item.Note = LanguageManager.GetString("Note_CanCANINTF");
 					tmp.AddMonitorItem( item );
@@ -266,7 +266,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1059;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 21;
 					item.Note = LanguageManager.GetString("Note_CanFpgaState");
 					tmp.AddMonitorItem( item );
@@ -275,7 +275,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1060;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 31;
 					item.Note = LanguageManager.GetString("Note_CanFpgaRxStatus");
 					tmp.AddMonitorItem( item );
@@ -284,7 +284,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1061;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CanFpgaRxCount");
 					tmp.AddMonitorItem( item );
@@ -293,7 +293,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1062;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 31;
 					item.Note = LanguageManager.GetString("Note_CanFpgaTxCtrl");
 					tmp.AddMonitorItem( item );
@@ -302,7 +302,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1063;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CanFpgaTxRequestCounter");
 					tmp.AddMonitorItem( item );
@@ -311,7 +311,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1064;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CanFpgaTxReqOkCounter");
 					tmp.AddMonitorItem( item );
@@ -320,7 +320,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1065;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CanFpgaTxReqFailCounter");
 					tmp.AddMonitorItem( item );
@@ -329,7 +329,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1066;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CanFpgaTxReqFailTimeoutCounter");
 					tmp.AddMonitorItem( item );
@@ -338,7 +338,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1067;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CanNMTRxCounter");
 					tmp.AddMonitorItem( item );
@@ -347,7 +347,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1068;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CanEmcyTxCounter");
 					tmp.AddMonitorItem( item );
@@ -356,7 +356,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1069;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CanSdoReqRxCounter");
 					tmp.AddMonitorItem( item );
@@ -365,7 +365,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1070;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_CanSdoAckTxCounter");
 					tmp.AddMonitorItem( item );
@@ -374,7 +374,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1071;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					// Addresses 1071 to 1079 alternate receive and transmit cycles: SYNC first,
 					// then RPDOn and TPDOn pairs for n = 1 to 4. 1072 and 1073 are the first pair,
@@ -386,7 +386,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1072;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_RPDO1RxCycle");
 					tmp.AddMonitorItem( item );
@@ -395,7 +395,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1073;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_TPDO1TxCycle");
 					tmp.AddMonitorItem( item );
@@ -404,7 +404,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1074;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_RPDO2RxCycle");
 					tmp.AddMonitorItem( item );
@@ -413,7 +413,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1075;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_TPDO2TxCycle");
 					tmp.AddMonitorItem( item );
@@ -422,7 +422,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1076;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_RPDO3RxCycle");
 					tmp.AddMonitorItem( item );
@@ -431,7 +431,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1077;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_TPDO3TxCycle");
 					tmp.AddMonitorItem( item );
@@ -440,7 +440,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1078;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_RPDO4RxCycle");
 					tmp.AddMonitorItem( item );
@@ -449,7 +449,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new CANopenMonitorItemInfo();
 					item.PnAddr = 1079;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_TPDO4TxCycle");
 					tmp.AddMonitorItem( item );
@@ -485,7 +485,7 @@ namespace IXRANEX.ProductInfo.Drive
 					// only value that differs between the two drive families.
 					item.PnAddr = 38;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatMonitorSwitch");
 					tmp.AddMonitorItem( item );
@@ -497,7 +497,7 @@ namespace IXRANEX.ProductInfo.Drive
 					// it, so entries cannot be shared between the CANopen and EtherCAT lists.
 					item.PnAddr = 1050;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 21;
 					item.Note = LanguageManager.GetString("Note_EcatSlaveAddr");
 					tmp.AddMonitorItem( item );
@@ -506,7 +506,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1051;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 21;
 					item.Note = LanguageManager.GetString("Note_EcatSlaveAlias");
 					tmp.AddMonitorItem( item );
@@ -515,7 +515,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1052;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatSyncErrorCounter");
 					tmp.AddMonitorItem( item );
@@ -524,7 +524,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1053;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 21;
 					item.Note = LanguageManager.GetString("Note_EcatALCtrl");
 					tmp.AddMonitorItem( item );
@@ -533,7 +533,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1054;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 21;
 					item.Note = LanguageManager.GetString("Note_EcatALStatus");
 					tmp.AddMonitorItem( item );
@@ -542,7 +542,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1055;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 21;
 					item.Note = LanguageManager.GetString("Note_EcatALStatusCode");
 					tmp.AddMonitorItem( item );
@@ -551,7 +551,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1056;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort0NaCounter");
 					tmp.AddMonitorItem( item );
@@ -560,7 +560,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1057;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort0RxErrorCounter");
 					tmp.AddMonitorItem( item );
@@ -569,7 +569,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1058;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort1NaCounter");
 					tmp.AddMonitorItem( item );
@@ -578,7 +578,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1059;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort1RxErrorCounter");
 					tmp.AddMonitorItem( item );
@@ -587,7 +587,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1060;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort0RTErrorCounter");
 					tmp.AddMonitorItem( item );
@@ -596,7 +596,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1061;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort1RTErrorCounter");
 					tmp.AddMonitorItem( item );
@@ -605,7 +605,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1062;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatDPUErrorCounter");
 					tmp.AddMonitorItem( item );
@@ -614,7 +614,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1063;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort0LinkLostCounter");
 					tmp.AddMonitorItem( item );
@@ -623,7 +623,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1064;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort1LinkLostCounter");
 					tmp.AddMonitorItem( item );
@@ -632,7 +632,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1065;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					// The DL status uses format 31, unlike the counters around it, which use 10.
 					item.ViewFormat = 31;
 					item.Note = LanguageManager.GetString("Note_EcatDLStatus");
@@ -666,7 +666,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 35;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatMonitorSwitch");
 					tmp.AddMonitorItem( item );
@@ -675,7 +675,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1050;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 21;
 					item.Note = LanguageManager.GetString("Note_EcatSlaveAddr");
 					tmp.AddMonitorItem( item );
@@ -684,7 +684,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1051;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 21;
 					item.Note = LanguageManager.GetString("Note_EcatSlaveAlias");
 					tmp.AddMonitorItem( item );
@@ -693,7 +693,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1052;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatSyncErrorCounter");
 					tmp.AddMonitorItem( item );
@@ -702,7 +702,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1053;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 21;
 					item.Note = LanguageManager.GetString("Note_EcatALCtrl");
 					tmp.AddMonitorItem( item );
@@ -711,7 +711,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1054;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 21;
 					item.Note = LanguageManager.GetString("Note_EcatALStatus");
 					tmp.AddMonitorItem( item );
@@ -720,7 +720,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1055;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 21;
 					item.Note = LanguageManager.GetString("Note_EcatALStatusCode");
 					tmp.AddMonitorItem( item );
@@ -729,7 +729,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1056;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort0NaCounter");
 					tmp.AddMonitorItem( item );
@@ -738,7 +738,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1057;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort0RxErrorCounter");
 					tmp.AddMonitorItem( item );
@@ -747,7 +747,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1058;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort1NaCounter");
 					tmp.AddMonitorItem( item );
@@ -756,7 +756,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1059;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort1RxErrorCounter");
 					tmp.AddMonitorItem( item );
@@ -765,7 +765,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1060;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort0RTErrorCounter");
 					tmp.AddMonitorItem( item );
@@ -774,7 +774,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1061;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort1RTErrorCounter");
 					tmp.AddMonitorItem( item );
@@ -783,7 +783,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1062;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatDPUErrorCounter");
 					tmp.AddMonitorItem( item );
@@ -792,7 +792,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1063;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort0LinkLostCounter");
 					tmp.AddMonitorItem( item );
@@ -801,7 +801,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1064;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 10;
 					item.Note = LanguageManager.GetString("Note_EcatPort1LinkLostCounter");
 					tmp.AddMonitorItem( item );
@@ -810,7 +810,7 @@ namespace IXRANEX.ProductInfo.Drive
 					item = new EcatMonitorItemInfo();
 					item.PnAddr = 1065;
 					item.PnCount = 1;
-					item.DataType = (uint)Desc_Pn.Type_Pn.Type16I;
+					item.DataType = (uint)PnDataType.UInt16;
 					item.ViewFormat = 31;
 					item.Note = LanguageManager.GetString("Note_EcatDLStatus");
 					tmp.AddMonitorItem( item );

@@ -113,7 +113,7 @@ namespace IXRANEX.ProductInfo.Drive
             item.PnAddr = 1024;
             item.PnCount = 1;
             // This is a single 16-bit register read as a signed value with no scaling.
-            item.DataType = StdDriveMonVarType.Int16;
+            item.DataType = (uint)PnDataType.Int16;
             item.Scale = 1.0f;
             item.Unit = "";
             item.Name = LanguageManager.GetString("Name_DriveModeNow");
@@ -124,7 +124,7 @@ namespace IXRANEX.ProductInfo.Drive
             // This Int32 value spans two registers (1000 and 1001).
             item.PnAddr = 1000;
             item.PnCount = 2;
-            item.DataType = StdDriveMonVarType.Int32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "PLS";
             item.Name = LanguageManager.GetString("Name_FeedbackPlsAcc");
@@ -134,7 +134,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1002;
             item.PnCount = 2;
-            item.DataType = StdDriveMonVarType.Int32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "RPM";
             item.Name = LanguageManager.GetString("Name_MotorSpeed");
@@ -144,7 +144,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1004;
             item.PnCount = 2;
-            item.DataType = StdDriveMonVarType.Int32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "PLS";
             item.Name = LanguageManager.GetString("Name_TrackErrorPls");
@@ -154,7 +154,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1006;
             item.PnCount = 2;
-            item.DataType = StdDriveMonVarType.Int32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "PLS";
             item.Name = LanguageManager.GetString("Name_InsPlsAcc");
@@ -164,7 +164,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1008;
             item.PnCount = 2;
-            item.DataType = StdDriveMonVarType.Int32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "Kpps";
             item.Name = LanguageManager.GetString("Name_InsPlsFrequency");
@@ -174,7 +174,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1010;
             item.PnCount = 1;
-            item.DataType = StdDriveMonVarType.UInt0_15;
+            item.DataType = (uint)PnDataType.UInt16;
             // The raw register value is multiplied by Scale, so a raw 2500 becomes 2.500 V. The
             // format string keeps the three decimals that a 0.001 step needs.
             item.Scale = 0.001f;
@@ -187,7 +187,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1011;
             item.PnCount = 1;
-            item.DataType = StdDriveMonVarType.UInt0_15;
+            item.DataType = (uint)PnDataType.UInt16;
             // This uses the same scaling as A1: a raw 1234 is shown as 1.234 V.
             item.Scale = 0.001f;
             item.Unit = "V";
@@ -199,7 +199,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1012;
             item.PnCount = 1;
-            item.DataType = StdDriveMonVarType.Int16;
+            item.DataType = (uint)PnDataType.Int16;
             item.Scale = 1f;
             item.Unit = "1%";
             item.Name = LanguageManager.GetString("Name_RegenerateBrakeLoadRate");
@@ -209,7 +209,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1013;
             item.PnCount = 1;
-            item.DataType = StdDriveMonVarType.UInt0_15;
+            item.DataType = (uint)PnDataType.UInt16;
             item.Scale = 1f;
             item.Unit = "1%";
             item.Name = LanguageManager.GetString("Name_ActualLoadRate");
@@ -219,7 +219,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1014;
             item.PnCount = 1;
-            item.DataType = StdDriveMonVarType.UInt0_15;
+            item.DataType = (uint)PnDataType.UInt16;
             item.Scale = 1f;
             item.Unit = "1%";
             item.Name = LanguageManager.GetString("Name_PeakLoadRate");
@@ -229,7 +229,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1015;
             item.PnCount = 1;
-            item.DataType = StdDriveMonVarType.UInt0_15;
+            item.DataType = (uint)PnDataType.UInt16;
             item.Scale = 1f;
             item.Unit = "1%";
             item.Name = LanguageManager.GetString("Name_InstantTorque");
@@ -239,7 +239,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1016;
             item.PnCount = 2;
-            item.DataType = StdDriveMonVarType.Int32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "PLS";
             item.Name = LanguageManager.GetString("Name_EncoderSingleAbs");
@@ -249,7 +249,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1018;
             item.PnCount = 2;
-            item.DataType = StdDriveMonVarType.Int32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "";
             item.Name = LanguageManager.GetString("Name_EncoderTurns");
@@ -259,7 +259,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1020;
             item.PnCount = 1;
-            item.DataType = StdDriveMonVarType.Int16;
+            item.DataType = (uint)PnDataType.Int16;
             item.Scale = 1f;
             item.Unit = "1%";
             item.Name = LanguageManager.GetString("Name_LoadInertiaRatio");
@@ -269,7 +269,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1021;
             item.PnCount = 1;
-            item.DataType = StdDriveMonVarType.UInt0_15;
+            item.DataType = (uint)PnDataType.UInt16;
             item.Scale = 1;
             item.Unit = "V";
             item.Name = LanguageManager.GetString("Name_BusVoltage");
@@ -279,7 +279,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1023;
             item.PnCount = 1;
-            item.DataType = StdDriveMonVarType.UInt0_15;
+            item.DataType = (uint)PnDataType.UInt16;
             // The temperature comes in tenths of a degree, so a raw 253 is shown as 25.3 ℃ with
             // one decimal.
             item.Scale = 0.1f;
@@ -294,9 +294,8 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1025;
             item.PnCount = 2;
-            // The data type is Int64 but only two registers are read here. Keep PnCount consistent
-            // with whatever the reader expects for this type.
-            item.DataType = StdDriveMonVarType.Int64;
+            // Two registers hold a Float, as for the same item of the other series.
+            item.DataType = (uint)PnDataType.Float;
             item.Scale = 1f;
             item.Unit = "";
             item.Name = LanguageManager.GetString("Name_CurrentLoopFrequency");
@@ -306,7 +305,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1027;
             item.PnCount = 2;
-            item.DataType = StdDriveMonVarType.Int32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1f;
             item.Unit = "PLS";
             item.Name = LanguageManager.GetString("Name_PositionLoopInsAccWithGear");
@@ -316,7 +315,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1031;
             item.PnCount = 1;
-            item.DataType = StdDriveMonVarType.Int16;
+            item.DataType = (uint)PnDataType.Int16;
             item.Scale = 1f;
             item.Unit = "";
             item.Name = LanguageManager.GetString("Name_EncoderErrorCount");
@@ -328,7 +327,7 @@ namespace IXRANEX.ProductInfo.Drive
             // The run time is a 64-bit unsigned counter, so it takes four 16-bit registers (1032
             // to 1035).
             item.PnCount = 4;
-            item.DataType = StdDriveMonVarType.UInt64;
+            item.DataType = (uint)PnDataType.UInt64;
             item.Scale = 1f;
             item.Unit = "";
             item.Name = LanguageManager.GetString("Name_RunTime");
@@ -338,7 +337,7 @@ namespace IXRANEX.ProductInfo.Drive
             item = new ParamMonitorItemInfo();
             item.PnAddr = 1043;
             item.PnCount = 2;
-            item.DataType = StdDriveMonVarType.Int32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1f;
             item.Unit = "PLS";
             item.Name = LanguageManager.GetString("Name_PosInsCounter");

@@ -510,7 +510,7 @@ namespace IXRANEX.ProductInfo.Drive
 
             pmInfo.PnAddr = 0x0400;
             pmInfo.PnCount = 1;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_UINT16;
+            pmInfo.DataType = (uint)PnDataType.UInt16;
             pmInfo.Scale = 1;
             pmInfo.Unit = "";
             pmInfo.Name = LanguageManager.GetString("Name_DriveModeNow");
@@ -521,7 +521,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x03E8;
             pmInfo.PnCount = 2;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT32;
+            pmInfo.DataType = (uint)PnDataType.Int32;
             pmInfo.Scale = 1;
             pmInfo.Unit = "PLS";
             pmInfo.Name = LanguageManager.GetString("Name_FeedbackPlsAcc");
@@ -531,7 +531,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x03EA;
             pmInfo.PnCount = 2;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT32;
+            pmInfo.DataType = (uint)PnDataType.Int32;
             pmInfo.Scale = 1;
             pmInfo.Unit = "RPM";
             pmInfo.Name = LanguageManager.GetString("Name_MotorSpeed");
@@ -541,7 +541,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x03EC;
             pmInfo.PnCount = 2;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT32;
+            pmInfo.DataType = (uint)PnDataType.Int32;
             pmInfo.Scale = 1;
             pmInfo.Unit = "PLS";
             pmInfo.Name = LanguageManager.GetString("Name_TrackErrorPls");
@@ -551,7 +551,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x03EE;
             pmInfo.PnCount = 2;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT32;
+            pmInfo.DataType = (uint)PnDataType.Int32;
             pmInfo.Scale = 1;
             pmInfo.Unit = "PLS";
             pmInfo.Name = LanguageManager.GetString("Name_InsPlsAcc");
@@ -561,7 +561,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x03F0;
             pmInfo.PnCount = 2;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT32;
+            pmInfo.DataType = (uint)PnDataType.Int32;
             pmInfo.Scale = 1;
             pmInfo.Unit = "Kpps";
             pmInfo.Name = LanguageManager.GetString("Name_InsPlsFrequency");
@@ -575,7 +575,7 @@ namespace IXRANEX.ProductInfo.Drive
             // This item shares register 0x3F2 with AI1's AiVoltagePnAddr.
             pmInfo.PnAddr = 0x03F2;
             pmInfo.PnCount = 1;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT16;
+            pmInfo.DataType = (uint)PnDataType.Int16;
             pmInfo.Scale = 1.0f / 1000;
             pmInfo.Unit = "V";
             pmInfo.Format = "0.000";
@@ -587,7 +587,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x03F4;
             pmInfo.PnCount = 1;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_UINT16;
+            pmInfo.DataType = (uint)PnDataType.UInt16;
             pmInfo.Scale = 1;
             pmInfo.Unit = "1%";
             pmInfo.Name = LanguageManager.GetString("Name_RegenerateBrakeLoadRate");
@@ -597,7 +597,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x03F5;
             pmInfo.PnCount = 1;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT16;
+            pmInfo.DataType = (uint)PnDataType.Int16;
             pmInfo.Scale = 1;
             pmInfo.Unit = "1%";
             pmInfo.Name = LanguageManager.GetString("Name_ActualLoadRate");
@@ -607,7 +607,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x03F6;
             pmInfo.PnCount = 1;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT16;
+            pmInfo.DataType = (uint)PnDataType.Int16;
             pmInfo.Scale = 1;
             pmInfo.Unit = "1%";
             pmInfo.Name = LanguageManager.GetString("Name_PeakLoadRate");
@@ -617,7 +617,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x03F7;
             pmInfo.PnCount = 1;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT16;
+            pmInfo.DataType = (uint)PnDataType.Int16;
             pmInfo.Scale = 1;
             pmInfo.Unit = "1%";
             pmInfo.Name = LanguageManager.GetString("Name_InstantTorque");
@@ -627,7 +627,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x03F8;
             pmInfo.PnCount = 2;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT32;
+            pmInfo.DataType = (uint)PnDataType.Int32;
             pmInfo.Scale = 1;
             pmInfo.Unit = "PLS";
             pmInfo.Name = LanguageManager.GetString("Name_EncoderSingleAbs");
@@ -637,7 +637,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x03FA;
             pmInfo.PnCount = 2;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT32;
+            pmInfo.DataType = (uint)PnDataType.Int32;
             pmInfo.Scale = 1;
             pmInfo.Unit = "";
             pmInfo.Name = LanguageManager.GetString("Name_EncoderTurns");
@@ -647,7 +647,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x03FC;
             pmInfo.PnCount = 1;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_UINT16;
+            pmInfo.DataType = (uint)PnDataType.UInt16;
             pmInfo.Scale = 1;
             pmInfo.Unit = "1%";
             pmInfo.Name = LanguageManager.GetString("Name_LoadInertiaRatio");
@@ -657,7 +657,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x03FD;
             pmInfo.PnCount = 1;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT16;
+            pmInfo.DataType = (uint)PnDataType.Int16;
             pmInfo.Scale = 1;
             pmInfo.Unit = "V";
             pmInfo.Name = LanguageManager.GetString("Name_BusVoltage");
@@ -668,7 +668,7 @@ namespace IXRANEX.ProductInfo.Drive
             // 0x03FE is skipped, since the bus voltage item at 0x03FD has a count of 1.
             pmInfo.PnAddr = 0x03FF;
             pmInfo.PnCount = 1;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT16;
+            pmInfo.DataType = (uint)PnDataType.Int16;
             // The value is in tenths of a degree, so a raw 456 shows as "45.6" ℃.
             pmInfo.Scale = 1.0f / 10;
             pmInfo.Unit = "℃";
@@ -680,7 +680,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x0401;
             pmInfo.PnCount = 2;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_UINT32;
+            pmInfo.DataType = (uint)PnDataType.UInt32;
             pmInfo.Scale = 1;
             pmInfo.Unit = "";
             pmInfo.Name = LanguageManager.GetString("Name_CurrentLoopFrequency");
@@ -690,7 +690,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x0403;
             pmInfo.PnCount = 2;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT32;
+            pmInfo.DataType = (uint)PnDataType.Int32;
             pmInfo.Scale = 1;
             pmInfo.Unit = "PLS";
             pmInfo.Name = LanguageManager.GetString("Name_PositionLoopInsAccWithGear");
@@ -701,7 +701,7 @@ namespace IXRANEX.ProductInfo.Drive
             // 0x0405 and 0x0406 are skipped after the two-word item at 0x0403.
             pmInfo.PnAddr = 0x0407;
             pmInfo.PnCount = 1;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_UINT16;
+            pmInfo.DataType = (uint)PnDataType.UInt16;
             pmInfo.Scale = 1;
             pmInfo.Unit = "";
             pmInfo.Name = LanguageManager.GetString("Name_EncoderErrorCount");
@@ -713,7 +713,7 @@ namespace IXRANEX.ProductInfo.Drive
             // This is a four-word signed 64-bit value that covers 0x0408 through 0x040B, so the
             // next item cannot start before 0x040C.
             pmInfo.PnCount = 4;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT64;
+            pmInfo.DataType = (uint)PnDataType.UInt64;
             pmInfo.Scale = 1;
             pmInfo.Unit = "";
             pmInfo.Name = LanguageManager.GetString("Name_RunTime");
@@ -724,7 +724,7 @@ namespace IXRANEX.ProductInfo.Drive
             pmInfo = new ParamMonitorItemInfo();
             pmInfo.PnAddr = 0x0410;
             pmInfo.PnCount = 1;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_UINT16;
+            pmInfo.DataType = (uint)PnDataType.UInt16;
             pmInfo.Scale = 1;
             pmInfo.Unit = "";
             pmInfo.Name = LanguageManager.GetString("Name_HALLState");
@@ -736,7 +736,7 @@ namespace IXRANEX.ProductInfo.Drive
             // item.
             pmInfo.PnAddr = 0x0413;
             pmInfo.PnCount = 2;
-            pmInfo.DataType = (uint)DrivePnDataType.TYPE_INT32;
+            pmInfo.DataType = (uint)PnDataType.Int32;
             pmInfo.Scale = 1;
             pmInfo.Unit = "PLS";
             pmInfo.Name = LanguageManager.GetString("Name_PosInsCounter");

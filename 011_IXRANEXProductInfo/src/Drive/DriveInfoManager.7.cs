@@ -123,7 +123,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1024 + baseAddr);
             item.PnCount = 1;
-            item.DataType = (uint)DataType.UINT_16_NORMAL;
+            item.DataType = (uint)PnDataType.UInt16;
             item.Scale = 1.0f;
             item.Unit = "";
             item.Name = LanguageManager.GetString("Name_DriveModeNow");
@@ -133,7 +133,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1000 + baseAddr);
             item.PnCount = 2;
-            item.DataType = (uint)DataType.INT_32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "PLS";
             item.Name = LanguageManager.GetString("Name_FeedbackPlsAcc");
@@ -143,7 +143,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1002 + baseAddr);
             item.PnCount = 2;
-            item.DataType = (uint)DataType.INT_32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "RPM";
             item.Name = LanguageManager.GetString("Name_MotorSpeed");
@@ -153,7 +153,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1004 + baseAddr);
             item.PnCount = 2;
-            item.DataType = (uint)DataType.INT_32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "PLS";
             item.Name = LanguageManager.GetString("Name_TrackErrorPls");
@@ -163,7 +163,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1006 + baseAddr);
             item.PnCount = 2;
-            item.DataType = (uint)DataType.INT_32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "PLS";
             item.Name = LanguageManager.GetString("Name_InsPlsAcc");
@@ -173,7 +173,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1008 + baseAddr);
             item.PnCount = 2;
-            item.DataType = (uint)DataType.INT_32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "Kpps";
             item.Name = LanguageManager.GetString("Name_InsPlsFrequency");
@@ -183,7 +183,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1012 + baseAddr);
             item.PnCount = 1;
-            item.DataType = (uint)DataType.UINT_16_NORMAL;
+            item.DataType = (uint)PnDataType.UInt16;
             item.Scale = 1.0f;
             item.Unit = "1%";
             item.Name = LanguageManager.GetString("Name_RegenerateBrakeLoadRate");
@@ -193,7 +193,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1013 + baseAddr);
             item.PnCount = 1;
-            item.DataType = (uint)DataType.INT16_MONOTONE;
+            item.DataType = (uint)PnDataType.Int16;
             item.Scale = 1.0f;
             item.Unit = "1%";
             item.Name = LanguageManager.GetString("Name_ActualLoadRate");
@@ -203,7 +203,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1014 + baseAddr);
             item.PnCount = 1;
-            item.DataType = (uint)DataType.INT16_MONOTONE;
+            item.DataType = (uint)PnDataType.Int16;
             item.Scale = 1.0f;
             item.Unit = "1%";
             item.Name = LanguageManager.GetString("Name_PeakLoadRate");
@@ -213,7 +213,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1015 + baseAddr);
             item.PnCount = 1;
-            item.DataType = (uint)DataType.INT16_MONOTONE;
+            item.DataType = (uint)PnDataType.Int16;
             item.Scale = 1.0f;
             item.Unit = "1%";
             item.Name = LanguageManager.GetString("Name_InstantTorque");
@@ -223,7 +223,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1016 + baseAddr);
             item.PnCount = 2;
-            item.DataType = (uint)DataType.INT_32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "PLS";
             item.Name = LanguageManager.GetString("Name_EncoderSingleAbs");
@@ -233,7 +233,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1018 + baseAddr);
             item.PnCount = 2;
-            item.DataType = (uint)DataType.INT_32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "";
             item.Name = LanguageManager.GetString("Name_EncoderTurns");
@@ -243,7 +243,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1020 + baseAddr);
             item.PnCount = 1;
-            item.DataType = (uint)DataType.UINT_16_NORMAL;
+            item.DataType = (uint)PnDataType.UInt16;
             item.Scale = 1.0f;
             item.Unit = "1%";
             item.Name = LanguageManager.GetString("Name_LoadInertiaRatio");
@@ -253,7 +253,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1021 + baseAddr);
             item.PnCount = 1;
-            item.DataType = (uint)DataType.INT16_MONOTONE;
+            item.DataType = (uint)PnDataType.Int16;
             item.Scale = 1.0f;
             item.Unit = "V";
             item.Name = LanguageManager.GetString("Name_BusVoltage");
@@ -263,7 +263,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1023 + baseAddr);
             item.PnCount = 1;
-            item.DataType = (uint)DataType.INT16_MONOTONE;
+            item.DataType = (uint)PnDataType.Int16;
             // The raw value is multiplied by 0.1 and shown with one decimal place. For example, a
             // raw value of 453 is shown as 45.3 ℃.
             item.Scale = 0.1f;
@@ -276,7 +276,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1025 + baseAddr);
             item.PnCount = 2;
-            item.DataType = (uint)DataType.UINT_32;
+            item.DataType = (uint)PnDataType.UInt32;
             item.Scale = 1.0f;
             item.Unit = "";
             item.Name = LanguageManager.GetString("Name_CurrentLoopFrequency");
@@ -286,7 +286,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1027 + baseAddr);
             item.PnCount = 2;
-            item.DataType = (uint)DataType.INT_32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "PLS";
             item.Name = LanguageManager.GetString("Name_PositionLoopInsAccWithGear");
@@ -296,7 +296,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1031 + baseAddr);
             item.PnCount = 1;
-            item.DataType = (uint)DataType.UINT_16_NORMAL;
+            item.DataType = (uint)PnDataType.UInt16;
             item.Scale = 1.0f;
             item.Unit = "";
             item.Name = LanguageManager.GetString("Name_EncoderErrorCount");
@@ -307,7 +307,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1032 + baseAddr);
             item.PnCount = 4;
-            item.DataType = (uint)DataType.INT_64;
+            item.DataType = (uint)PnDataType.UInt64;
             item.Scale = 1.0f;
             item.Unit = "";
             item.Name = LanguageManager.GetString("Name_RunTime");
@@ -317,7 +317,7 @@ namespace IXRANEX.ProductInfo.Drive {
             item = new ParamMonitorItemInfo();
             item.PnAddr = (ushort)(1043 + baseAddr);
             item.PnCount = 2;
-            item.DataType = (uint)DataType.INT_32;
+            item.DataType = (uint)PnDataType.Int32;
             item.Scale = 1.0f;
             item.Unit = "PLS";
             item.Name = LanguageManager.GetString("Name_PosInsCounter");

@@ -138,7 +138,7 @@ namespace IXRANEX.ProductInfo.Drive
             drvFeature.RegisterConfig(cfg);
 
             // All monitor addresses are offset by PnAddrBase. Each item's PnCount must match its
-            // data type: Int32 and Float take 2 registers, 16-bit types take 1, and the ASCII item
+            // data type: Int32 and Float take 2 registers, 16-bit types take 1, and the UInt64 item
             // takes 4.
             ushort offset = drvFeature.PnAddrBase;
             ParamMonitorItemInfo itemInfo = null;
@@ -329,11 +329,11 @@ namespace IXRANEX.ProductInfo.Drive
             itemInfo.Note = "";
             cfg.AddDefaultItem(itemInfo);
 
-            // This 4-register ASCII item covers 0x0408 to 0x040B.
+            // This 4-register UInt64 item covers 0x0408 to 0x040B.
             itemInfo = new ParamMonitorItemInfo();
             itemInfo.PnAddr = (ushort)(0x0408 + offset);
             itemInfo.PnCount = 4;
-            itemInfo.DataType = (uint)PnDataType.ASCII;
+            itemInfo.DataType = (uint)PnDataType.UInt64;
             itemInfo.Scale = 1.0f;
             itemInfo.Unit = "";
             itemInfo.Name = LanguageManager.GetString("Name_RunTime");

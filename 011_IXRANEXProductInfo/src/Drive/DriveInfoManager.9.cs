@@ -29,24 +29,24 @@ namespace IXRANEX.ProductInfo.Drive
             CANopenMonitorItemInfo item = new CANopenMonitorItemInfo();
             item.PnAddr = 48;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_CanBaudRate_List");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 49;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_CanNodeID");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 35;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_CanMonitorWatch");
             config.AddMonitorItem(item);
 
@@ -55,80 +55,80 @@ namespace IXRANEX.ProductInfo.Drive
             // (PnCount = 1) and is read as INT32 and shown in decimal.
             item.PnAddr = 1050;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_CANLastAlarmCode");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1051;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_NMTState_List");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1052;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_HeartbeatConsumer1NodeState");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1053;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_HeartbeatConsumer2NodeState");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1054;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_HeartbeatConsumer3NodeState");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1055;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_HeartbeatConsumer4NodeState");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1056;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_MaxHeartbeatTimeOFHeartbeatConsumer1");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1057;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_MaxHeartbeatTimeOFHeartbeatConsumer2");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1058;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_MaxHeartbeatTimeOFHeartbeatConsumer3");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1059;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_MaxHeartbeatTimeOFHeartbeatConsumer4");
             config.AddMonitorItem(item);
 
@@ -137,48 +137,48 @@ namespace IXRANEX.ProductInfo.Drive
             // 1060, 1061 and 1064 to 1077 are not listed as monitor items.
             item.PnAddr = 1062;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_402StateMachineState");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1063;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_EachModeStateMachineState");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1078;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_MultiSegmentNumber");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1079;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_MachineResetNumber");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1080;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_CANReceiveErrorCumulatNumber");
             config.AddMonitorItem(item);
 
             item = new CANopenMonitorItemInfo();
             item.PnAddr = 1081;
             item.PnCount = 1;
-            item.DataType = (uint)Info.MetaType.INT32;
-            item.ViewFormat = (uint)Info.ViewFormat.DEC;
+            item.DataType = (uint)PnDataType.Int32;
+            item.ViewFormat = 10;
             item.Note = LanguageManager.GetString("Note_CANSendErrorCumulatNumber");
             config.AddMonitorItem(item);
             #endregion

@@ -8,6 +8,10 @@ namespace IXRANEX.ProductInfo.Drive
     /// </summary>
     public partial class DriveInfoManager
     {
+        private DriveSeries theDriveSeries = new DriveSeries();
+        private Dictionary<uint, DriveInfo> theDriveInfoItems = new Dictionary<uint, DriveInfo>();
+        private Dictionary<string, uint> theIntenalIDItems = new Dictionary<string, uint>();
+
         /// <summary>
         /// Sets the language.
         /// </summary>
@@ -137,6 +141,45 @@ namespace IXRANEX.ProductInfo.Drive
                 return GetDriveInfo(theIntenalIDItems[internalModel]);
             }
 
+            return null;
+        }
+
+        /// <summary>
+        /// The drive a connected drive answers as: Pn1327 and Pn1330 identify the model, Pn1333 to
+        /// Pn1335 its date (see SearchMatchDriveInfo). Null when none matches.
+        /// </summary>
+        public DriveInfo GetDriveInfo(ushort Pn1327, ushort Pn1330, ushort Pn1333, ushort Pn1334, ushort Pn1335)
+        {
+            return SearchMatchDriveInfo(new ushort[] { Pn1327, Pn1330, Pn1333, Pn1334, Pn1335 });
+        }
+
+        /// <summary>
+        /// The first drive with this Pn1327, or null.
+        /// </summary>
+        public DriveInfo GetDriveInfoByPn1327(ushort Pn1327)
+        {
+            foreach (var drvInfo in theDriveInfoItems.Values)
+            {
+                if (drvInfo.Pn1327 == Pn1327)
+                {
+                    return drvInfo;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The first drive whose GetDriveType() equals driveType, or null.
+        /// </summary>
+        public DriveInfo GetDriveInfoByType(ushort driveType)
+        {
+            foreach (var drvInfo in theDriveInfoItems.Values)
+            {
+                if (drvInfo.GetDriveType() == driveType)
+                {
+                    return drvInfo;
+                }
+            }
             return null;
         }
 
@@ -595,7 +638,7 @@ namespace IXRANEX.ProductInfo.Drive
             LowVoltage_MotorCustomConfig_Load(drvInfo.DrvFeature);
             LowVoltage_MotorCustomWizardConfig_Load(drvInfo.DrvFeature);
             S400_IOMonitorConfig_Load(drvInfo.DrvFeature);
-            LowVoltage_ParamMonitorConfig_Load(drvInfo.DrvFeature);
+            DBUS_ParamMonitorConfig_Load(drvInfo.DrvFeature);
         }
 
         /// <summary>
@@ -612,7 +655,7 @@ namespace IXRANEX.ProductInfo.Drive
             CAN_CANopenSetupConfig_Load(drvInfo.DrvFeature);
             LowVoltage_MotorCustomWizardConfig_Load(drvInfo.DrvFeature);
             S400_IOMonitorConfig_Load(drvInfo.DrvFeature);
-            LowVoltage_ParamMonitorConfig_Load(drvInfo.DrvFeature);
+            DBUS_ParamMonitorConfig_Load(drvInfo.DrvFeature);
             CAN_CANopenMonitorConfig_Load(drvInfo.DrvFeature);
         }
 
@@ -628,7 +671,7 @@ namespace IXRANEX.ProductInfo.Drive
             LowVoltage_MotorCustomConfig_Load(drvInfo.DrvFeature);
             LowVoltage_MotorCustomWizardConfig_Load(drvInfo.DrvFeature);
             S400_IOMonitorConfig_Load(drvInfo.DrvFeature);
-            LowVoltage_ParamMonitorConfig_Load(drvInfo.DrvFeature);
+            DBUS_ParamMonitorConfig_Load(drvInfo.DrvFeature);
             // The EtherCAT variant reuses the 300 monitor layout.
             EtherCAT_EcatMonitorConfig_Load_300(drvInfo.DrvFeature);
         }
@@ -829,7 +872,7 @@ namespace IXRANEX.ProductInfo.Drive
             LowVoltage_MotorCustomConfig_Load(drvInfo.DrvFeature);
             LowVoltage_MotorCustomWizardConfig_Load(drvInfo.DrvFeature);
             S500_IOMonitorConfig_Load(drvInfo.DrvFeature);
-            LowVoltage_ParamMonitorConfig_Load(drvInfo.DrvFeature);
+            DBUS_ParamMonitorConfig_Load(drvInfo.DrvFeature);
         }
 
         /// <summary>
@@ -845,7 +888,7 @@ namespace IXRANEX.ProductInfo.Drive
             CAN_CANopenSetupConfig_Load(drvInfo.DrvFeature);
             LowVoltage_MotorCustomWizardConfig_Load(drvInfo.DrvFeature);
             S500_IOMonitorConfig_Load(drvInfo.DrvFeature);
-            LowVoltage_ParamMonitorConfig_Load(drvInfo.DrvFeature);
+            DBUS_ParamMonitorConfig_Load(drvInfo.DrvFeature);
             CAN_CANopenMonitorConfig_Load(drvInfo.DrvFeature);
         }
 
@@ -862,7 +905,7 @@ namespace IXRANEX.ProductInfo.Drive
             // only the wizard.
             LowVoltage_MotorCustomWizardConfig_Load(drvInfo.DrvFeature);
             S500_IOMonitorConfig_Load(drvInfo.DrvFeature);
-            LowVoltage_ParamMonitorConfig_Load(drvInfo.DrvFeature);
+            DBUS_ParamMonitorConfig_Load(drvInfo.DrvFeature);
             EtherCAT_EcatMonitorConfig_Load_300(drvInfo.DrvFeature);
         }
 
@@ -1044,7 +1087,7 @@ namespace IXRANEX.ProductInfo.Drive
             LowVoltage_MotorCustomConfig_Load(drvInfo.DrvFeature);
             LowVoltage_MotorCustomWizardConfig_Load(drvInfo.DrvFeature);
             S601_IOMonitorConfig_Load(drvInfo.DrvFeature);
-            LowVoltage_ParamMonitorConfig_Load(drvInfo.DrvFeature);
+            DBUS_ParamMonitorConfig_Load(drvInfo.DrvFeature);
         }
 
         /// <summary>
@@ -1062,7 +1105,7 @@ namespace IXRANEX.ProductInfo.Drive
             CAN_CANopenSetupConfig_Load(drvInfo.DrvFeature);
             LowVoltage_MotorCustomWizardConfig_Load(drvInfo.DrvFeature);
             S601_IOMonitorConfig_Load(drvInfo.DrvFeature);
-            LowVoltage_ParamMonitorConfig_Load(drvInfo.DrvFeature);
+            DBUS_ParamMonitorConfig_Load(drvInfo.DrvFeature);
             CAN_CANopenMonitorConfig_Load(drvInfo.DrvFeature);
         }
 
@@ -1078,7 +1121,7 @@ namespace IXRANEX.ProductInfo.Drive
             LowVoltage_MotorCustomConfig_Load(drvInfo.DrvFeature);
             LowVoltage_MotorCustomWizardConfig_Load(drvInfo.DrvFeature);
             S601_IOMonitorConfig_Load(drvInfo.DrvFeature);
-            LowVoltage_ParamMonitorConfig_Load(drvInfo.DrvFeature);
+            DBUS_ParamMonitorConfig_Load(drvInfo.DrvFeature);
             // The EtherCAT monitor is loaded last and uses the 300 layout, like S400 and S500.
             EtherCAT_EcatMonitorConfig_Load_300(drvInfo.DrvFeature);
         }

@@ -44,7 +44,7 @@ namespace DriveOscilloscope.Comm
             int taskID = 1;
             DrvCommTask task = this.ReadDriveInfo_CreateCommTask(taskID, pnAddrBase);
             this.TaskStart_RaiseEvent(task);
-            if (this.ExecuteDrvCommTask(task) == DrvCommStatus.OK)
+            if (this.ExecuteDrvCommTask(task) == DrvCommTaskResult.OK)
             {
                 this.ReadDriveInfo_ParseCommTask(task, readBytes);
                 ushort hdwId_M = BitConverter.ToUInt16(readBytes, 0);

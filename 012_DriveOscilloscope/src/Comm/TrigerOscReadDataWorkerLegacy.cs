@@ -414,23 +414,23 @@ namespace DriveOscilloscope.Comm
 
             if (oscPnSetup.TrigerType == 0)
             {
-                trigerSetup.TrigerType = DriveOscTrigerType.TT_POSITIVE_EDGE;
+                trigerSetup.TrigerType = (int)DriveOscTrigerType.TT_POSITIVE_EDGE;
             }
             else if (oscPnSetup.TrigerType == 1)
             {
-                trigerSetup.TrigerType = DriveOscTrigerType.TT_FALLEDGE;
+                trigerSetup.TrigerType = (int)DriveOscTrigerType.TT_FALLEDGE;
             }
             else if (oscPnSetup.TrigerType == 2)
             {
-                trigerSetup.TrigerType = DriveOscTrigerType.TT_SINGLE;
+                trigerSetup.TrigerType = (int)DriveOscTrigerType.TT_SINGLE;
             }
             else if (oscPnSetup.TrigerType == 3)
             {
-                trigerSetup.TrigerType = DriveOscTrigerType.TT_ONPNCONDITION;
+                trigerSetup.TrigerType = (int)DriveOscTrigerType.TT_ONPNCONDITION;
             }
             else if (oscPnSetup.TrigerType == 4)
             {
-                trigerSetup.TrigerType = DriveOscTrigerType.TT_IOPOSITIVE_EDGE;
+                trigerSetup.TrigerType = (int)DriveOscTrigerType.TT_IOPOSITIVE_EDGE;
             }
             if (oscPnSetup.TrigerType == 0 || oscPnSetup.TrigerType == 4)
             {
@@ -479,11 +479,11 @@ namespace DriveOscilloscope.Comm
 
             if (oscPnSetup.TrigerPnDataType == 0)
             {
-                trigerSetup.TrigerPnDataType = DriveOscTrigerPnDataType.TPDT_16BITS_UINT;
+                trigerSetup.TrigerPnDataType = DriveOscPnDataType.S16;
             }
             else if (oscPnSetup.TrigerPnDataType == 1)
             {
-                trigerSetup.TrigerPnDataType = DriveOscTrigerPnDataType.TPDT_16BITS_INT;
+                trigerSetup.TrigerPnDataType = DriveOscPnDataType.S32;
             }
             Array.Copy(oscPnSetup.TrigerPnValue, trigerSetup.TrigerPnValue, 4);
             if (oscPnSetup.SaveSampleDataToFlashEnable == 1)
@@ -653,7 +653,7 @@ namespace DriveOscilloscope.Comm
                             // at byte (p times the channel count, plus c) times 4.
                             Array.Copy(theSampleData, (srcPt * chsCountSet + chIdx) * 4, data, 0, 4);
                             Array.Copy(data, 0, samplePts[dstPt].Buffer, 0, 4); // 保存原始数据
-                            if (chParam.DataType == DriveOscChDataType.T_INT32)
+                            if (chParam.DataType == DriveOscChParam.DATATYPE_S32)
                             {
                                 tmpI32 = BitConverter.ToInt32(data, 0);
                                 samplePts[dstPt].I32Value = tmpI32;
@@ -678,7 +678,7 @@ namespace DriveOscilloscope.Comm
                                     tmpMaxIdx = dstPt;
                                 }
                             }
-                            else if (chParam.DataType == DriveOscChDataType.T_FLOAT32)
+                            else if (chParam.DataType == DriveOscChParam.DATATYPE_F32)
                             {
                                 tmpF32 = BitConverter.ToSingle(data, 0);
                                 samplePts[dstPt].F32Value = tmpF32;
@@ -700,7 +700,7 @@ namespace DriveOscilloscope.Comm
                                     tmpMaxIdx = dstPt;
                                 }
                             }
-                            else if (chParam.DataType == DriveOscChDataType.T_UINT32_BIT) // 针对32位中的一位
+                            else if (chParam.DataType == DriveOscChParam.DATATYPE_U16INBIT) // 针对32位中的一位
                             {
                                 tmpI32 = BitConverter.ToInt32(data, 0);
                                 // Bit channels keep the masked value itself, not a 0 or 1. The
@@ -725,7 +725,7 @@ namespace DriveOscilloscope.Comm
                                     tmpMaxIdx = dstPt;
                                 }
                             }
-                            else if (chParam.DataType == DriveOscChDataType.T_UINT32_BITFIELD)
+                            else if (chParam.DataType == DriveOscChParam.DATATYPE_BOOLINBIT)
                             {
                                 tmpI32 = BitConverter.ToInt32(data, 0);
                                 tmpI32 = (int)( (tmpI32 & (long)chParam.BitMask) >> chParam.BitOffset );
@@ -757,7 +757,7 @@ namespace DriveOscilloscope.Comm
                             samplePts[dstPt].X = dstPt + 1;
                             Array.Copy(theSampleData, (srcPt * chsCountSet + chIdx) * 4, data, 0, 4);
                             Array.Copy(data, 0, samplePts[dstPt].Buffer, 0, 4); // 保存原始数据
-                            if (chParam.DataType == DriveOscChDataType.T_INT32)
+                            if (chParam.DataType == DriveOscChParam.DATATYPE_S32)
                             {
                                 tmpI32 = BitConverter.ToInt32(data, 0);
                                 samplePts[dstPt].I32Value = tmpI32;
@@ -772,7 +772,7 @@ namespace DriveOscilloscope.Comm
                                     tmpMaxIdx = dstPt;
                                 }
                             }
-                            else if (chParam.DataType == DriveOscChDataType.T_FLOAT32)
+                            else if (chParam.DataType == DriveOscChParam.DATATYPE_F32)
                             {
                                 tmpF32 = BitConverter.ToSingle(data, 0);
                                 samplePts[dstPt].F32Value = tmpF32;
@@ -787,7 +787,7 @@ namespace DriveOscilloscope.Comm
                                     tmpMaxIdx = dstPt;
                                 }
                             }
-                            else if (chParam.DataType == DriveOscChDataType.T_UINT32_BIT) // 针对32位中的一位
+                            else if (chParam.DataType == DriveOscChParam.DATATYPE_U16INBIT) // 针对32位中的一位
                             {
                                 tmpI32 = BitConverter.ToInt32(data, 0);
                                 tmpI32 = (int)(tmpI32 & (long)chParam.BitMask);
@@ -803,7 +803,7 @@ namespace DriveOscilloscope.Comm
                                     tmpMaxIdx = dstPt;
                                 }
                             }
-                            else if (chParam.DataType == DriveOscChDataType.T_UINT32_BITFIELD)
+                            else if (chParam.DataType == DriveOscChParam.DATATYPE_BOOLINBIT)
                             {
                                 tmpI32 = BitConverter.ToInt32(data, 0);
                                 tmpI32 = (int)((tmpI32 & (long)chParam.BitMask) >> chParam.BitOffset);
@@ -829,14 +829,14 @@ namespace DriveOscilloscope.Comm
                         samplePtr.SamplePtIdx_MinYValue = tmpMinIdx;
                         samplePtr.SamplePtIdx_MaxYValue = tmpMaxIdx;
 
-                        if (chParam.DataType == DriveOscChDataType.T_INT32
-                            || chParam.DataType == DriveOscChDataType.T_UINT32_BIT
-                            || chParam.DataType == DriveOscChDataType.T_UINT32_BITFIELD)
+                        if (chParam.DataType == DriveOscChParam.DATATYPE_S32
+                            || chParam.DataType == DriveOscChParam.DATATYPE_U16INBIT
+                            || chParam.DataType == DriveOscChParam.DATATYPE_BOOLINBIT)
                         {
                             samplePtr.MinYValue = tmpMin32;
                             samplePtr.MaxYValue = tmpMax32;
                         }
-                        else if (chParam.DataType == DriveOscChDataType.T_FLOAT32)
+                        else if (chParam.DataType == DriveOscChParam.DATATYPE_F32)
                         {
                             samplePtr.MinYValue = tmpMinF32;
                             samplePtr.MaxYValue = tmpMaxF32;

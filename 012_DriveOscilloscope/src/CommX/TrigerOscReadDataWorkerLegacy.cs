@@ -7,6 +7,11 @@ using DeviceComm.Drive;
 
 using IXRANEX.ProductInfo;
 using IXRANEX.ProductInfo.Drive;
+// The dictionaries themselves are ServoLib's.
+using ObjectDictionaryInfo = ServoLib.UI.ObjectDictionaryInfo;
+using ObjectDictionaryInfo_620CAN = ServoLib.UI.ObjectDictionaryInfo_620CAN;
+using ObjectDictionaryInfo_620ECAT = ServoLib.UI.ObjectDictionaryInfo_620ECAT;
+using ObjectDictionaryItem = ServoLib.UI.ObjectDictionaryItem;
 
 namespace DriveOscilloscope.CommX
 {
@@ -487,7 +492,7 @@ namespace DriveOscilloscope.CommX
                 {
                     objDictInfo = new ObjectDictionaryInfo();
                 }
-                ObjectDictionaryItem item = objDictInfo.Contain(objIndex, objSubIndex);
+                ObjectDictionaryItem item = objDictInfo.Contain((int)objIndex, (int)objSubIndex);
                 if (item != null)
                 {
                     objDataType = ConvertDataType(item.ParamDataType);
@@ -511,29 +516,29 @@ namespace DriveOscilloscope.CommX
             switch (dataType)
             {
                 case (int)DiObjectDataType.UInt8:
-                    retDataType = (int)OscPnDataType.Byte;
+                    retDataType = (int)DriveOscChDataType.UInt8;
                     break;
                 case (int)DiObjectDataType.UInt16:
-                    retDataType = (int)OscPnDataType.Word;
+                    retDataType = (int)DriveOscChDataType.UInt16;
                     break;
                 case (int)DiObjectDataType.UInt32:
-                    retDataType = (int)OscPnDataType.DWord;
+                    retDataType = (int)DriveOscChDataType.UInt32;
                     break;
                 case (int)DiObjectDataType.Int8:
-                    retDataType = (int)OscPnDataType.SByte;
+                    retDataType = (int)DriveOscChDataType.Int8;
                     break;
                 case (int)DiObjectDataType.Int16:
-                    retDataType = (int)OscPnDataType.Short;
+                    retDataType = (int)DriveOscChDataType.Int16;
                     break;
                 case (int)DiObjectDataType.Int32:
-                    retDataType = (int)OscPnDataType.Int;
+                    retDataType = (int)DriveOscChDataType.Int32;
                     break;
                 case (int)DiObjectDataType.Float:
-                    retDataType = (int)OscPnDataType.Float;
+                    retDataType = (int)DriveOscChDataType.Float32;
                     break;
                 default:
                     // 强制改成4字节有符号整型的情况
-                    retDataType = (int)OscPnDataType.Int;
+                    retDataType = (int)DriveOscChDataType.Int32;
                     break;
             }
 
@@ -979,7 +984,7 @@ namespace DriveOscilloscope.CommX
                             // y values
                             Array.Copy(buffer, 0, tmpSPs[icount].Buffer, 0, 4);
 
-                            if (chParam.DataType == (Int32)OscPnDataType.Int)
+                            if (chParam.DataType == (Int32)DriveOscChDataType.Int32)
                             {
                                 int tmpInt32Value = BitConverter.ToInt32(buffer, 0);
                                 tmpSPs[icount].I32Value = tmpInt32Value;
@@ -1004,7 +1009,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.Float)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.Float32)
                             {
                                 float tmpSingleValue = BitConverter.ToSingle(buffer, 0);
                                 tmpSPs[icount].F32Value = tmpSingleValue;
@@ -1026,7 +1031,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.BIT_INT)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.OctetArray16)
                             {
                                 int tmpInt32Value = BitConverter.ToInt32(buffer, 0);
                                 // BIT_INT keeps the masked bits in place with no shift, unlike
@@ -1053,7 +1058,7 @@ namespace DriveOscilloscope.CommX
                                 }
 
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.BIT_UINT)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.OctetArray8)
                             {
                                 int tmpInt32Value = BitConverter.ToInt32(buffer, 0);
                                 // BIT_UINT masks first and then shifts down by BitOffset, so the
@@ -1079,7 +1084,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.DWord)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.UInt32)
                             {
                                 UInt32 tmpUIntValue = BitConverter.ToUInt32(buffer, 0);
                                 tmpSPs[icount].UI32Value = tmpUIntValue;
@@ -1101,7 +1106,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.Word)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.UInt16)
                             {
                                 UInt16 tmpUShortValue = BitConverter.ToUInt16(buffer, 0);
                                 tmpSPs[icount].UI32Value = tmpUShortValue;
@@ -1123,7 +1128,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.Short)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.Int16)
                             {
                                 Int16 tmpInt16Value = BitConverter.ToInt16(buffer, 0);
                                 tmpSPs[icount].I32Value = tmpInt16Value;
@@ -1145,7 +1150,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.Byte)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.UInt8)
                             {
                                 // Only the low byte of the little-endian word is kept, giving
                                 // 0..255.
@@ -1169,7 +1174,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.SByte)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.Int8)
                             {
                                 // The value is masked to the low byte after the 16-bit read.
                                 Int32 tmpIntValue = (Int32)((BitConverter.ToInt16(buffer, 0)) & 0xff);
@@ -1213,7 +1218,7 @@ namespace DriveOscilloscope.CommX
                             // y values
                             Array.Copy(buffer, 0, tmpSPs[icount].Buffer, 0, 4);
 
-                            if (chParam.DataType == (Int32)OscPnDataType.Int)
+                            if (chParam.DataType == (Int32)DriveOscChDataType.Int32)
                             {
                                 int tmpInt32Value = BitConverter.ToInt32(buffer, 0);
                                 tmpSPs[icount].I32Value = tmpInt32Value;
@@ -1228,7 +1233,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.Float)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.Float32)
                             {
                                 float tmpSingleValue = BitConverter.ToSingle(buffer, 0);
                                 tmpSPs[icount].F32Value = tmpSingleValue;
@@ -1243,7 +1248,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.BIT_INT)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.OctetArray16)
                             {
                                 int tmpInt32Value = BitConverter.ToInt32(buffer, 0);
                                 tmpInt32Value = tmpInt32Value & (int)chParam.BitMask;
@@ -1260,7 +1265,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.BIT_UINT)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.OctetArray8)
                             {
                                 int tmpInt32Value = BitConverter.ToInt32(buffer, 0);
                                 tmpInt32Value = (int)((tmpInt32Value & chParam.BitMask) >> chParam.BitOffset);
@@ -1277,7 +1282,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.DWord)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.UInt32)
                             {
                                 UInt32 tmpUIntValue = BitConverter.ToUInt32(buffer, 0);
                                 tmpSPs[icount].UI32Value = tmpUIntValue;
@@ -1292,7 +1297,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.Word)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.UInt16)
                             {
                                 UInt16 tmpUShortValue = BitConverter.ToUInt16(buffer, 0);
                                 tmpSPs[icount].UI32Value = tmpUShortValue;
@@ -1307,7 +1312,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.Short)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.Int16)
                             {
                                 Int16 tmpInt16Value = BitConverter.ToInt16(buffer, 0);
                                 tmpSPs[icount].I32Value = tmpInt16Value;
@@ -1322,7 +1327,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.Byte)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.UInt8)
                             {
                                 UInt32 tmpIntValue = (UInt32)((BitConverter.ToUInt16(buffer, 0)) & 0xff);
                                 tmpSPs[icount].UI32Value = tmpIntValue;
@@ -1337,7 +1342,7 @@ namespace DriveOscilloscope.CommX
                                     maxYValueIndexI32 = icount;
                                 }
                             }
-                            else if (chParam.DataType == (Int32)OscPnDataType.SByte)
+                            else if (chParam.DataType == (Int32)DriveOscChDataType.Int8)
                             {
                                 Int32 tmpIntValue = (Int32)((BitConverter.ToInt16(buffer, 0)) & 0xff);
                                 tmpSPs[icount].I32Value = tmpIntValue;
@@ -1368,23 +1373,23 @@ namespace DriveOscilloscope.CommX
                         // Min and max are copied from the accumulator that matches the channel
                         // type. For any other type the channel's MinYValue and MaxYValue are left
                         // unchanged.
-                        if (chParam.DataType == (Int32)OscPnDataType.Int
-                            || chParam.DataType == (Int32)OscPnDataType.BIT_INT
-                            || chParam.DataType == (Int32)OscPnDataType.BIT_UINT
-                            || chParam.DataType == (Int32)OscPnDataType.Short
-                            || chParam.DataType == (Int32)OscPnDataType.SByte)
+                        if (chParam.DataType == (Int32)DriveOscChDataType.Int32
+                            || chParam.DataType == (Int32)DriveOscChDataType.OctetArray16
+                            || chParam.DataType == (Int32)DriveOscChDataType.OctetArray8
+                            || chParam.DataType == (Int32)DriveOscChDataType.Int16
+                            || chParam.DataType == (Int32)DriveOscChDataType.Int8)
                         {
                             chData.MinYValue = minYValueI32;
                             chData.MaxYValue = maxYValueI32;
                         }
-                        else if (chParam.DataType == (Int32)OscPnDataType.Float)
+                        else if (chParam.DataType == (Int32)DriveOscChDataType.Float32)
                         {
                             chData.MinYValue = minYValueF32;
                             chData.MaxYValue = maxYValueF32;
                         }
-                        else if (chParam.DataType == (Int32)OscPnDataType.DWord
-                            || chParam.DataType == (Int32)OscPnDataType.Word
-                            || chParam.DataType == (Int32)OscPnDataType.Byte)
+                        else if (chParam.DataType == (Int32)DriveOscChDataType.UInt32
+                            || chParam.DataType == (Int32)DriveOscChDataType.UInt16
+                            || chParam.DataType == (Int32)DriveOscChDataType.UInt8)
                         {
                             chData.MinYValue = minYValueUI32;
                             chData.MaxYValue = maxYValueUI32;

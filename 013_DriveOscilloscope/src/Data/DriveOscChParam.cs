@@ -6,6 +6,13 @@ namespace DriveOscilloscope.Data
     /// </summary>
     public class DriveOscChParam
     {
+        // How the run worker decodes a 4-byte sample of this parameter (the catalogue's
+        // DriveOscPreDef.TYPE_DATA_* codes in the same order).
+        public const int DATATYPE_F32 = 0;
+        public const int DATATYPE_S32 = 1;
+        public const int DATATYPE_U16INBIT = 2;
+        public const int DATATYPE_BOOLINBIT = 3;
+
         private int index = (-1);
         public int Index 
         {

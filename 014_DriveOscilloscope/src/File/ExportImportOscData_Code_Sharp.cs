@@ -705,7 +705,7 @@ namespace DriveOscilloscope.File
         // 通道数据 Csv 文件：分析 Csv 文件缓冲
         private static bool ImportCsv_ParseFileBuffer(List<string[]> fileBuffer, DriveOscilloscope.Data.DriveOscData data)
         {
-            DriveOscilloscope.Data.DriveOscRevInfo.DriveOscDrvInfoRead drvInfoRead = data.DrvInfoRead;
+            DriveOscilloscope.Data.DriveInfoRead drvInfoRead = data.DrvInfoRead;
             DriveOscilloscope.Data.DriveOscChParamManager dataSourceManager = data.ChParamManager;
             DriveOscilloscope.Data.DriveOscSampleSetup sampleSetup = data.OscSetup_Data.SampleSetup;
             DriveOscilloscope.Data.DriveOscTrigerSetup trigerSetup = data.OscSetup_Data.TrigerSetup;

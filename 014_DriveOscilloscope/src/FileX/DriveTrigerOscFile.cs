@@ -634,7 +634,7 @@ namespace DriveOscilloscope.FileX
         // private
         private static bool ImportCsv_ParseFileBuffer(List<string[]> fileBuffer, DriveOscData data)
         {
-            DriveOscDrvInfoRead drvInfoData = data.DrvInfoRead;
+            DriveInfoRead drvInfoData = data.DrvInfoRead;
             DriveOscChParamManager chParamManager = data.ChParamManager;
 
             DriveOscSampleSetup sampleSetupData = data.OscSetup_Data.SampleSetup;

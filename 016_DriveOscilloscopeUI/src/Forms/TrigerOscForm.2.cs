@@ -60,7 +60,7 @@ namespace DriveOscilloscope.UI.Forms
             // In count mode the box is editable (DropDown) and takes typed values through
             // TextChanged. In time mode it is a DropDownList and only a committed selection is
             // stored.
-            if (sampleSetup.SampleTimeSetMode == (int)eOscSampleTimeSetMode.SampleTimeSetModeCycle)
+            if (sampleSetup.SampleTimeSetMode == (int)DriveOscSampleTimeSetMode.FixedSampleCycle)
             {
                 // Both handlers stay detached while the items and Text are set below. Setting Text
                 // raises TextChanged, which would otherwise write the shown value back into the
@@ -83,7 +83,7 @@ namespace DriveOscilloscope.UI.Forms
                 label_SampleCycleUnit.Text = GetUiText("OSC_Cycle");
             }
             else
-                if (sampleSetup.SampleTimeSetMode == (int)eOscSampleTimeSetMode.SampleTimeSetModeTime)
+                if (sampleSetup.SampleTimeSetMode == (int)DriveOscSampleTimeSetMode.FixedSampleTimeCycle)
                 {
                     // Same detach step as the count branch, so the programmatic Text assignment
                     // below does not reach the setup.
@@ -185,13 +185,13 @@ namespace DriveOscilloscope.UI.Forms
 
             label_SampleCycleTotal.Text = GetUiText("OSC_SampleCycleTotal");
 
-            if (sampleSetup.SampleTimeSetMode == (int)eOscSampleTimeSetMode.SampleTimeSetModeCycle)
+            if (sampleSetup.SampleTimeSetMode == (int)DriveOscSampleTimeSetMode.FixedSampleCycle)
             {
                 textBox_SampleCycleTotal.Text = sampleSetup.SampleCycleTotal.ToString();
                 label_SampleCycleTotalUnit.Text = GetUiText("OSC_Cycle");
             }
             else
-                if (sampleSetup.SampleTimeSetMode == (int)eOscSampleTimeSetMode.SampleTimeSetModeTime)
+                if (sampleSetup.SampleTimeSetMode == (int)DriveOscSampleTimeSetMode.FixedSampleTimeCycle)
                 {
                     textBox_SampleCycleTotal.Text = sampleSetup.SampleCycleTimeTotal.ToString();
                     label_SampleCycleTotalUnit.Text = GetUiText("OSC_Milisecond");
@@ -350,7 +350,7 @@ namespace DriveOscilloscope.UI.Forms
 
             switch (type)
             {
-                case (int)eOscTrigerType.TrigerTypeTimeCount:
+                case (int)DriveOscTrigerType.ManualInput:
                     label_TrigerCHIndex.Visible = false;
                     comboBox_TrigerCHIndex.Visible = false;
                     label_TrigerPnAddr.Visible = false;
@@ -371,7 +371,7 @@ namespace DriveOscilloscope.UI.Forms
                     expandablePanel_TrigerParams.Height = 130;
                     break;
 
-                case (int)eOscTrigerType.TrigerTypeDeviceFail:
+                case (int)DriveOscTrigerType.ChDataRiseHitZero:
                     label_TrigerCHIndex.Visible = false;
                     comboBox_TrigerCHIndex.Visible = false;
                     label_TrigerPnAddr.Visible = false;
@@ -393,7 +393,7 @@ namespace DriveOscilloscope.UI.Forms
                     expandablePanel_TrigerParams.Height = 170;
                     break;
 
-                case (int)eOscTrigerType.TrigerTypePn:
+                case (int)DriveOscTrigerType.PnDataHitBounds:
                     label_TrigerCHIndex.Visible = false;
                     comboBox_TrigerCHIndex.Visible = false;
                     label_TrigerPnAddr.Visible = true;
@@ -428,7 +428,7 @@ namespace DriveOscilloscope.UI.Forms
 
                 // The channel trigger uses the channel row in place of the Pn address row.
                 // Condition, data type, value and delay follow at the same 35-pixel steps.
-                case (int)eOscTrigerType.TrigerTypeChannel:
+                case (int)DriveOscTrigerType.ContinuousSampleData:
                     label_TrigerCHIndex.Visible = true;
                     label_TrigerCHIndex.Top = label_TrigerType.Top + (35);
                     comboBox_TrigerCHIndex.Visible = true;
@@ -460,7 +460,7 @@ namespace DriveOscilloscope.UI.Forms
 
                 // The DiDo trigger has the same layout as the channel trigger. Its condition and
                 // data type boxes are filled with fixed DiDo entries.
-                case (int)eOscTrigerType.TrigerTypeDiDo:
+                case (int)DriveOscTrigerType.DiDoBitValue:
                     label_TrigerCHIndex.Visible = true;
                     label_TrigerCHIndex.Top = label_TrigerType.Top + (35);
                     comboBox_TrigerCHIndex.Visible = true;
@@ -559,7 +559,7 @@ namespace DriveOscilloscope.UI.Forms
             if (theOscData_Active == null)
                 return;
 
-            if (theOscData_Active.OscSetup_Run.TrigerSetup.TrigerType == (int)eOscTrigerType.TrigerTypeChannel)
+            if (theOscData_Active.OscSetup_Run.TrigerSetup.TrigerType == (int)DriveOscTrigerType.ContinuousSampleData)
             {
                 comboBox_TrigerDataType_Load();
             }
@@ -607,7 +607,7 @@ namespace DriveOscilloscope.UI.Forms
             // 检查是否为PN触发类型
             DriveOscTrigerSetup trigerSetup = theOscData_Active.OscSetup_Run.TrigerSetup;
             // Edits are stored only while the trigger type is Pn.
-            if (trigerSetup.TrigerType != (int)eOscTrigerType.TrigerTypePn)
+            if (trigerSetup.TrigerType != (int)DriveOscTrigerType.PnDataHitBounds)
                 return;
 
             string pnText = comboBox_TrigerPnAddr.Text;
@@ -665,8 +665,8 @@ namespace DriveOscilloscope.UI.Forms
 
             comboBox_TrigerCondition.MouseEnter -= new EventHandler(ComboBox_TrigerCondition_MouseEnter);
 
-            if (trigerSetup.TrigerType == (int)eOscTrigerType.TrigerTypeChannel ||
-                trigerSetup.TrigerType == (int)eOscTrigerType.TrigerTypePn)
+            if (trigerSetup.TrigerType == (int)DriveOscTrigerType.ContinuousSampleData ||
+                trigerSetup.TrigerType == (int)DriveOscTrigerType.PnDataHitBounds)
             {
                 comboBox_TrigerCondition.SelectionChangeCommitted -= new EventHandler(ComboBox_TrigerCondition_SelectionChangeCommitted);
 
@@ -683,7 +683,7 @@ namespace DriveOscilloscope.UI.Forms
                 comboBox_TrigerCondition.SelectionChangeCommitted += new EventHandler(ComboBox_TrigerCondition_SelectionChangeCommitted);
             }
             else
-                if (trigerSetup.TrigerType == (int)eOscTrigerType.TrigerTypeDiDo)
+                if (trigerSetup.TrigerType == (int)DriveOscTrigerType.DiDoBitValue)
                 {
                     comboBox_TrigerCondition.SelectionChangeCommitted -= new EventHandler(ComboBox_TrigerCondition_SelectionChangeCommitted);
 
@@ -726,8 +726,8 @@ namespace DriveOscilloscope.UI.Forms
 
             DriveOscTrigerSetup trigerSetup = theOscData_Active.OscSetup_Run.TrigerSetup;
 
-            if (trigerSetup.TrigerType == (int)eOscTrigerType.TrigerTypeChannel ||
-                trigerSetup.TrigerType == (int)eOscTrigerType.TrigerTypePn)
+            if (trigerSetup.TrigerType == (int)DriveOscTrigerType.ContinuousSampleData ||
+                trigerSetup.TrigerType == (int)DriveOscTrigerType.PnDataHitBounds)
             {
                 trigerSetup.TrigerCondition = DriveOscHelper.TrigerConditionItemValue(item);
             }
@@ -750,7 +750,7 @@ namespace DriveOscilloscope.UI.Forms
             // source parameter, copied into TrigerChDataType. No commit handler is attached, so it
             // cannot be changed here. If the channel or its parameter is not found, the box stays
             // empty and TrigerChDataType keeps its old value.
-            if (trigerSetup.TrigerType == (int)eOscTrigerType.TrigerTypeChannel)
+            if (trigerSetup.TrigerType == (int)DriveOscTrigerType.ContinuousSampleData)
             {
                 comboBox_TrigerDataType.SelectionChangeCommitted -= new EventHandler(ComboBox_TrigerDataType_SelectionChangeCommitted);
                 comboBox_TrigerDataType.Items.Clear();
@@ -773,7 +773,7 @@ namespace DriveOscilloscope.UI.Forms
                 }
             }
             else
-                if (trigerSetup.TrigerType == (int)eOscTrigerType.TrigerTypePn)
+                if (trigerSetup.TrigerType == (int)DriveOscTrigerType.PnDataHitBounds)
                 {
                     // Only the Pn trigger has a selectable data type; the commit handler is
                     // reattached in this branch alone.
@@ -793,7 +793,7 @@ namespace DriveOscilloscope.UI.Forms
                     comboBox_TrigerDataType.SelectionChangeCommitted += new EventHandler(ComboBox_TrigerDataType_SelectionChangeCommitted);
                 }
                 else
-                    if (trigerSetup.TrigerType == (int)eOscTrigerType.TrigerTypeDiDo)
+                    if (trigerSetup.TrigerType == (int)DriveOscTrigerType.DiDoBitValue)
                     {
                         // DiDo shows its fixed list with the first entry selected and stores data
                         // type 1 to match.
@@ -836,7 +836,7 @@ namespace DriveOscilloscope.UI.Forms
 
             DriveOscTrigerSetup trigerSetup = theOscData_Active.OscSetup_Run.TrigerSetup;
 
-            if (trigerSetup.TrigerType == (int)eOscTrigerType.TrigerTypePn)
+            if (trigerSetup.TrigerType == (int)DriveOscTrigerType.PnDataHitBounds)
             {
                 trigerSetup.TrigerPnDataType = DriveOscHelper.TrigerPnDataTypeItemValue(item);
             }

@@ -33,7 +33,7 @@ namespace DriveOscilloscope.UI.Forms
             comboBox_TrigerValue.MouseEnter -= ComboBox_TrigerValue_MouseEnter;
 
             String strTrigerValue = "";
-            if (setup.TrigerType == DriveOscDefine.TrigerTypes.Set)
+            if (setup.TrigerType == (int)DriveOscTrigerType.ContinuousSampleData)
             {
                 comboBox_TrigerValue.TextChanged -= ComboBox_TrigerValue_TextChanged;
                 comboBox_TrigerValue.SelectionChangeCommitted -= ComboBox_TrigerValue_SelectionChangeCommitted;
@@ -44,18 +44,18 @@ namespace DriveOscilloscope.UI.Forms
                 // The hex and plain unsigned types share one decoding. Both are held as the same
                 // four bytes and differ only in how they are meant to be shown. If the data type
                 // matches none of these, the text stays empty.
-                if (setup.TrigerChDataType ==  (int)DriveOscDefine.ChannelTrigerValueDataTypes.Unsigned_32bit ||
-                    setup.TrigerChDataType == (int)DriveOscDefine.ChannelTrigerValueDataTypes.Unsigned_32bit_hex)
+                if (setup.TrigerChDataType ==  (int)DriveOscChParam.DATATYPE_U16INBIT ||
+                    setup.TrigerChDataType == (int)DriveOscChParam.DATATYPE_BOOLINBIT)
                 {
                     uint ui32temp = BitConverter.ToUInt32(setup.TrigerChValue, 0);
                     strTrigerValue = ui32temp.ToString();
                 }
-                else if (setup.TrigerChDataType == (int)DriveOscDefine.ChannelTrigerValueDataTypes.Signed_32bit)
+                else if (setup.TrigerChDataType == (int)DriveOscChParam.DATATYPE_S32)
                 {
                     int int32temp = BitConverter.ToInt32(setup.TrigerChValue, 0);
                     strTrigerValue = int32temp.ToString();
                 }
-                else if(setup.TrigerChDataType == (int)DriveOscDefine.ChannelTrigerValueDataTypes.Float)
+                else if(setup.TrigerChDataType == (int)DriveOscChParam.DATATYPE_F32)
                 {
                     float floatTemp = BitConverter.ToSingle(setup.TrigerChValue, 0);
                     strTrigerValue = floatTemp.ToString();
@@ -63,7 +63,7 @@ namespace DriveOscilloscope.UI.Forms
 
                 comboBox_TrigerValue.TextChanged += ComboBox_TrigerValue_TextChanged;
             }
-            else if (setup.TrigerType == DriveOscDefine.TrigerTypes.Pn)
+            else if (setup.TrigerType == (int)DriveOscTrigerType.PnDataHitBounds)
             {
                 comboBox_TrigerValue.TextChanged -= ComboBox_TrigerValue_TextChanged;
                 comboBox_TrigerValue.SelectionChangeCommitted -= ComboBox_TrigerValue_SelectionChangeCommitted;
@@ -73,19 +73,19 @@ namespace DriveOscilloscope.UI.Forms
 
                 // Pn values use 16-bit or 32-bit layouts. The Pn layouts are numbered separately
                 // from the channel layouts.
-                if (setup.TrigerPnDataType == (int)DriveOscDefine.ParamTrigerValueDataTypes.Unsigned_16bit)
+                if (setup.TrigerPnDataType == (int)DriveOscPnDataType.S16)
                 {
                     UInt16 u16temp = BitConverter.ToUInt16(setup.TrigerPnValue, 0);
                     strTrigerValue = u16temp.ToString();
                 }
-                else if (setup.TrigerPnDataType == (int)DriveOscDefine.ParamTrigerValueDataTypes.Signed_32bit)
+                else if (setup.TrigerPnDataType == (int)DriveOscPnDataType.S32)
                 {
                     int int32temp = BitConverter.ToInt32(setup.TrigerPnValue, 0);
                     strTrigerValue = int32temp.ToString();
                 }
                 comboBox_TrigerValue.TextChanged += ComboBox_TrigerValue_TextChanged;
             }
-            else if (setup.TrigerType == DriveOscDefine.TrigerTypes.Di_Do)
+            else if (setup.TrigerType == (int)DriveOscTrigerType.DiDoBitValue)
             {
                 comboBox_TrigerValue.TextChanged -= ComboBox_TrigerValue_TextChanged;
                 comboBox_TrigerValue.SelectionChangeCommitted -= ComboBox_TrigerValue_SelectionChangeCommitted;
@@ -137,7 +137,7 @@ namespace DriveOscilloscope.UI.Forms
 
             DriveOscTrigerSetup setup = theOscData_Active.OscSetup_Run.TrigerSetup;
 
-            if (setup.TrigerType == DriveOscDefine.TrigerTypes.Set)
+            if (setup.TrigerType == (int)DriveOscTrigerType.ContinuousSampleData)
             {                
                 string strValue = comboBox_TrigerValue.Text;
                 if (String.IsNullOrWhiteSpace(strValue))  //检查是否为空
@@ -146,8 +146,8 @@ namespace DriveOscilloscope.UI.Forms
                     return;
                 }
 
-                if (setup.TrigerChDataType == (int)DriveOscDefine.ChannelTrigerValueDataTypes.Unsigned_32bit ||
-                    setup.TrigerChDataType == (int)DriveOscDefine.ChannelTrigerValueDataTypes.Unsigned_32bit_hex)
+                if (setup.TrigerChDataType == (int)DriveOscChParam.DATATYPE_U16INBIT ||
+                    setup.TrigerChDataType == (int)DriveOscChParam.DATATYPE_BOOLINBIT)
                 {
                     uint ui32temp = 0;
                     if (!ValueTextHelper.TryParse(strValue, out ui32temp))
@@ -163,7 +163,7 @@ namespace DriveOscilloscope.UI.Forms
                     // bytes.
                     Array.Copy(bytestemp, setup.TrigerChValue, 4);
                 }
-                else if (setup.TrigerChDataType == (int)DriveOscDefine.ChannelTrigerValueDataTypes.Signed_32bit)
+                else if (setup.TrigerChDataType == (int)DriveOscChParam.DATATYPE_S32)
                 {
                     int int32temp = 0;
                     if (!ValueTextHelper.TryParse(strValue, out int32temp))
@@ -177,7 +177,7 @@ namespace DriveOscilloscope.UI.Forms
                     byte[] bytestemp = BitConverter.GetBytes(int32temp);
                     Array.Copy(bytestemp, setup.TrigerChValue, 4);
                 }
-                else if (setup.TrigerChDataType == (int)DriveOscDefine.ChannelTrigerValueDataTypes.Float)
+                else if (setup.TrigerChDataType == (int)DriveOscChParam.DATATYPE_F32)
                 {
                     float floatTemp = 0;
                     if (!float.TryParse(strValue, out floatTemp))
@@ -192,7 +192,7 @@ namespace DriveOscilloscope.UI.Forms
                     Array.Copy(bytestemp, setup.TrigerChValue, 4);
                 }
             }
-            else if (setup.TrigerType == DriveOscDefine.TrigerTypes.Pn)
+            else if (setup.TrigerType == (int)DriveOscTrigerType.PnDataHitBounds)
             {
                 string strValue = comboBox_TrigerValue.Text;
                 if (String.IsNullOrWhiteSpace(strValue))  //检查是否为空
@@ -201,7 +201,7 @@ namespace DriveOscilloscope.UI.Forms
                     return;
                 }
 
-                if (setup.TrigerPnDataType == (int)DriveOscDefine.ParamTrigerValueDataTypes.Unsigned_16bit)
+                if (setup.TrigerPnDataType == (int)DriveOscPnDataType.S16)
                 {
                     UInt16 u16temp = 0;
                     if (!UInt16.TryParse(strValue, out u16temp))
@@ -219,7 +219,7 @@ namespace DriveOscilloscope.UI.Forms
                     Array.Clear(setup.TrigerPnValue, 0, 4);
                     Array.Copy(bytestemp, setup.TrigerPnValue, 2);
                 }
-                else if (setup.TrigerPnDataType == (int)DriveOscDefine.ParamTrigerValueDataTypes.Signed_32bit)
+                else if (setup.TrigerPnDataType == (int)DriveOscPnDataType.S32)
                 {
                     int int32temp = 0;
                     if (!int.TryParse(strValue, out int32temp))
@@ -245,7 +245,7 @@ namespace DriveOscilloscope.UI.Forms
 
             // Only Di_Do triggers use the selection list. The helper validates the chosen bit item
             // and updates the setup; on failure, the check's error message is shown.
-            if (theOscData_Active.OscSetup_Run.TrigerSetup.TrigerType == DriveOscDefine.TrigerTypes.Di_Do)
+            if (theOscData_Active.OscSetup_Run.TrigerSetup.TrigerType == (int)DriveOscTrigerType.DiDoBitValue)
             {
                 if (TrigerDiDoBitValue_CheckAndUpdate(theOscData_Active) == false)
                 {

@@ -423,9 +423,9 @@ namespace DriveOscilloscope.UI.Forms
 
             // Only a switch from Cycle acts, so a second request while already in milliseconds
             // changes nothing and does not trigger a redraw.
-            if (theOscData_Active.OscSetup_Data.SampleSetup.SampleTimeViewMode == (int)DriveOscSampleTimeViewMode.Cycle)
+            if (theOscData_Active.OscSetup_Data.SampleSetup.SampleTimeViewMode == (int)SampleTimeViewMode.ControlCycle)
             {
-                theOscData_Active.OscSetup_Data.SampleSetup.SampleTimeViewMode = (int)DriveOscSampleTimeViewMode.Milisecond;
+                theOscData_Active.OscSetup_Data.SampleSetup.SampleTimeViewMode = (int)SampleTimeViewMode.Milisecond;
                 graphPane_Show();
 
                 buttonItem_XUnit_Cycle.Checked = false;
@@ -450,9 +450,9 @@ namespace DriveOscilloscope.UI.Forms
             if (theOscData_Active.OscSetup_Data.SampleSetup.ControlCycleReadOK == false)
                 return;
 
-            if (theOscData_Active.OscSetup_Data.SampleSetup.SampleTimeViewMode == (int)DriveOscSampleTimeViewMode.Milisecond)
+            if (theOscData_Active.OscSetup_Data.SampleSetup.SampleTimeViewMode == (int)SampleTimeViewMode.Milisecond)
             {
-                theOscData_Active.OscSetup_Data.SampleSetup.SampleTimeViewMode = (int)DriveOscSampleTimeViewMode.Cycle;
+                theOscData_Active.OscSetup_Data.SampleSetup.SampleTimeViewMode = (int)SampleTimeViewMode.ControlCycle;
                 graphPane_Show();
 
                 buttonItem_XUnit_Cycle.Checked = true;
@@ -934,7 +934,7 @@ namespace DriveOscilloscope.UI.Forms
 
                 // Manual trigger is offered only when the running setup uses the Manual trigger
                 // type.
-                if (theOscData_Active.OscSetup_Run.TrigerSetup.TrigerType == (int)TrigerTypeDef.Manual)
+                if (theOscData_Active.OscSetup_Run.TrigerSetup.TrigerType == (int)DriveOscTrigerType.ManualInput)
                     button_ManualTriger.Enabled = true;
                 else
                     button_ManualTriger.Enabled = false;
@@ -1015,7 +1015,7 @@ namespace DriveOscilloscope.UI.Forms
                     // capture.
                     graphPane_XResetRange_Show();
                 }
-                else if (e.Task.Result == (int)OscCommTaskResultDef.ErrCancelled)
+                else if (e.Task.Result == DrvCommTaskResult.Cancelled)
                 {
                     string strMsg = GetUiText("OSC_ReadSampleDataCancelled");
                     Status_ShowWarningInfo(strMsg);
@@ -1041,7 +1041,7 @@ namespace DriveOscilloscope.UI.Forms
             // Only data-read progress (task 5) moves the bar, and only for instruction results
             // that report completed sample groups; other instruction endings leave the bar as it
             // is.
-            if ((e.Task.ID == 5) && (e.Ins.Result == (int)OscCommTaskResultDef.CompleteSampleGroups))
+            if ((e.Task.ID == 5) && (e.Ins.Result == DrvCommInsResult.ReadOK))
             {
                 // Rounds to the nearest whole percent by adding 0.5 before truncating; for
                 // example, Progress 7 of MaxProgress 16 gives 43.75 + 0.5 = 44.25, shown as 44%. A

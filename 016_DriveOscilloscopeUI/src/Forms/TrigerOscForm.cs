@@ -264,11 +264,11 @@ namespace DriveOscilloscope.UI.Forms
             buttonItem_XUnit_ms.Text = GetUiText("OSC_XUnit_ms");
             // SampleTimeSetMode is stored as an int, so it is compared against the CurveXUnit
             // values cast to int. Any other value leaves both unit items unchecked.
-            buttonItem_XUnit_ms.Checked = (theOscData_Active.OscSetup_Data.SampleSetup.SampleTimeViewMode == (int)CurveXUnit.Milisecond);
+            buttonItem_XUnit_ms.Checked = (theOscData_Active.OscSetup_Data.SampleSetup.SampleTimeViewMode == (int)SampleTimeViewMode.Milisecond);
             buttonItem_XUnit_ms.Click += new EventHandler(ButtonItem_XUnit_ms_Click);
 
             buttonItem_XUnit_Cycle.Text = GetUiText("OSC_XUnit_ControlCycle");
-            buttonItem_XUnit_Cycle.Checked = (theOscData_Active.OscSetup_Data.SampleSetup.SampleTimeViewMode == (int)CurveXUnit.ControlCycle);
+            buttonItem_XUnit_Cycle.Checked = (theOscData_Active.OscSetup_Data.SampleSetup.SampleTimeViewMode == (int)SampleTimeViewMode.ControlCycle);
             buttonItem_XUnit_Cycle.Click += new EventHandler(ButtonItem_XUnit_Cycle_Click);
 
 
@@ -727,7 +727,7 @@ namespace DriveOscilloscope.UI.Forms
         private System.Windows.Forms.Label label_SampleCycleTotalUnit;
         private System.Windows.Forms.TextBox textBox_MinSampleCycleTime;
         private System.Windows.Forms.Label label_MinSampleCycleTime;
-        private DriveOscilloscope.UI.Panes.ProgressPane theProgressBar;
+        private DriveOscilloscope.UI.PanesX.ProgressPane theProgressBar;
         private DevComponents.DotNetBar.ButtonItem buttonItem_HistoryCompare;
         private DevComponents.DotNetBar.ButtonItem buttonItem_HideTrigerLine;
         private DevComponents.DotNetBar.ButtonItem buttonItem_EnableHistoryCompare;

@@ -14,6 +14,12 @@ using SourceGrid.Cells.Views;
 using SourceGrid.Selection;
 using IXRANEX.ProductInfo.Drive;
 using Cell = SourceGrid.Cells.Views.Cell;
+// The dictionaries themselves are ServoLib's.
+using ObjectDictionaryGroup = ServoLib.UI.ObjectDictionaryGroup;
+using ObjectDictionaryInfo = ServoLib.UI.ObjectDictionaryInfo;
+using ObjectDictionaryInfo_620CAN = ServoLib.UI.ObjectDictionaryInfo_620CAN;
+using ObjectDictionaryInfo_620ECAT = ServoLib.UI.ObjectDictionaryInfo_620ECAT;
+using ObjectDictionaryItem = ServoLib.UI.ObjectDictionaryItem;
 
 namespace DriveOscilloscope.UI.FormsX
 {
@@ -175,7 +181,7 @@ namespace DriveOscilloscope.UI.FormsX
                 {                       
                     // The index text is 1 to 4 hex digits here, so the values run up to FFFF =
                     // 65535 and FF = 255.
-                    ObjectDictionaryItem find_item = info.Contain(Convert.ToUInt32(index,16), Convert.ToUInt32(sub_index, 16));
+                    ObjectDictionaryItem find_item = info.Contain((int)Convert.ToUInt32(index,16), (int)Convert.ToUInt32(sub_index, 16));
                     if (find_item != null)
                     { 
                         // The type string must match an entry from GetDataTypeListText. The box is
@@ -204,7 +210,7 @@ namespace DriveOscilloscope.UI.FormsX
                 flag_subIndex = true;
                 if (flag_Index)
                 {   
-                    ObjectDictionaryItem find_item = info.Contain(Convert.ToUInt32(index, 16), Convert.ToUInt32(sub_index, 16));
+                    ObjectDictionaryItem find_item = info.Contain((int)Convert.ToUInt32(index, 16), (int)Convert.ToUInt32(sub_index, 16));
                     if (find_item != null)
                     {
                         this.comboBox_DataType.SelectedItem = ObjectDictionaryHelper.DataTypeString(find_item.ParamDataType);// 切换到对象字典类型
@@ -271,7 +277,7 @@ namespace DriveOscilloscope.UI.FormsX
             {
                 // A dictionary hit uses the dictionary's own type and name. The combo is already
                 // locked to that type by the text handlers.
-                ObjectDictionaryItem findItem = info.Contain(Convert.ToUInt32(index, 16), Convert.ToUInt32(sub_index, 16));
+                ObjectDictionaryItem findItem = info.Contain((int)Convert.ToUInt32(index, 16), (int)Convert.ToUInt32(sub_index, 16));
                 if (findItem != null)
                 {
                     if (theChParamMgr.AddItem(findItem.ParamIndex, findItem.ParamSubIndex, ConvertDataType(findItem.ParamDataType), findItem.ParamName))

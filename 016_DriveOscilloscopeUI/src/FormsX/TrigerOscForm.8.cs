@@ -154,7 +154,7 @@ namespace DriveOscilloscope.UI.FormsX
             this.comboBox_CH2_Offset = new System.Windows.Forms.ComboBox();
             this.comboBox_CH2_DataSource = new System.Windows.Forms.ComboBox();
             this.button_AddDataSource = new System.Windows.Forms.Button();
-            this.theProgressBar = new DriveOscilloscope.UI.Panes.ProgressPane();
+            this.theProgressBar = new DriveOscilloscope.UI.PanesX.ProgressPane();
             this.superTooltip_Oscilloscope = new DevComponents.DotNetBar.SuperTooltip();
             this.expandablePanel_CH1.SuspendLayout();
             this.expandablePanel_OscControl.SuspendLayout();

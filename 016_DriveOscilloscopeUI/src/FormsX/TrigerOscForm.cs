@@ -161,7 +161,7 @@ namespace DriveOscilloscope.UI.FormsX
         private Label label_SampleCycleTotalUnit;
         private TextBox textBox_MinSampleCycleTime;
         private Label label_MinSampleCycleTime;
-        private DriveOscilloscope.UI.Panes.ProgressPane theProgressBar;
+        private DriveOscilloscope.UI.PanesX.ProgressPane theProgressBar;
         private ButtonItem buttonItem_HistoryCompare;
         private ButtonItem buttonItem_HideTrigerLine;
         private ButtonItem buttonItem_EnableHistoryCompare;

@@ -162,14 +162,14 @@ namespace DriveOscilloscope.UI.FormsX
 
             if (e.Task.ID == 1)
             {
-                if (e.Task.Result == DrvCommandResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     string taskStatusText = GetUiText("OSC_ReadDeviceInfoOK");
                     Status_ShowNormalInfo(taskStatusText);
 
                     ReadDriveInfoOK_ShowSampleCycleTime();
                 }
-                else if (e.Task.Result == DrvCommandResult.ParameterCheckError)
+                else if (e.Task.Result == DrvCommTaskResult.ReadOK_CheckError)
                 {
                     string errorMessage = GetUiText("OSC_ReadDeviceInfoToGetSampleCycleFail");
                     Status_ShowErrorInfo(errorMessage);
@@ -185,12 +185,12 @@ namespace DriveOscilloscope.UI.FormsX
             }
             else if (e.Task.ID == 2)
             {
-                if (e.Task.Result == DrvCommandResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     string taskStatusText = GetUiText("OSC_ReadParamsOK");
                     Status_ShowNormalInfo(taskStatusText);
                 }
-                else if (e.Task.Result == DrvCommandResult.ParameterCheckError)
+                else if (e.Task.Result == DrvCommTaskResult.ReadOK_CheckError)
                 {
                     // Do nothing
                 }
@@ -202,7 +202,7 @@ namespace DriveOscilloscope.UI.FormsX
             }
             else if (e.Task.ID == 3)
             {
-                if (e.Task.Result == DrvCommandResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     string taskStatusText = GetUiText("OSC_ReadDataDirectlyOK");
                     Status_ShowSuccessInfo(taskStatusText);
@@ -213,7 +213,7 @@ namespace DriveOscilloscope.UI.FormsX
 
                     graphPane_XResetRange_Show();
                 }
-                else if (e.Task.Result == DrvCommandResult.ParameterCheckError)
+                else if (e.Task.Result == DrvCommTaskResult.ReadOK_CheckError)
                 {
                     string taskStatusText = GetUiText("OSC_ReadDataDirectlyOK_ParamsCheckError");
                     Status_ShowWarningInfo(taskStatusText);
@@ -224,7 +224,7 @@ namespace DriveOscilloscope.UI.FormsX
 
                     graphPane_XResetRange_Show();
                 }
-                else if (e.Task.Result == DrvCommandResult.Cancelled)
+                else if (e.Task.Result == DrvCommTaskResult.Cancelled)
                 {
                     string errorMessage = GetUiText("OSC_ReadSampleDataCancelled");
                     Status_ShowWarningInfo(errorMessage);
@@ -269,7 +269,7 @@ namespace DriveOscilloscope.UI.FormsX
 
             if (e.Task.ID == 3)
             {
-                if (e.Ins.Result == DriveComInsID.ReadSampleData)
+                if (e.Ins.Result == DrvCommInsResult.ReadOK)
                 {
                     // The same rounding as in the run read, e.g. 1 of 4 blocks shows 25%.
                     int percent = (int)((float)e.Progress / (float)e.MaxProgress * 100f + 0.5f);

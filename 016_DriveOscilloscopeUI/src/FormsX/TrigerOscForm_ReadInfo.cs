@@ -24,7 +24,7 @@ namespace DriveOscilloscope.UI.FormsX
             if (e.Task.ID == DriveOscTaskID.ReadDriveInfo)
             {
                 string taskStatusText = "";
-                if (e.Task.Result == DrvCommandResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     DriveInfoRead readInfo = theOscData_Active.DrvInfoRead;
 

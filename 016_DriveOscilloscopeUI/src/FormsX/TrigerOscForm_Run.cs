@@ -154,7 +154,7 @@ namespace DriveOscilloscope.UI.FormsX
                 button_Stop.Enabled = true;
 
                 // Manual trigger is offered only when the run setup uses the manual trigger type.
-                if (theOscData_Active.OscSetup_Run.TrigerSetup.TrigerType == Lorvebex_OscTrigerType.Manual)
+                if (theOscData_Active.OscSetup_Run.TrigerSetup.TrigerType == DriveOscTrigerType.Any_ValueTriger)
                 {
                     button_ManualTriger.Enabled = true;
                 }
@@ -204,7 +204,7 @@ namespace DriveOscilloscope.UI.FormsX
             if (e.Task.ID == DriveOscTaskID.ReadDeviceInfoParam)
             {
                 // On success the status line is left as the task start set it.
-                if (e.Task.Result == DrvCommandResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     // Do nothing
                 }
@@ -220,7 +220,7 @@ namespace DriveOscilloscope.UI.FormsX
             }
             else if (e.Task.ID == DriveOscTaskID.WriteParamsToRun)
             {
-                if (e.Task.Result == DrvCommandResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     // Do nothing
                 }
@@ -232,7 +232,7 @@ namespace DriveOscilloscope.UI.FormsX
             }
             else if (e.Task.ID == DriveOscTaskID.ReadData)
             {
-                if (e.Task.Result == DrvCommandResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     string taskStatusText = GetUiText("OSC_ReadSampleDataOK");
                     Status_ShowSuccessInfo(taskStatusText);
@@ -253,7 +253,7 @@ namespace DriveOscilloscope.UI.FormsX
                     // keeps the current view.
                     graphPane_XResetRange_Show();
                 }
-                else if (e.Task.Result == DrvCommandResult.Cancelled)
+                else if (e.Task.Result == DrvCommTaskResult.Cancelled)
                 {
                     string errorMessage = GetUiText("OSC_ReadSampleDataCancelled");
                     Status_ShowWarningInfo(errorMessage);
@@ -278,7 +278,7 @@ namespace DriveOscilloscope.UI.FormsX
 
             if (e.Task.ID == DriveOscTaskID.ReadData)
             {
-                if (e.Ins.Result == DriveComInsID.ReadSampleData)
+                if (e.Ins.Result == DrvCommInsResult.ReadOK)
                 {
                     // Rounded to the nearest percent, e.g. 5 of 8 gives 62.5 + 0.5, which becomes
                     // 63%. A MaxProgress of 0 makes the float result non-finite, so the int cast

@@ -234,13 +234,13 @@ namespace DriveOscilloscope.UI.Panes
             string samplePtYStr = "Y = ";
             // Integer-like types show the I32 value and FLOAT shows the F32 value. Any other type
             // leaves "Y = " with no number.
-            if (theChParam.DataType == DriveOscChParamDataTypeEnum.BOOL ||
-                theChParam.DataType == DriveOscChParamDataTypeEnum.INT8 ||
-                theChParam.DataType == DriveOscChParamDataTypeEnum.INT16)
+            if (theChParam.DataType == DriveOscChParam.DATATYPE_BOOLINBIT ||
+                theChParam.DataType == DriveOscChParam.DATATYPE_U16INBIT ||
+                theChParam.DataType == DriveOscChParam.DATATYPE_S32)
             {
                 samplePtYStr += theChData.SamplePoints[this.samplePtIdx].I32Value.ToString();
             }
-            else if (theChParam.DataType == DriveOscChParamDataTypeEnum.FLOAT)
+            else if (theChParam.DataType == DriveOscChParam.DATATYPE_F32)
             {
                 samplePtYStr += theChData.SamplePoints[this.samplePtIdx].F32Value.ToString();
             }

@@ -189,21 +189,21 @@ namespace DriveOscilloscope.UI.PanesX
             // A data type outside the listed groups leaves only "Y = " shown.
             strShow = "Y = ";
             if ( 
-                theParam_1.DataType == EEDataType.SingedInt32 || 
-                theParam_1.DataType == EEDataType.SignedInt32Plus ||
-                theParam_1.DataType == EEDataType.Bit ||
-                theParam_1.DataType == EEDataType.Enumeration ||
-                theParam_1.DataType == EEDataType.SignedInt32Plus32)
+                theParam_1.DataType == (int)DriveOscChDataType.Int32 || 
+                theParam_1.DataType == (int)DriveOscChDataType.Int16 ||
+                theParam_1.DataType == (int)DriveOscChDataType.OctetArray8 ||
+                theParam_1.DataType == (int)DriveOscChDataType.OctetArray16 ||
+                theParam_1.DataType == (int)DriveOscChDataType.Int8)
             {
                 strShow += theOscData_1.SamplePoints[samplePtIdx].I32Value.ToString();
             }
-            else if (theParam_1.DataType == EEDataType.Float)
+            else if (theParam_1.DataType == (int)DriveOscChDataType.Float32)
             {
                 strShow += theOscData_1.SamplePoints[samplePtIdx].F32Value.ToString();
             }
-            else if (theParam_1.DataType == EEDataType.UnsignedInt16 ||
-                     theParam_1.DataType == EEDataType.UnsignedInt32By16By16 ||
-                     theParam_1.DataType == EEDataType.UnsignedInt32By16By8)
+            else if (theParam_1.DataType == (int)DriveOscChDataType.UInt16 ||
+                     theParam_1.DataType == (int)DriveOscChDataType.UInt32 ||
+                     theParam_1.DataType == (int)DriveOscChDataType.UInt8)
             {
                 strShow += theOscData_1.SamplePoints[samplePtIdx].UI32Value.ToString();
             }

@@ -333,25 +333,25 @@ namespace DriveOscilloscope.UI.PanesX
 
                 switch (oscChParam.DataType)
                 {
-                    case (int)DriveOscChParamDataType.I32:
-                    case (int)DriveOscChParamDataType.NewI32:
-                    case (int)DriveOscChParamDataType.I16:
-                    case (int)DriveOscChParamDataType.I8:
-                    case (int)DriveOscChParamDataType.NewFormatI8:
+                    case (int)DriveOscChDataType.Int32:
+                    case (int)DriveOscChDataType.OctetArray16:
+                    case (int)DriveOscChDataType.Int16:
+                    case (int)DriveOscChDataType.Int8:
+                    case (int)DriveOscChDataType.OctetArray8:
                         sampleY = samplePoints[i].I32Value;
                         // Screen Y grows downward, so positive values are subtracted from the zero
                         // line to rise above it.
                         y = drawY_ZeroLine - (int)(yTick_Height * sampleY / yScale);
                         break;
 
-                    case (int)DriveOscChParamDataType.F32:
+                    case (int)DriveOscChDataType.Float32:
                         sampleY = samplePoints[i].F32Value;
                         y = drawY_ZeroLine - (int)(yTick_Height * sampleY / yScale);
                         break;
 
-                    case (int)DriveOscChParamDataType.UI32:
-                    case (int)DriveOscChParamDataType.UI16:
-                    case (int)DriveOscChParamDataType.UI8:
+                    case (int)DriveOscChDataType.UInt32:
+                    case (int)DriveOscChDataType.UInt16:
+                    case (int)DriveOscChDataType.UInt8:
                         sampleY = samplePoints[i].UI32Value;
                         y = drawY_ZeroLine - (int)(yTick_Height * sampleY / yScale);
                         break;

@@ -151,21 +151,21 @@ namespace DriveOscilloscope.UI.PanesX
                         if (oscParam != null && samplePtIdx >= 0 && samplePtIdx < chData.SamplePtCount)
                         {
                             DriveOscSamplePoint samplePt = chData.SamplePoints[samplePtIdx];
-                            if (oscParam.DataType == EEDataType.SingedInt32 || 
-                                oscParam.DataType == EEDataType.SignedInt32Plus ||
-                                oscParam.DataType == EEDataType.SignedInt32Plus32 ||
-                                oscParam.DataType == EEDataType.Enumeration ||
-                                oscParam.DataType == EEDataType.Bit)
+                            if (oscParam.DataType == (int)DriveOscChDataType.Int32 || 
+                                oscParam.DataType == (int)DriveOscChDataType.Int16 ||
+                                oscParam.DataType == (int)DriveOscChDataType.Int8 ||
+                                oscParam.DataType == (int)DriveOscChDataType.OctetArray16 ||
+                                oscParam.DataType == (int)DriveOscChDataType.OctetArray8)
                             {
                                 strText += chData.SamplePoints[samplePtIdx].I32Value.ToString();
                             }
-                            else if (oscParam.DataType == EEDataType.Float)
+                            else if (oscParam.DataType == (int)DriveOscChDataType.Float32)
                             {
                                 strText += chData.SamplePoints[samplePtIdx].F32Value.ToString();
                             }
-                            else if (oscParam.DataType == EEDataType.UnsignedInt16 ||
-                                     oscParam.DataType == EEDataType.UnsignedInt32By16By16 ||
-                                     oscParam.DataType == EEDataType.UnsignedInt32By16By8)
+                            else if (oscParam.DataType == (int)DriveOscChDataType.UInt16 ||
+                                     oscParam.DataType == (int)DriveOscChDataType.UInt32 ||
+                                     oscParam.DataType == (int)DriveOscChDataType.UInt8)
                             {
                                 strText += chData.SamplePoints[samplePtIdx].UI32Value.ToString();
                             }

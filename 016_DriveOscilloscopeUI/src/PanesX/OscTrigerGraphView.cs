@@ -727,7 +727,7 @@ namespace DriveOscilloscope.UI.PanesX
             {
                 return;
             }
-            U32ChParam theChParam =
+            DriveOscChParam theChParam =
                 theOscData.ChParamManager.GetChParamByU32Id(theChannel.DataSourceId);
             if (theChParam == null)
             {
@@ -1131,7 +1131,7 @@ namespace DriveOscilloscope.UI.PanesX
             {
                 return;
             }
-            U32ChParam theChParam =
+            DriveOscChParam theChParam =
                 theOscData.ChParamManager.GetChParamByU32Id(theChannel.DataSourceId);
             if (theChParam == null)
             {

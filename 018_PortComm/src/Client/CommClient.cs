@@ -8,6 +8,16 @@ namespace PortComm.Client
     public class CommClient
     {
         /// <summary>
+        /// Client state while a staged request is served: 1 staged, 2 on the wire, 3 done.
+        /// </summary>
+        public enum COMMCLIENT_STATE : uint
+        {
+            TRY_WRITE_READ_TX = 1,
+            WRITE_READ = 2,
+            COMPLETE_WRITE_READ = 3,
+        }
+
+        /// <summary>
         /// Client ID.
         /// </summary>
         private UInt32 id;

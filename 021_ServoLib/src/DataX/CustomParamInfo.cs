@@ -18,6 +18,8 @@ namespace ServoLib.DataX
 
         public uint MaxValueFormat { get { return maxValueFormat; } set { maxValueFormat = value; } }
 
+        public string UnitText { get { return unitText; } set { unitText = value; } }
+
         /// <summary>
         /// Copies every field into an existing target. The value arrays are copied element by
         /// element, not reassigned.
@@ -56,6 +58,7 @@ namespace ServoLib.DataX
 
         private string nameText = "";
         private string noteText = "";
+        private string unitText = "";
 
         private uint defaultValueFormat = 0;
         private uint minValueFormat = 0;

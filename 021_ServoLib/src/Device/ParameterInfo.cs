@@ -97,6 +97,14 @@ namespace ServoLib.Device {
             this.m_valid = valid;
         }
 
+        /// <summary>
+        /// The PLC, monitor and alarm tables (ParameterInfo.2.cs) give the valid flag as 1.00f.
+        /// </summary>
+        public ParameterInfo(ushort address, ushort validTime, ushort pMode, ushort sMode, ushort tMode,
+                             ushort dataType, byte[] defValue, byte[] minValue, byte[] maxValue, float valid)
+            : this(address, validTime, pMode, sMode, tMode, dataType, defValue, minValue, maxValue, (ushort)valid) {
+        }
+
         public ushort Valid {
             get {
                 return this.m_valid;

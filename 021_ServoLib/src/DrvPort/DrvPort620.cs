@@ -736,7 +736,7 @@ namespace ServoLib.DrvPort
             {
                 return "";
             }
-            return ServoLib.zh_cn_700.ResourceManager.GetString(name);
+            return zh_cn_700.ResourceManager.GetString(name);
         }
         #endregion
 
@@ -747,7 +747,7 @@ namespace ServoLib.DrvPort
             {
                 return "";
             }
-            return ServoLib.en_us_700.ResourceManager.GetString(name);
+            return en_us_700.ResourceManager.GetString(name);
         }
         #endregion
 
@@ -758,7 +758,7 @@ namespace ServoLib.DrvPort
             {
                 return "";
             }
-            return ServoLib.zh_tw_700.ResourceManager.GetString(name);
+            return zh_tw_700.ResourceManager.GetString(name);
         }
         #endregion
         #endregion

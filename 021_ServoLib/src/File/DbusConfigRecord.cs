@@ -313,7 +313,7 @@ namespace ServoLib.File
             {
                 dbusNodeInfo.DriveInternalID = info.InternalID;
                 dbusNodeInfo.DriveInternalModel = info.InternalModel;
-                dbusNodeInfo.PlcID = info.PlcID;
+                dbusNodeInfo.PlcID = (uint)info.PlcID;
                 dbusNodeInfo.DriveID = info.GetDriveID();
                 dbusNodeInfo.DriveType = info.GetDriveType();
                 dbusNodeInfo.DriveInfoPn[0] = info.Pn1327;

@@ -439,7 +439,7 @@ namespace ServoLib.File
             }
 
             // Manual Creation Data
-            if (eCamData.GenerateType == (int)ECamModel.GenerateType.Manual)
+            if (eCamData.GenerateType == ECamGenerateType.AsManualCreation)
             {
                 X = eCamData.GetIX();
                 Y = eCamData.ManualCreation_GetIY_S();
@@ -821,7 +821,7 @@ namespace ServoLib.File
             }
 
             // Manual Creation Data
-            if (eCamData.GenerateType == (int)ECamModel.GenerateType.Manual)
+            if (eCamData.GenerateType == ECamGenerateType.AsManualCreation)
             {
                 count = BitConverter.ToUInt32(fileBuffer, dataIndex);
                 dataIndex += 4;

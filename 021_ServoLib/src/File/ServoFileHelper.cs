@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.IO;
 using ServoLib.Language;
+using IXRANEX.MathHelper;
 
 namespace ServoLib.File
 {
@@ -61,7 +62,7 @@ namespace ServoLib.File
                 }
 
                 // head buffer.
-                uint crc32 = Crc32.Caculate(data, 0, (uint)dataLength);
+                uint crc32 = CRC32.Calculate(data, 0, (uint)dataLength);
                 byte[] cryptKey = new byte[8];
                 byte[] cryptIV = new byte[8];
                 Crypt.Encypt(data, dataLength, cryptKey, cryptIV);
@@ -105,7 +106,7 @@ namespace ServoLib.File
                 }
 
                 // head buffer.
-                uint crc32 = Crc32.Caculate(data, 0, (uint)dataLength);
+                uint crc32 = CRC32.Calculate(data, 0, (uint)dataLength);
                 byte[] cryptKey = new byte[8];
                 byte[] cryptIV = new byte[8];
                 Crypt.Encypt(data, dataLength, cryptKey, cryptIV);
@@ -271,7 +272,7 @@ namespace ServoLib.File
             dataUse += 16;
             dataUse += 356;
 
-            uint crc32 = Crc32.Caculate(headBuffer, 4, headLength - 4);
+            uint crc32 = CRC32.Calculate(headBuffer, 4, headLength - 4);
             byte[] crc32To = BitConverter.GetBytes(crc32);
             System.Array.Copy(crc32To, 0, headBuffer, crcStartPos, 4);
 
@@ -329,7 +330,7 @@ namespace ServoLib.File
             dataUse += 16;
             dataUse += 356;
 
-            uint crc32 = Crc32.Caculate(headBuffer, 4, headLength - 4);
+            uint crc32 = CRC32.Calculate(headBuffer, 4, headLength - 4);
             byte[] crc32To = BitConverter.GetBytes(crc32);
             System.Array.Copy(crc32To, 0, headBuffer, crcStartPos, 4);
 
@@ -364,7 +365,7 @@ namespace ServoLib.File
             dataUse += 4;
 
             uint crcCount = 508;
-            uint checkHeadCrc32 = Crc32.Caculate(headBuffer, (uint)dataUse, crcCount);
+            uint checkHeadCrc32 = CRC32.Calculate(headBuffer, (uint)dataUse, crcCount);
             if (headCrc32 != checkHeadCrc32)
             {
                 string headCrcCheckError = ServoFileHelper.GetString("FileCheckError");
@@ -412,7 +413,7 @@ namespace ServoLib.File
             dataUse += 4;
 
             uint crcCount = 508;
-            uint checkHeadCrc32 = Crc32.Caculate(headBuffer, (uint)dataUse, crcCount);
+            uint checkHeadCrc32 = CRC32.Calculate(headBuffer, (uint)dataUse, crcCount);
             if (headCrc32 != checkHeadCrc32)
             {
                 string headCrcCheckError = ServoFileHelper.GetString("FileCheckError");
@@ -459,7 +460,7 @@ namespace ServoLib.File
 
         private static void CheckLoadData(byte[] data, uint dataLength, uint dataCrc32ToChk)
         {
-            uint curCrc32 = Crc32.Caculate(data, 0, dataLength);
+            uint curCrc32 = CRC32.Calculate(data, 0, dataLength);
             if (dataCrc32ToChk != curCrc32)
             {
                 string fileCheckError = ServoFileHelper.GetString("FileCheckError");

@@ -1,5 +1,6 @@
 using System;
 using System.Security.Cryptography;
+using IXRANEX.MathHelper;
 
 namespace ServoLib.FileX
 {

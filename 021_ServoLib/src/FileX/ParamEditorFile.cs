@@ -313,7 +313,7 @@ namespace ServoLib.FileX
             // blocks are encrypted. Its own four bytes at offset 0 are left out.
             // Load_ParseFileBuffer decrypts first and then recomputes over the same range, so this
             // step must stay before EncryptFile.
-            uint crc32 = VM.MathHelper.CRC32.Calculate(buffer, 4, idx_FileSize - 4);
+            uint crc32 = IXRANEX.MathHelper.CRC32.Calculate(buffer, 4, idx_FileSize - 4);
 
             // 块加密
             idx_CryptEnd = idx_FileSize;
@@ -1531,7 +1531,7 @@ namespace ServoLib.FileX
             FileCryptor.DecryptFile(buffer, fileHeadSize, fileSize - fileHeadSize, encryptedData, fileHeadSize);
             Array.Copy(encryptedData, fileHeadSize, buffer, fileHeadSize, fileSize - fileHeadSize);
             // 校验
-            UInt32 fileCRC32_Recalace = VM.MathHelper.CRC32.Calculate(buffer, 4, fileSize - 4);
+            UInt32 fileCRC32_Recalace = IXRANEX.MathHelper.CRC32.Calculate(buffer, 4, fileSize - 4);
             if (fileCRC32_Recalace != fileCRC32_Stored)
             {
                 throw new IXRANEX.Exception.VMLoadFileCheckErrorException();

@@ -590,7 +590,7 @@ namespace ServoLib.FileX
             Array.Copy(bytes, 0, data, 420, 4);
             
             //计算文件长度CRC32检验
-            uint crc32 = VM.MathHelper.CRC32.Calculate(data, 4, totalFileByteSize - 4);
+            uint crc32 = IXRANEX.MathHelper.CRC32.Calculate(data, 4, totalFileByteSize - 4);
             bytes = BitConverter.GetBytes(crc32);
             Array.Copy(bytes, 0, data, 0, 4);
             
@@ -1744,7 +1744,7 @@ namespace ServoLib.FileX
             Array.Copy(blockCryptBytes, fileHeadSize, data, fileHeadSize, dataByteSize - fileHeadSize);
 
             //crc32的计算不包含crc32字段，是crc32后面的所有数据
-            uint crc32_New = VM.MathHelper.CRC32.Calculate(data, 4, dataByteSize - 4);
+            uint crc32_New = IXRANEX.MathHelper.CRC32.Calculate(data, 4, dataByteSize - 4);
             if (crc32_New != crc32_Old)
             {
                 throw new VMLoadFileCheckErrorException();

@@ -674,7 +674,7 @@ namespace ServoLib.UI
 
             //表头样式
 
-            VisualElements.ColumnHeader headVisual = new VisualElements.ColumnHeader();
+            DevAge.Drawing.VisualElements.ColumnHeader headVisual = new DevAge.Drawing.VisualElements.ColumnHeader();
 
             headVisual.BackColor = Color.FromArgb(32, Color.Gray);
 

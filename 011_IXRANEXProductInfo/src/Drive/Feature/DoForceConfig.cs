@@ -1,0 +1,6 @@
+namespace IXRANEX.ProductInfo.Drive.Feature
+{
+    public class DoForceConfig : DriveFeatureConfig
+    {
+    }
+}
