@@ -92,11 +92,22 @@ namespace Lorvebex.VmsiGen
                 pnInfoMgr.AddPnInfo(pnInfo);
 
                 string n = (addr - first + 1).ToString();
-                pnInfoMgr.ThePnUnitInfo.Add(address, p[9]);
-                pnInfoMgr.ThePnNameInfoENG.Add(address, p[10].Replace("{n}", n));
-                pnInfoMgr.ThePnNameInfoCHS.Add(address, p[11].Replace("{n}", n));
-                pnInfoMgr.ThePnNoteInfoENG.Add(address, p[12].Replace("{n}", n));
-                pnInfoMgr.ThePnNoteInfoCHS.Add(address, p[13].Replace("{n}", n));
+                AddText(pnInfoMgr.ThePnUnitInfo, address, p[9]);
+                AddText(pnInfoMgr.ThePnNameInfoENG, address, p[10].Replace("{n}", n));
+                AddText(pnInfoMgr.ThePnNameInfoCHS, address, p[11].Replace("{n}", n));
+                AddText(pnInfoMgr.ThePnNoteInfoENG, address, p[12].Replace("{n}", n));
+                AddText(pnInfoMgr.ThePnNoteInfoCHS, address, p[13].Replace("{n}", n));
+            }
+        }
+
+        /// <summary>
+        /// An empty text is left out (the loader drops it anyway).
+        /// </summary>
+        static void AddText(PnTextInfo textInfo, ushort address, string text)
+        {
+            if (text.Length > 0)
+            {
+                textInfo.Add(address, text);
             }
         }
 
