@@ -624,9 +624,10 @@ namespace ServoLib.FileX
                 bTag = fileInfoValues[n * 3 + 0];
                 bOffset = fileInfoValues[n * 3 + 1];
                 bSize = fileInfoValues[n * 3 + 2];
-                // The offset is checked against the file size before it is used. The block parsers
-                // then read fixed-size records from that point.
-                if (bOffset < 0 || bOffset > dsize)
+                // The offset of a block that is parsed is checked against the file size before it
+                // is used (Save lists three index entries but fills two; the third holds random
+                // fill). The block parsers then read fixed-size records from that point.
+                if ((bTag == 0x1100 || bTag == 0x9901) && (bOffset < 0 || bOffset > dsize))
                     throw new VMLoadFileCheckErrorException();
                 i = bOffset;
                 // Entries with any other tag are skipped without error.
