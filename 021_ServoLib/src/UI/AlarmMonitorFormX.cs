@@ -18,6 +18,7 @@ using IXRANEX.ProductInfo.Drive.Feature;
 
 
 using ServoLib.Data;
+using ServoLib.UI.Utility;
 using ServoLib.Project;
 using ServoLib.UI;
 

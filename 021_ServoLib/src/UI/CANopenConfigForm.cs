@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using IXRANEX.ProductInfo.Drive;
 using ServoLib.Project;
 using ServoLib.Language;
+using ServoLib.UI.Utility;
 using DeviceComm;
 using DeviceComm.Drive;
 

@@ -20,6 +20,7 @@ using DeviceComm.Drive;
 using ServoLib.Project;
 using ServoLib.Data;
 using ServoLib.Language;
+using ServoLib.UI.Utility;
 using DriveInfo = IXRANEX.ProductInfo.Drive.DriveInfo;
 
 namespace ServoLib.UI

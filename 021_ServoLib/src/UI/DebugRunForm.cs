@@ -7,6 +7,7 @@ using System.Drawing;
 using System.Text;
 using ServoLib.Language;
 using ServoLib.Data;
+using ServoLib.UI.Utility;
 using DeviceComm;
 using DeviceComm.Drive;
 using PortComm.Server;

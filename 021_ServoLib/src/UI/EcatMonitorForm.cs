@@ -3,6 +3,7 @@ using System.Text;
 using System.Windows.Forms;
 using ServoLib.Project;
 using ServoLib.Data;
+using ServoLib.UI.Utility;
 using IXRANEX.ProductInfo.Drive;
 using IXRANEX.ProductInfo.Drive.Feature;
 using ServoLib.Language;

@@ -1,6 +1,7 @@
 using ServoLib.Data;
 using ServoLib.Language;
 using ServoLib.Project;
+using ServoLib.UI.Utility;
 using IXRANEX.ProductInfo.Drive;
 using System;
 using System.ComponentModel;

@@ -6,6 +6,7 @@ using ServoLib.Language;
 using ServoLib.UI;
 using ServoLib.Project;
 using ServoLib.Data;
+using ServoLib.UI.Utility;
 
 using IXRANEX.ProductInfo.Drive;
 using IXRANEX.ProductInfo.Drive.Feature;

@@ -7,6 +7,7 @@ using DevComponents.DotNetBar;
 using DeviceComm.Drive;
 using IXRANEX.DocManager ;
 using ServoLib.Language;
+using ServoLib.UI.Utility ;
 
 namespace ServoLib.UI
 {

@@ -1,6 +1,7 @@
 namespace ServoLib.UI
 {
     using DeviceComm;
+    using ServoLib.UI.Utility;
     using ServoLib.UI.LanguageX;
 
     using ServoLib.Project;

@@ -12,6 +12,7 @@ using SourceGrid.Cells;
 
 using ServoLib.Language;
 using ServoLib.DataX;
+using ServoLib.UI.Utility;
 
 namespace ServoLib.UI
 {

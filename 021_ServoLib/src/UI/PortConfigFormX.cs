@@ -10,6 +10,7 @@ using ServoLib.Data;
 using ServoLib.DrvPort;
 using ServoLib.FileX;
 using ServoLib.UI.Grid;
+using ServoLib.UI.Utility;
 
 using DeviceComm;
 using DeviceComm.Drive;

@@ -16,6 +16,7 @@ using SourceGrid.Cells.Views;
 
 using ServoLib;
 using ServoLib.Data;
+using ServoLib.UI.Utility;
 using ServoLib.Project;
 
 using DeviceComm;

@@ -4,6 +4,7 @@ using ServoLib.Data;
 using ServoLib.Device;
 using ServoLib.Language;
 using ServoLib.Project;
+using ServoLib.UI.Utility;
 using SourceGrid;
 using SourceGrid.Cells;
 using SourceGrid.Cells.Controllers;

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
+using ServoLib.UI.Utility;
 
 using ServoLib.UI.LanguageX;
 using ServoLib.Data;

@@ -9,6 +9,7 @@ namespace ServoLib.UI.PositionDebugX
     using ServoLib.Data;
     using ServoLib.Language;
     using ServoLib.Project;
+    using ServoLib.UI.Utility;
     using IXRANEX.ProductInfo.Drive;
     
     /// <summary>

@@ -1,4 +1,4 @@
-namespace ServoLib.DrvPort
+namespace ServoLib
 {
     /// <summary>
     /// Terminal function codes of the 700/620 port configuration, built as PortFuncHelper's: a

@@ -1,7 +1,7 @@
 using System;
 using ServoLib.Language;
 
-namespace ServoLib.DrvPort
+namespace ServoLib
 {
     /// <summary>
     /// Terminal function codes of the classic (300 series) port configuration. A function keeps
