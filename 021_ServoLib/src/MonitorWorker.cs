@@ -149,14 +149,14 @@ namespace ServoLib
 
                 // Stop at the first command that did not get a response; data already copied is
                 // kept and DataLength reports it.
-                if (resp != CommUtility.CommRes.Err_Port_CmdHasResponded)
+                if (resp != CommStatus.COMM_DONE)
                 {
                     break;
                 }
 
                 // Responses are read into a 128-byte buffer, so pdi[2] must not exceed 128.
                 resp = this.commServer.ReadBuffer(this.commID, pdi[2], temp);
-                if (resp != CommUtility.CommRes.Success)
+                if (resp != CommStatus.DATA_OK)
                 {
                     break;
                 }
@@ -179,14 +179,14 @@ namespace ServoLib
 
         private uint CommWait(uint id)
         {
-            uint resp = CommUtility.CommRes.Err_UnknowError;
+            uint resp = CommStatus.NA;
             // About 2000 status polls with 1 ms sleeps, so roughly 2 s or more before giving up.
             int timeOut = 2000;
 
             while (timeOut >= 0)
             {
                 resp = this.commServer.ReadStatus(this.commID);
-                if (resp == CommUtility.CommRes.Err_Port_CmdHasResponded)
+                if (resp == CommStatus.COMM_DONE)
                 {
                     break;
                 }

@@ -13,8 +13,7 @@ namespace ServoLib.ECam
         /// </summary>
         public double SyncVelocity
         {
-            // Carried for the trace-shear curve types. The table above registers them but their
-            // code is not part of this file set.
+            // Speed held between the ramps of the cutting stroke.
             get { return syncVelocity; }
             set { syncVelocity = value; }
         }

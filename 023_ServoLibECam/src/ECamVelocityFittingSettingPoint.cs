@@ -49,9 +49,10 @@ namespace ServoLib.ECam
             xs[3] = xs[2] + ramp_single / 3.0;
             xs[4] = sync_start_phase;
             xs[5] = sync_end_phase;
-            xs[6] = delta_s0;
-            xs[7] = delta_s0;
-            xs[8] = delta_s0;
+            // The ramp down mirrors the ramp up after sync end; the cam then rests until 360.
+            xs[6] = xs[5] + ramp_single / 3.0;
+            xs[7] = xs[6] + ramp_single / 3.0;
+            xs[8] = sync_end_phase + ramp_single;
             xs[9] = 360;
 
             // X values are snapped to the table grid before segment widths are taken, so widths
@@ -77,7 +78,7 @@ namespace ServoLib.ECam
             // the third piece.
             j[3] = -j[1] * (deta_s1 / deta_s3);
             j[4] = delta_v1;
-            j[5] = delta_v1;
+            j[5] = -j[1];
             j[6] = delta_v1;
             j[7] = -j[5] * (deta_s5 / deta_s7);
             j[8] = delta_v1;

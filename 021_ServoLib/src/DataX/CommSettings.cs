@@ -10,6 +10,28 @@ namespace ServoLib.DataX
     /// </summary>
     public class CommSettings
     {
+        /// <summary>
+        /// The port types CommSettingFormX offers (PortComm's port type ids).
+        /// </summary>
+        public static class PhyPortTypeCode
+        {
+            public const uint SERIAL_PORT = PortComm.Port.PortType.SerialPort;
+            public const uint ETHERNET_PORT = PortComm.Port.PortType.Ethernet;
+            public const uint WIFI_PORT = PortComm.Port.PortType.Wifi;
+            public const uint WIFI_TO_SERIAL_PORT = PortComm.Port.PortType.WifiToSerialPort;
+        }
+
+        /// <summary>
+        /// The protocol CommSettingFormX sets with a port type: the programming port on the serial
+        /// port, Modbus master (the slave-numbered link DeviceSn routes for port 5) on the Wi-Fi
+        /// module.
+        /// </summary>
+        public static class ProtocolTypeCode
+        {
+            public const uint PPLC_SERIAL_PORT = PortComm.Port.CommProtocolTypeInfo.PROTOCOLTYPE_PROGPORT;
+            public const uint UMCP_WIFI_MODULE = PortComm.Port.CommProtocolTypeInfo.PROTOCOLTYPE_MODBUSMASTER;
+        }
+
         private uint deviceSn = 0;
         private uint phyPortType = 1;
         private uint protocolType = 1;

@@ -439,7 +439,7 @@ namespace ServoLib.File
             }
 
             // Manual Creation Data
-            if (eCamData.GenerateType == ECamGenerateType.AsManualCreation)
+            if (eCamData.GenerateType == ECamGenerateType.UserReated)
             {
                 X = eCamData.GetIX();
                 Y = eCamData.ManualCreation_GetIY_S();
@@ -821,7 +821,7 @@ namespace ServoLib.File
             }
 
             // Manual Creation Data
-            if (eCamData.GenerateType == ECamGenerateType.AsManualCreation)
+            if (eCamData.GenerateType == ECamGenerateType.UserReated)
             {
                 count = BitConverter.ToUInt32(fileBuffer, dataIndex);
                 dataIndex += 4;

@@ -75,7 +75,7 @@ namespace ServoLib.UI
 
             // The alarm clear register sits at offset 4 from the axis base, for example base 100
             // gives Pn104.
-            uint pnAddr = 4 + axisInfo.PnAddrBase;
+            uint pnAddr = (uint)(4 + axisInfo.PnAddrBase);
 
             UInt16 value = 1;
             byte[] buffer = BitConverter.GetBytes(value);   

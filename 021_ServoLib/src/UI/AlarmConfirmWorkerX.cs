@@ -22,7 +22,7 @@ namespace ServoLib.UI
 
             this.MatchDriveInfoStart_RaiseEvent();
             uint recvCode = MatchOnlineDriveInfo();
-            if (recvCode == CommErrors.Success)
+            if (recvCode == PortComm.Server.CommStatus.DATA_OK)
             {
                 this.MatchDriveInfoEnd_RaiseEvent(recvCode);
 
@@ -69,7 +69,7 @@ namespace ServoLib.UI
 
             // The register address is relative to the axis: 0x050E plus the PnAddrBase of that
             // axis. Writing 1 there sends the acknowledge.
-            uint pn = 0x050E + axisInfo.PnAddrBase;
+            uint pn = (uint)(0x050E + axisInfo.PnAddrBase);
             ushort data = 0x1;
             byte[] val = (BitConverter.GetBytes(data));
             DrvCommIns ins = CreateDrvCommIns_WritePn(pn, 1, val);

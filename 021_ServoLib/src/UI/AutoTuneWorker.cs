@@ -85,7 +85,7 @@ namespace ServoLib.UI
 
             MatchDriveInfoStart_RaiseEvent();
             uint ret = MatchOnlineDriveInfo();
-            if (ret == CommandResult.Drive_NoError)
+            if (ret == PortComm.Server.CommStatus.DATA_OK)
             {
                 MatchDriveInfoEnd_RaiseEvent(ret);
                 AutoTune_RunService();
@@ -128,7 +128,7 @@ namespace ServoLib.UI
             task = ReadDriveState_CreateCommTask(1, autoTuneData, axisInfo);
             TaskStart_RaiseEvent(task);
             execResult = ExecuteDrvCommTask(task);
-            if (execResult == CommandFsm.State_Success)
+            if (execResult == DrvCommTaskResult.OK)
             {
                 ReadDriveState_ParseCommTask(task, autoTuneData);
             }
@@ -136,7 +136,7 @@ namespace ServoLib.UI
             TaskEnd_RaiseEvent(task);
             // Returns after TaskEnd so that listeners always see a start/end pair, even when the
             // read fails.
-            if (execResult != CommandFsm.State_Success)
+            if (execResult != DrvCommTaskResult.OK)
             {
                 return;
             }
@@ -174,7 +174,7 @@ namespace ServoLib.UI
                 execResult = ExecuteDrvCommTask(writeParamTask);
                 Delay(100);
                 TaskEnd_RaiseEvent(writeParamTask);
-                if (execResult != CommandFsm.State_Success)
+                if (execResult != DrvCommTaskResult.OK)
                 {
                     return;
                 }
@@ -287,9 +287,9 @@ namespace ServoLib.UI
             bytes = BitConverter.GetBytes(pn1500);
             ins = CreateDrvCommIns_WritePn(1500 + aoff, (ushort)1, bytes);
             execResult = ExecuteDrvCommIns(ins);
-            if (execResult != CommandFsm.State_Success)
+            if (execResult != DrvCommInsResult.WriteOK)
             {
-                task.Result = CommandFsm.ResultErrorDrv;
+                task.Result = DrvCommTaskResult.CommError;
                 return task.Result;
             }
             #endregion
@@ -332,7 +332,7 @@ namespace ServoLib.UI
             // A failed poll is reported as a drive error, even if a stop was also requested.
             if (execResult != 2)
             {
-                task.Result = CommandFsm.ResultErrorDrv;
+                task.Result = DrvCommTaskResult.CommError;
                 return task.Result;
             }
 
@@ -352,20 +352,20 @@ namespace ServoLib.UI
                 bytes = BitConverter.GetBytes(pn1527);
                 ins = CreateDrvCommIns_WritePn(1527 + aoff, (ushort)1, bytes);
                 execResult = ExecuteDrvCommIns(ins);
-                if (execResult == CommandFsm.State_Success)
+                if (execResult == DrvCommInsResult.WriteOK)
                 {
                     AutoTuneCancelled_RaiseEvent();
-                    task.Result = CommandFsm.ResultSuccess;
+                    task.Result = DrvCommTaskResult.OK;
                 }
                 else
                 {
-                    task.Result = CommandFsm.ResultErrorDrv;
+                    task.Result = DrvCommTaskResult.CommError;
                 }
                 #endregion
             }
             else
             {
-                task.Result = CommandFsm.ResultSuccess;
+                task.Result = DrvCommTaskResult.OK;
                 if (stopAutoTune)
                 {
                     AutoTuneStop_RaiseEvent();

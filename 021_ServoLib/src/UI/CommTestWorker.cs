@@ -521,7 +521,7 @@ namespace ServoLib.UI
                         nPnData6 = BitConverter.ToUInt16(bData, 20);
 
                         //------将响应数据转换为驱动器信息对象
-                        ToolProduct.DriveInfo gDriveInfo = IXRANEX.ProductInfo.DriveInfoService.GetDriveInfo(nPnData1,nPnData3,nPnData4,nPnData5,nPnData6);
+                        IXRANEX.ProductInfo.Drive.DriveInfo gDriveInfo = IXRANEX.ProductInfo.DriveInfoService.GetDriveInfo(nPnData1,nPnData3,nPnData4,nPnData5,nPnData6);
 
                         data.DriveInfoRead = gDriveInfo;
 
@@ -1129,7 +1129,7 @@ namespace ServoLib.UI
                     nPnData6 = BitConverter.ToUInt16(bData, 20);
 
                     //------将响应数据转换为驱动器信息对象
-                    ToolProduct.DriveInfo gDriveInfo = IXRANEX.ProductInfo.DriveInfoService.GetDriveInfo(nPnData1,nPnData3,nPnData4,nPnData5,nPnData6);
+                    IXRANEX.ProductInfo.Drive.DriveInfo gDriveInfo = IXRANEX.ProductInfo.DriveInfoService.GetDriveInfo(nPnData1,nPnData3,nPnData4,nPnData5,nPnData6);
 
                     data.DriveInfoRead = gDriveInfo;
 
@@ -1601,7 +1601,7 @@ namespace ServoLib.UI
                     nPnData6 = BitConverter.ToUInt16(bData, 20);
 
                     //------将响应数据转换为驱动器信息对象
-                    ToolProduct.DriveInfo gDriveInfo = IXRANEX.ProductInfo.DriveInfoService.GetDriveInfo(nPnData1,nPnData3,nPnData4,nPnData5,nPnData6);
+                    IXRANEX.ProductInfo.Drive.DriveInfo gDriveInfo = IXRANEX.ProductInfo.DriveInfoService.GetDriveInfo(nPnData1,nPnData3,nPnData4,nPnData5,nPnData6);
 
                     data.DriveInfoRead = gDriveInfo;
 
@@ -1917,7 +1917,7 @@ namespace ServoLib.UI
                     nPnData6 = BitConverter.ToUInt16(bData, 20);
 
                     //------将响应数据转换为驱动器信息对象
-                    ToolProduct.DriveInfo gDriveInfo = IXRANEX.ProductInfo.DriveInfoService.GetDriveInfo(nPnData1,nPnData3,nPnData4,nPnData5,nPnData6);
+                    IXRANEX.ProductInfo.Drive.DriveInfo gDriveInfo = IXRANEX.ProductInfo.DriveInfoService.GetDriveInfo(nPnData1,nPnData3,nPnData4,nPnData5,nPnData6);
                     
                     data.DriveInfoRead = gDriveInfo;
 

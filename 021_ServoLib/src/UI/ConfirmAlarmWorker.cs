@@ -19,7 +19,7 @@ namespace ServoLib.UI
 
             MatchDriveInfoStart_RaiseEvent();
             uint ret = MatchOnlineDriveInfo();
-            if (ret == CommandResult.Drive_NoError)
+            if (ret == PortComm.Server.CommStatus.DATA_OK)
             {
                 MatchDriveInfoEnd_RaiseEvent(ret);
                 ConfirmAlarm_RunService();

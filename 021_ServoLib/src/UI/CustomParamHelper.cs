@@ -4,6 +4,17 @@ namespace ServoLib.UI
 {
     public static class CustomParamHelper
     {
+        // Data type codes of the type list below, effect code 0 (at once) and the value text
+        // formats of ParamValueText (0 decimal, 1 hex).
+        public const uint SIGNED_DATATYPE = 10;
+        public const uint USIGNED_DATATYPE = 11;
+        public const uint DINT_DATATYPE = 20;
+        public const uint UDINT_DATATYPE = 21;
+        public const uint FLOAT_DATATYPE = 30;
+        public const uint IMMEDIATELY_EFFECT = 0;
+        public const uint BINARY_FORMAT = 0;
+        public const uint HEX_FORMAT = 1;
+
         /// <summary>
         /// Loading here means the text lists are built once, in the language active on first use; a
         /// later language switch does not refresh them.

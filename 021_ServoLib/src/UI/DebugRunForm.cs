@@ -200,10 +200,10 @@ namespace ServoLib.UI
         {
             switch (debugType)
             {
-                case (uint)DebugType.SLoop:
+                case DebugData.SDEBUG:
                     superTabControl.SelectedTab = superTabItemSpeedLoop;
                     break;
-                case (uint)DebugType.TLoop:
+                case DebugData.TDEBUG:
                     // The torque tab is selected only while it is visible. Otherwise the current
                     // tab stays.
                     if (superTabItemTorqueLoop.Visible)
@@ -211,13 +211,13 @@ namespace ServoLib.UI
                         superTabControl.SelectedTab = superTabItemTorqueLoop;
                     }
                     break;
-                case (uint)DebugType.Jog:
+                case DebugData.JGDEBUG:
                     superTabControl.SelectedTab = superTabItemJog;
                     break;
-                case (uint)DebugType.PolesAlign:
+                case DebugData.PADEBUG:
                     superTabControl.SelectedTab = superTabItemPolesAlign;
                     break;
-                case (uint)DebugType.DoForce:
+                case DebugData.DODEBUG:
                     superTabControl.SelectedTab = superTabItemDoForce;
                     break;
             }
@@ -233,23 +233,23 @@ namespace ServoLib.UI
             // is hidden, choosing the speed tab leaves ActiveDebug unchanged.
             if (superTabItemTorqueLoop.Visible && activeItem.Equals(superTabItemSpeedLoop))
             {
-                theDebugData.ActiveDebug = (uint)DebugType.SLoop;
+                theDebugData.ActiveDebug = DebugData.SDEBUG;
             }
             else if (activeItem.Equals(superTabItemTorqueLoop))
             {
-                theDebugData.ActiveDebug = (uint)DebugType.TLoop;
+                theDebugData.ActiveDebug = DebugData.TDEBUG;
             }
             else if (activeItem.Equals(superTabItemJog))
             {
-                theDebugData.ActiveDebug = (uint)DebugType.Jog;
+                theDebugData.ActiveDebug = DebugData.JGDEBUG;
             }
             else if (activeItem.Equals(superTabItemPolesAlign))
             {
-                theDebugData.ActiveDebug = (uint)DebugType.PolesAlign;
+                theDebugData.ActiveDebug = DebugData.PADEBUG;
             }
             else if (activeItem.Equals(superTabItemDoForce))
             {
-                theDebugData.ActiveDebug = (uint)DebugType.DoForce;
+                theDebugData.ActiveDebug = DebugData.DODEBUG;
             }
         }
 
@@ -1459,7 +1459,7 @@ namespace ServoLib.UI
         private void DebugMonitor_TaskEnd(DrvCommWorkerEventArgs e)
         {
             // 通信正常时
-            if (e.Task.Result == (int)TaskResult.Normal)
+            if (e.Task.Result == DrvCommTaskResult.OK)
             {
                 if (theDebugRunData == null) return;
                 // Pn1500 holds the running mode code. A non-zero Pn1200 other than jL003 and jL009

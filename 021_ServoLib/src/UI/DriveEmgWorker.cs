@@ -20,7 +20,7 @@ namespace ServoLib.UI
 
             MatchDriveInfoStart_RaiseEvent();
             uint ret = MatchOnlineDriveInfo();
-            if (ret == CommandResult.Drive_NoError)
+            if (ret == PortComm.Server.CommStatus.DATA_OK)
             {
                 MatchDriveInfoEnd_RaiseEvent(ret);
                 Emg_RunService();
@@ -60,12 +60,12 @@ namespace ServoLib.UI
             task = ReadDriveState_CreateCommTask(1, emgData, axisInfo);
             TaskStart_RaiseEvent(task);
             execResult = ExecuteDrvCommTask(task);
-            if (execResult == CommandFsm.State_Success)
+            if (execResult == DrvCommTaskResult.OK)
             {
                 ReadDriveState_ParseCommTask(task, emgData);
             }
             TaskEnd_RaiseEvent(task);
-            if (execResult != CommandFsm.State_Success)
+            if (execResult != DrvCommTaskResult.OK)
             {
                 return;
             }
@@ -85,7 +85,7 @@ namespace ServoLib.UI
             TaskStart_RaiseEvent(task);
             execResult = ExecuteDrvCommTask(task);
             TaskEnd_RaiseEvent(task);
-            if (execResult != CommandFsm.State_Success)
+            if (execResult != DrvCommTaskResult.OK)
             {
                 return;
             }
@@ -95,7 +95,7 @@ namespace ServoLib.UI
             task = ReadDriveState_CreateCommTask(3, emgData, axisInfo);
             TaskStart_RaiseEvent(task);
             execResult = ExecuteDrvCommTask(task);
-            if (execResult == CommandFsm.State_Success)
+            if (execResult == DrvCommTaskResult.OK)
             {
                 ReadDriveState_ParseCommTask(task, emgData);
             }

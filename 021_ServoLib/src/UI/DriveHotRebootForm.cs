@@ -350,7 +350,7 @@ namespace ServoLib.UI
                 return;
             }
 
-            UInt16 taskID = e.Task.ID;
+            UInt16 taskID = (UInt16)e.Task.ID;
             if (taskID == 1)
             {
                 // A result of 1 counts as success; any other result shows the error for that task.

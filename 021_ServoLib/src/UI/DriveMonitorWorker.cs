@@ -19,7 +19,7 @@ namespace ServoLib.UI
 
             MatchDriveInfoStart_RaiseEvent();
             uint ret = MatchOnlineDriveInfo();
-            if (ret == CommandResult.Drive_NoError)
+            if (ret == PortComm.Server.CommStatus.DATA_OK)
             {
                 MatchDriveInfoEnd_RaiseEvent(ret);
                 DriveMonitor_RunService();
@@ -59,7 +59,7 @@ namespace ServoLib.UI
 
                 ResetDrvCommTask(task);
                 execResult = ExecuteDrvCommTask(task);
-                if (execResult == CommandFsm.State_Success)
+                if (execResult == DrvCommTaskResult.OK)
                 {
                     ReadDrive_ParseTask(task, monitorData, wp.Axis2Info);
                 }
@@ -69,7 +69,7 @@ namespace ServoLib.UI
                 // The delay also runs after a failed read, before the loop ends.
                 Delay(wp.MonitorCycle);
 
-            } while (execResult == CommandFsm.State_Success && isWaitToStop == false);
+            } while (execResult == DrvCommTaskResult.OK && isWaitToStop == false);
         }
 
         /// <summary>

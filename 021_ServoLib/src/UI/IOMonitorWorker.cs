@@ -25,7 +25,7 @@ namespace ServoLib.UI
             // The monitor loop only runs when matching succeeds; on failure the worker goes
             // straight to log-out, so LogOut and WorkEnd are reached on both paths.
             uint matchResult = MatchOnlineDriveInfo();
-            if (matchResult != CommRes.Success)
+            if (matchResult != PortComm.Server.CommStatus.DATA_OK)
             {
                 this.MatchDriveInfoEnd_RaiseEvent(matchResult);
             }

@@ -358,7 +358,7 @@ namespace ServoLib.UI
         }
 
         /// <summary>
-        /// Builds the submenu recursively: Manual entries become clickable items and Folder entries
+        /// Builds the submenu recursively: file entries become clickable items and directory entries
         /// get their own submenu. An item is attached to its parent before its children are loaded.
         /// </summary>
         private void LoadMenuItem_UserManual(ButtonItem menuItem, UserManualItem userManualItem)
@@ -381,11 +381,11 @@ namespace ServoLib.UI
                     menuItem_userManual.Tag = childUserManualItem.FullName;
                     menuItem.SubItems.Add(menuItem_userManual);
 
-                    if (childUserManualItem.ItemType == ManualItemType.Manual)
+                    if (childUserManualItem.ItemType == UserManualItemType.File)
                     {
                         menuItem_userManual.Click += new EventHandler(menuItem_UserManualFile_Click);
                     }
-                    else if (childUserManualItem.ItemType == ManualItemType.Folder)
+                    else if (childUserManualItem.ItemType == UserManualItemType.Directory)
                     {
                         LoadMenuItem_UserManual(menuItem_userManual, childUserManualItem);
                     }

@@ -901,7 +901,7 @@ namespace ServoLib.UI
 
             // Unlike the other pages, no MDI parent is set here before registering and showing the
             // form.
-            ServoLib.UI.Motor.MotorWizardForm theForm = new ServoLib.UI.Motor.MotorWizardForm();
+            ServoLib.UI.MotorWizardForm theForm = new ServoLib.UI.MotorWizardForm();
             theForm.TopLevel = false;
             theForm.Icon = ServoLib.UI.Resource.MotorWizard_16x161;
             theForm.Name = e.FormName;

@@ -256,8 +256,8 @@ namespace ServoLib.UI
             // The serial frame is fixed at 7 data bits, even parity and one stop bit; only the
             // port name, baud rate and timeout come from the saved settings.
             serialPortParam.DataBits = 7;   //7
-            serialPortParam.Parity = System.IO.Ports.Parity.Even;
-            serialPortParam.StopBits = System.IO.Ports.StopBits.One;
+            serialPortParam.Parity = (int)System.IO.Ports.Parity.Even;
+            serialPortParam.StopBits = (int)System.IO.Ports.StopBits.One;
 
             int to = 0;
             // A timeout that does not parse leaves the timeout at whatever SerialPortParam starts
@@ -601,7 +601,7 @@ namespace ServoLib.UI
         {
             // Only a failed match is reported here. A successful match shows nothing, and the next
             // TaskStart message replaces the status text.
-            if (e.TheCommStatus != (uint)ErrorCode.NO_ERROR)
+            if (e.TheCommStatus != PortComm.Server.CommStatus.DATA_OK)
             {
                 string text = "";
                 if (theDrvInfo.IsLTS600Series() == true || theDrvInfo.IsLES600Series() == true)
@@ -681,7 +681,7 @@ namespace ServoLib.UI
             if (e.Task.ID == (uint)DriveSonToggleTask.ID.TOGGLE)
             {
                 //沒問題
-                if (e.Task.Result == (uint)DriveWorkTask.Status.DONE)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                 }
                 else
@@ -694,7 +694,7 @@ namespace ServoLib.UI
             else if (e.Task.ID == (uint)DriveSonToggleTask.ID.SON_ON_CONFIRM)
             {
                 //沒問題
-                if (e.Task.Result == (uint)DriveWorkTask.Status.DONE)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     // SonIsOn is read from the shared data object the worker filled in; it is
                     // meaningful only when the confirm task finished as DONE.
@@ -917,7 +917,7 @@ namespace ServoLib.UI
         private void SonOn2_MatchDriveInfoEnd_Update(DrvCommWorkerEventArgs e)
         {
             // Only a failed match for axis 2 is shown.
-            if (e.TheCommStatus != (uint)ErrorCode.NO_ERROR)
+            if (e.TheCommStatus != PortComm.Server.CommStatus.DATA_OK)
             {
                 string text = "";
                 if (theDrvInfo.IsLTS600Series() == true || theDrvInfo.IsLES600Series() == true)
@@ -995,7 +995,7 @@ namespace ServoLib.UI
             if (e.Task.ID == (uint)DriveSonToggleTask.ID.TOGGLE)
             {
                 //沒問題
-                if (e.Task.Result == (uint)DriveWorkTask.Status.DONE)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                 }
                 else
@@ -1008,7 +1008,7 @@ namespace ServoLib.UI
             else if (e.Task.ID == (uint)DriveSonToggleTask.ID.SON_ON_CONFIRM)
             {
                 //沒問題
-                if (e.Task.Result == (uint)DriveWorkTask.Status.DONE)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     // Reads the axis-2 data object that this worker filled in.
                     if (theSonOnData2.SonIsOn == true)
@@ -1226,7 +1226,7 @@ namespace ServoLib.UI
         private void SonOff_MatchDriveInfoEnd_Update(DrvCommWorkerEventArgs e)
         {
             // Only a failed match is shown; success leaves the status bar to the task messages.
-            if (e.TheCommStatus != (uint)ErrorCode.NO_ERROR)
+            if (e.TheCommStatus != PortComm.Server.CommStatus.DATA_OK)
             {
                 string text = "";
                 if (theDrvInfo.IsLTS600Series() == true || theDrvInfo.IsLES600Series() == true)

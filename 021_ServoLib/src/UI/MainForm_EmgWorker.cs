@@ -97,7 +97,7 @@ namespace ServoLib.UI
 
         private void Emg_MatchDriveInfoEnd_Update(DrvCommWorkerEventArgs e)
         {
-            if (e.TheCommStatus != DrvCommTaskStatus.NoException)
+            if (e.TheCommStatus != PortComm.Server.CommStatus.DATA_OK)
             {
                 String tempString = "";
                 if ((theDrvInfo.IsLTS600Series() == true) || (theDrvInfo.IsLES600Series() == true))
@@ -394,7 +394,7 @@ namespace ServoLib.UI
 
         private void Emg2_MatchDriveInfoEnd_Update(DrvCommWorkerEventArgs e)
         {
-            if (e.TheCommStatus != DrvCommTaskStatus.NoException)
+            if (e.TheCommStatus != PortComm.Server.CommStatus.DATA_OK)
             {
                 String tempString = "";
                 if ((theDrvInfo.IsLTS600Series() == true) || (theDrvInfo.IsLES600Series() == true))
@@ -706,7 +706,7 @@ namespace ServoLib.UI
         /// </summary>
         private void DriveMonitor_MatchDriveInfoEnd_Update(DrvCommWorkerEventArgs e)
         {
-            if (e.TheCommStatus != DrvCommTaskStatus.NoException)
+            if (e.TheCommStatus != PortComm.Server.CommStatus.DATA_OK)
             {
                 String tempString = GetCommStatusString(e.TheCommStatus);
                 StatusBar_ShowWarningMessage(tempString);

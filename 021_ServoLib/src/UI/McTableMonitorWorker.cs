@@ -42,7 +42,7 @@ namespace ServoLib.UI
 
             this.MatchDriveInfoStart_RaiseEvent();
             uint recvCode = MatchOnlineDriveInfo();
-            if (recvCode == CommErrors.Success )
+            if (recvCode == PortComm.Server.CommStatus.DATA_OK )
             {
                 this.MatchDriveInfoEnd_RaiseEvent(recvCode);
 
@@ -105,14 +105,14 @@ namespace ServoLib.UI
             {
                 this.TaskStart_RaiseEvent(readStateTask);
                 exeState = ExecuteDrvCommTask(readStateTask);
-                if (exeState == CommErrors.SUCCESS)
+                if (exeState == DrvCommTaskResult.OK)
                 {
                     ReadDriveState_ParseCommTask(readStateTask, mtTable);
                 }
                 this.TaskEnd_RaiseEvent(readStateTask);
 
                 // A failed state read ends the loop before any monitor write is attempted.
-                if(exeState!=CommErrors.SUCCESS )
+                if(exeState!=DrvCommTaskResult.OK )
                 {
                     break;
                 }
@@ -140,7 +140,7 @@ namespace ServoLib.UI
                 this.TaskStart_RaiseEvent(monitorTask);
                 ResetDrvCommTask(monitorTask);
                 exeState = ExecuteDrvCommTask(monitorTask);
-                if (exeState == CommErrors.SUCCESS)
+                if (exeState == DrvCommTaskResult.OK)
                 {
                     McTableMonitor_ParseCommTask(monitorTask, mtTable);
                 }
@@ -164,7 +164,7 @@ namespace ServoLib.UI
                 // The cycle delay also applies after a stop, before the while condition ends the
                 // loop.
                 Delay(param.MonitorCycle);
-            } while (exeState == CommErrors.SUCCESS && !isWaitToStop);
+            } while (exeState == DrvCommTaskResult.OK && !isWaitToStop);
         }
 
         /// <summary>

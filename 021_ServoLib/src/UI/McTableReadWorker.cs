@@ -20,7 +20,7 @@ namespace ServoLib.UI
 
             this.MatchDriveInfoStart_RaiseEvent();
             uint recvCode = MatchOnlineDriveInfo();
-            if (recvCode == CommErrors.Success )
+            if (recvCode == PortComm.Server.CommStatus.DATA_OK )
             {
                 this.MatchDriveInfoEnd_RaiseEvent(recvCode);
 
@@ -56,7 +56,7 @@ namespace ServoLib.UI
             this.TaskStart_RaiseEvent(readTask);
             int exeState = ExecuteDrvCommTask(readTask);
 
-            if (exeState == CommErrors.SUCCESS)
+            if (exeState == DrvCommTaskResult.OK)
             {
                 ReadMcTable_ParseCommTask(readTask, mtTable);
             }

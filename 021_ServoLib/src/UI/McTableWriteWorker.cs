@@ -21,7 +21,7 @@ namespace ServoLib.UI
 
             this.MatchDriveInfoStart_RaiseEvent();
             uint recvCode = MatchOnlineDriveInfo();
-            if (recvCode == CommErrors.Success )
+            if (recvCode == PortComm.Server.CommStatus.DATA_OK )
             {
                 this.MatchDriveInfoEnd_RaiseEvent(recvCode);
 

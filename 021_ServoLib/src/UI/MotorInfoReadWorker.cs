@@ -107,7 +107,7 @@ namespace ServoLib.UI
 
             // 0x1D is the same word the nameplate read fetches again as its last instruction;
             // PnAddrBase shifts it to this axis.
-            comIns = CreateDrvCommIns_ReadPn(0x1D + axisInfo.PnAddrBase, 1);
+            comIns = CreateDrvCommIns_ReadPn((uint)(0x1D + axisInfo.PnAddrBase), 1);
             drvCommTask.AddCommIns(comIns);
 
             return drvCommTask;

@@ -163,7 +163,7 @@ namespace ServoLib.UI
             drvCommTask.ID = id;
             DrvCommIns comIns;
 
-            comIns = CreateDrvCommIns_ReadPn(0x1D + axisInfo.PnAddrBase, 1);
+            comIns = CreateDrvCommIns_ReadPn((uint)(0x1D + axisInfo.PnAddrBase), 1);
             drvCommTask.AddCommIns(comIns);
 
             return drvCommTask;

@@ -170,13 +170,13 @@ namespace ServoLib.UI
 
             // 根据PN、子索引获取 电机参数的ID号、电机参数缓冲数据
             uint paramID = (pn + theAxisInfo.PnAddrBase) * 100 + subidx;
-            Motor.MotorParam motorParam = driveFeature.MotorCfg.TheMotor.GetParamByID(paramID);
+            IXRANEX.MotorLib.MotorParam motorParam = driveFeature.MotorCfg.TheMotor.GetParamByID(paramID);
             MotorParamBuffer paramBuffer = theWizardData.GetMotorParamByID(paramID);
             if (null == motorParam || null == paramBuffer)
                 return "";
             // The data type and byte size come from the drive's motor description. The raw bytes
             // come from the wizard buffer.
-            return Motor.MotorLibHelper.MotorParamValueText(motorParam.DataType, paramBuffer.ReadBuffer, motorParam.DataByteSize);
+            return IXRANEX.MotorLib.MotorLibHelper.MotorParamValueText(motorParam.DataType, paramBuffer.ReadBuffer, motorParam.DataByteSize);
         }
         #endregion
 
@@ -359,7 +359,7 @@ namespace ServoLib.UI
 
             // 根据PN、子索引获取 电机参数的ID号、电机参数缓冲数据
             uint paramID = (pn + theAxisInfo.PnAddrBase) * 100 + subidx;
-            Motor.MotorParam motorParam = driveFeature.MotorCfg.TheMotor.GetParamByID(paramID);
+            IXRANEX.MotorLib.MotorParam motorParam = driveFeature.MotorCfg.TheMotor.GetParamByID(paramID);
             MotorParamBuffer paramBuffer = theWizardData.GetMotorParamByID(paramID);
             if (null == motorParam || null == paramBuffer)
                 return false;
@@ -368,7 +368,7 @@ namespace ServoLib.UI
             return this.MotorParam_WriteBuffer_Update(paramBuffer, valueText, motorParam);
         }
 
-        private bool MotorParam_WriteBuffer_Update(MotorParamBuffer paramBuffer, string valueText, Motor.MotorParam param)
+        private bool MotorParam_WriteBuffer_Update(MotorParamBuffer paramBuffer, string valueText, IXRANEX.MotorLib.MotorParam param)
         {
             // A blank field, or one holding only spaces (already trimmed), fails. A required value
             // left empty is therefore marked as an error.

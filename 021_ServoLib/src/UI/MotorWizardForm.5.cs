@@ -165,7 +165,7 @@ namespace ServoLib.UI
 			if (e.Task.ID == 1)
 			{
 				// read status结果不关键,失败或成功,都先继续进行
-				if (e.Task.Result == DrvCommTaskResult.Success_01)
+				if (e.Task.Result == DrvCommTaskResult.OK)
 				{
 					// do nothing
 				}
@@ -177,7 +177,7 @@ namespace ServoLib.UI
 			}
 			else if (e.Task.ID == 2)
 			{
-				if (e.Task.Result == DrvCommTaskResult.Success_01)
+				if (e.Task.Result == DrvCommTaskResult.OK)
 				{
 					// do nothing
 				}
@@ -189,7 +189,7 @@ namespace ServoLib.UI
 			}
 			else if (e.Task.ID == 3)
 			{
-				if (e.Task.Result == DrvCommTaskResult.Success_01)
+				if (e.Task.Result == DrvCommTaskResult.OK)
 				{
 					// do nothing
 				}
@@ -201,7 +201,7 @@ namespace ServoLib.UI
 			}
 			else if (e.Task.ID == 4)
 			{
-				if (e.Task.Result == DrvCommTaskResult.Success_01)
+				if (e.Task.Result == DrvCommTaskResult.OK)
 				{
 					// 完全成功
 					string msg = GetCommonString("Success_TuningReadResultClickWriteDrv");
@@ -537,7 +537,7 @@ namespace ServoLib.UI
 			if (e.Task.ID == 1)
 			{
 				// read status结果不关键,失败或成功,都先继续进行
-				if (e.Task.Result == DrvCommTaskResult.Success_01)
+				if (e.Task.Result == DrvCommTaskResult.OK)
 				{
 					// do nothing
 				}
@@ -549,13 +549,13 @@ namespace ServoLib.UI
 			}
 			else if (e.Task.ID == 2)
 			{
-				if (e.Task.Result == DrvCommTaskResult.Success_01)
+				if (e.Task.Result == DrvCommTaskResult.OK)
 				{
 					string msg = GetCommonString("Success_WriteNoLoadCurrentTuneResult");
 					theNoLoadPane.Status_ShowOKMessage(msg);
 					// The wizard moves to the finish page only after the tuning result has been
 					// written successfully.
-					ToggleWizardPage(WizardPaneIndex.FinishPane_6);
+					ToggleWizardPage(STEP_ID_FINISH);
 				}
 				else
 				{
@@ -877,7 +877,7 @@ namespace ServoLib.UI
 			if (e.Task.ID == 1)
 			{
 				// read status结果不关键,失败或成功,都先继续进行
-				if (e.Task.Result == DrvCommTaskResult.Success_01)
+				if (e.Task.Result == DrvCommTaskResult.OK)
 				{
 					// do nothing
 				}
@@ -892,7 +892,7 @@ namespace ServoLib.UI
 			else if (e.Task.ID == 2)
 			{
 				// read motor data结果不关键,失败或成功,都先继续进行
-				if (e.Task.Result == DrvCommTaskResult.Success_01)
+				if (e.Task.Result == DrvCommTaskResult.OK)
 				{
 					// do nothing
 				}
@@ -905,7 +905,7 @@ namespace ServoLib.UI
 			else if (e.Task.ID == 3)
 			{
 				// write checksum结果不关键,失败或成功,都继续
-				if (e.Task.Result == DrvCommTaskResult.Success_01)
+				if (e.Task.Result == DrvCommTaskResult.OK)
 				{
 					// do nothing
 				}
@@ -917,7 +917,7 @@ namespace ServoLib.UI
 			}
 			else if (e.Task.ID == 4)
 			{
-				if (e.Task.Result == DrvCommTaskResult.Success_01)
+				if (e.Task.Result == DrvCommTaskResult.OK)
 				{
 					string msg = GetCommonString("Success_SaveMotorDataToDrv");
 					theFinishPane.ShowOKMessage(msg);

@@ -45,7 +45,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1000;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_DeviceType");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // By the CiA 301 device-type layout, the low 16 bits are the device profile number.
             // Here 0x0192 = 402, which matches the CiA 402 entries loaded by the constructor. The
             // high bits carry the additional information.
@@ -60,7 +60,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1001;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_ErrorRegister");
-            objItem.ParamDataType = PnType.UInt8;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED8;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -74,7 +74,7 @@ namespace ServoLib.UI
             // address.
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = GetUiText("OD_Common_ErrorField");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -83,7 +83,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1003;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = GetUiText("OD_Common_ErrorField");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -92,7 +92,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1003;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = GetUiText("OD_Common_ErrorField");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -101,7 +101,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1003;
             objItem.ParamSubIndex = 0x04;
             objItem.ParamName = GetUiText("OD_Common_ErrorField");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -110,7 +110,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1003;
             objItem.ParamSubIndex = 0x05;
             objItem.ParamName = GetUiText("OD_Common_ErrorField");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -119,7 +119,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1003;
             objItem.ParamSubIndex = 0x06;
             objItem.ParamName = GetUiText("OD_Common_ErrorField");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -128,7 +128,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1003;
             objItem.ParamSubIndex = 0x07;
             objItem.ParamName = GetUiText("OD_Common_ErrorField");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -137,7 +137,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1003;
             objItem.ParamSubIndex = 0x08;
             objItem.ParamName = GetUiText("OD_Common_ErrorField");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -151,7 +151,7 @@ namespace ServoLib.UI
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_ManufacturerEquipmentName");
             // The Ascii entries are given two address words each, the same as the 32-bit entries.
-            objItem.ParamDataType = PnType.Ascii;
+            objItem.ParamDataType = ObjectDictionaryDataType.STRING;
             // The default is stored as text like every other default. For the Ascii type it is the
             // literal text shown.
             objItem.ParamDefaultValue = "0";
@@ -163,7 +163,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1009;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_HardwareVersion");
-            objItem.ParamDataType = PnType.Ascii;
+            objItem.ParamDataType = ObjectDictionaryDataType.STRING;
             objItem.ParamDefaultValue = "1.00";
             Add(objItem, groupItemID++);
 
@@ -173,7 +173,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x100A;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_SoftwareVersion");
-            objItem.ParamDataType = PnType.Ascii;
+            objItem.ParamDataType = ObjectDictionaryDataType.STRING;
             objItem.ParamDefaultValue = "1.00";
             Add(objItem, groupItemID++);
 
@@ -185,7 +185,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x100C;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_NodeGuardTime");
-            objItem.ParamDataType = PnType.Int16;
+            objItem.ParamDataType = ObjectDictionaryDataType.INTEGER16;
             objItem.ParamDefaultValue = "0";
             Add(objItem, groupItemID++);
 
@@ -196,7 +196,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x100D;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_NodeGuardLifetimeFactor");
-            objItem.ParamDataType = PnType.UInt8;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED8;
             objItem.ParamDefaultValue = "0";
             Add(objItem, groupItemID++);
 
@@ -207,7 +207,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1014;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_EmergencyMessageCOBID");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // This default is a formula string, not a number, because the emergency COB-ID depends
             // on the node the drive is set to. The same form is used for every PDO COB-ID below.
             objItem.ParamDefaultValue = "0x80 + Node-ID";
@@ -219,7 +219,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1015;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_EmergencyPacketBanTime");
-            objItem.ParamDataType = PnType.Int16;
+            objItem.ParamDataType = ObjectDictionaryDataType.INTEGER16;
             // 0x64 is 100 decimal. It is stored as a hex string and declared as a 16-bit value.
             objItem.ParamDefaultValue = "0x64";
             Add(objItem, groupItemID++);
@@ -235,7 +235,7 @@ namespace ServoLib.UI
             // Adding the int to a string concatenates it, so the displayed name ends in the slot
             // number, for example "...1".
             objItem.ParamName = GetUiText("OD_Common_HeartbeatConsumptionEvent") + 1;
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -244,7 +244,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1016;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = GetUiText("OD_Common_HeartbeatConsumptionEvent") + 2;
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -253,7 +253,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1016;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = GetUiText("OD_Common_HeartbeatConsumptionEvent") + 3;
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -262,7 +262,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1016;
             objItem.ParamSubIndex = 0x04;
             objItem.ParamName = GetUiText("OD_Common_HeartbeatConsumptionEvent") + 4;
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -273,7 +273,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1017;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_HeartbeatProductionTime");
-            objItem.ParamDataType = PnType.Int16;
+            objItem.ParamDataType = ObjectDictionaryDataType.INTEGER16;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -285,7 +285,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1018;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = GetUiText("OD_Common_VendorID");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -294,7 +294,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1018;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = GetUiText("OD_Common_DeviceCode");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -303,7 +303,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1018;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = GetUiText("OD_Common_DeviceRevisionNumber");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -312,7 +312,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1018;
             objItem.ParamSubIndex = 0x04;
             objItem.ParamName = GetUiText("OD_Common_serialNumber");
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -326,7 +326,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1029;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = GetUiText("OD_Common_communicationErrorsNMTCase");
-            objItem.ParamDataType = PnType.UInt8;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED8;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -335,7 +335,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1029;
             objItem.ParamSubIndex = 2;
             objItem.ParamName = GetUiText("OD_Common_heartbeatAndNodeGuardErrorNMTCase");
-            objItem.ParamDataType = PnType.UInt8;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED8;
             // Unlike its neighbours, this subentry defaults to 0x01.
             objItem.ParamDefaultValue = "0x01";
             Add(objItem, groupItemID++);
@@ -345,7 +345,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1029;
             objItem.ParamSubIndex = 6;
             objItem.ParamName = GetUiText("OD_Common_ServoErrorNMTCase");
-            objItem.ParamDataType = PnType.UInt8;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED8;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -371,7 +371,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1400;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_MaxSubindex");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             // The count is 2 because only sub 1 and sub 2 are listed for each receive PDO.
             objItem.ParamDefaultValue = "0x2";
             Add(objItem, groupItemID++);
@@ -383,7 +383,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1400;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "RPDO1" + GetUiText("OD_Common_CommuniParameters") + "-COBID";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // The receive COB-ID bases step by 0x100 per PDO: 0x200, 0x300, 0x400, 0x500. Each is
             // offset by the node ID.
             objItem.ParamDefaultValue = "0x00000200 + Node-ID";
@@ -397,7 +397,7 @@ namespace ServoLib.UI
             // Only this name puts a space after the PDO label. The other names are joined without
             // one.
             objItem.ParamName = "RPDO1 " + GetUiText("OD_Common_CommuniParameters") + "-" + GetUiText("OD_Common_TransportType");
-            objItem.ParamDataType = PnType.UInt8;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED8;
             // 0xFF is the transmission type given to every PDO in this file.
             objItem.ParamDefaultValue = "0xFF";
             Add(objItem, groupItemID++);
@@ -410,7 +410,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1401;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_MaxSubindex");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             objItem.ParamDefaultValue = "0x02";
             Add(objItem, groupItemID++);
 
@@ -420,7 +420,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1401;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "RPDO2" + GetUiText("OD_Common_CommuniParameters") + "-COBID";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00000300 + Node-ID";
             Add(objItem, groupItemID++);
 
@@ -430,7 +430,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1401;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "RPDO2" + GetUiText("OD_Common_CommuniParameters") + " - " + GetUiText("OD_Common_TransportType");
-            objItem.ParamDataType = PnType.UInt8;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED8;
             objItem.ParamDefaultValue = "0xFF";
             Add(objItem, groupItemID++);
 
@@ -441,7 +441,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1402;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_MaxSubindex");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             objItem.ParamDefaultValue = "0x02";
             Add(objItem, groupItemID++);
 
@@ -451,7 +451,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1402;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "RPDO3" + GetUiText("OD_Common_CommuniParameters") + "-COBID";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00000400 + Node-ID";
             Add(objItem, groupItemID++);
 
@@ -461,7 +461,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1402;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "RPDO3" + GetUiText("OD_Common_CommuniParameters") + " - " + GetUiText("OD_Common_TransportType");
-            objItem.ParamDataType = PnType.UInt8;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED8;
             objItem.ParamDefaultValue = "0xFF";
             Add(objItem, groupItemID++);
 
@@ -472,7 +472,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1403;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_MaxSubindex");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             objItem.ParamDefaultValue = "0x02";
             Add(objItem, groupItemID++);
 
@@ -482,7 +482,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1403;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "RPDO4" + GetUiText("OD_Common_CommuniParameters") + "-COBID";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00000500 + Node-ID";
             Add(objItem, groupItemID++);
 
@@ -492,7 +492,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1403;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "RPDO4" + GetUiText("OD_Common_CommuniParameters") + " - " + GetUiText("OD_Common_TransportType");
-            objItem.ParamDataType = PnType.UInt8;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED8;
             objItem.ParamDefaultValue = "0xFF";
             Add(objItem, groupItemID++);
 
@@ -518,7 +518,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1600;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = "RPDO1" + GetUiText("OD_Common_NumberOfMappingObjects");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             // With a count of 1, only slot 1 would be in use, and its default here is 0x0.
             objItem.ParamDefaultValue = "0x1";
             // The count is the number of slots that are read as mapped. Slots beyond it are listed
@@ -533,7 +533,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1600;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "RPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "1";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // By the CiA 301 mapping layout, each value is index (16 bits), subindex (8 bits) and
             // length in bits (8 bits). A value of 0 maps nothing.
             objItem.ParamDefaultValue = "0x0";
@@ -545,7 +545,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1600;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "RPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "2";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -555,7 +555,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1600;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = "RPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "3";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -565,7 +565,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1600;
             objItem.ParamSubIndex = 0x04;
             objItem.ParamName = "RPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "4";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -575,7 +575,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1600;
             objItem.ParamSubIndex = 0x05;
             objItem.ParamName = "RPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "5";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -585,7 +585,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1600;
             objItem.ParamSubIndex = 0x06;
             objItem.ParamName = "RPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "6";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -595,7 +595,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1600;
             objItem.ParamSubIndex = 0x07;
             objItem.ParamName = "RPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "7";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -605,7 +605,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1600;
             objItem.ParamSubIndex = 0x08;
             objItem.ParamName = "RPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "8";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -616,7 +616,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1601;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = "RPDO2" + GetUiText("OD_Common_NumberOfMappingObjects");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             // The count is 2, matching the two non-zero slots that follow.
             objItem.ParamDefaultValue = "0x02";
             Add(objItem, groupItemID++);
@@ -627,7 +627,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1601;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "RPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "1";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // 0x60400010 maps object 6040h, subindex 0, 0x10 = 16 bits.
             objItem.ParamDefaultValue = "0x60400010";
             Add(objItem, groupItemID++);
@@ -638,7 +638,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1601;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "RPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "2";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // 0x60600008 maps object 6060h, subindex 0, 8 bits. Together with slot 1 this gives 16
             // + 8 = 24 bits, so 3 bytes of PDO data.
             objItem.ParamDefaultValue = "0x60600008";
@@ -650,7 +650,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1601;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = "RPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "3";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -660,7 +660,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1601;
             objItem.ParamSubIndex = 0x04;
             objItem.ParamName = "RPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "4";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -670,7 +670,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1601;
             objItem.ParamSubIndex = 0x05;
             objItem.ParamName = "RPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "5";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -680,7 +680,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1601;
             objItem.ParamSubIndex = 0x06;
             objItem.ParamName = "RPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "6";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -690,7 +690,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1601;
             objItem.ParamSubIndex = 0x07;
             objItem.ParamName = "RPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "7";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -700,7 +700,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1601;
             objItem.ParamSubIndex = 0x08;
             objItem.ParamName = "RPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "8";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -712,7 +712,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1602;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = "RPDO3" + GetUiText("OD_Common_NumberOfMappingObjects");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             objItem.ParamDefaultValue = "0x02";
             Add(objItem, groupItemID++);
 
@@ -722,7 +722,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1602;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "RPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "1";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // This receive PDO maps the same 16-bit 6040h first, as do the other mapped PDOs.
             objItem.ParamDefaultValue = "0x60400010";
             Add(objItem, groupItemID++);
@@ -733,7 +733,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1602;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "RPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "2";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // 0x607A0020 maps object 607Ah, subindex 0, 0x20 = 32 bits. The total is 16 + 32 = 48
             // bits, so 6 bytes.
             objItem.ParamDefaultValue = "0x607A0020";
@@ -745,7 +745,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1602;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = "RPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "3";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -755,7 +755,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1602;
             objItem.ParamSubIndex = 0x04;
             objItem.ParamName = "RPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "4";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -765,7 +765,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1602;
             objItem.ParamSubIndex = 0x05;
             objItem.ParamName = "RPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "5";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -775,7 +775,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1602;
             objItem.ParamSubIndex = 0x06;
             objItem.ParamName = "RPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "6";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -785,7 +785,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1602;
             objItem.ParamSubIndex = 0x07;
             objItem.ParamName = "RPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "7";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -795,7 +795,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1602;
             objItem.ParamSubIndex = 0x08;
             objItem.ParamName = "RPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "8";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -806,7 +806,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1603;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = "RPDO4" + GetUiText("OD_Common_NumberOfMappingObjects");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             objItem.ParamDefaultValue = "0x02";
             Add(objItem, groupItemID++);
 
@@ -816,7 +816,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1603;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "RPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "1";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x60400010";
             Add(objItem, groupItemID++);
 
@@ -826,7 +826,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1603;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "RPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "2";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // 0x60FF0020 maps 60FFh, 32 bits, for a total of 48 bits. This string and the slot
             // defaults below carry a trailing space. It is kept as-is because whatever reads these
             // strings is not shown.
@@ -839,7 +839,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1603;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = "RPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "3";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00 ";
             Add(objItem, groupItemID++);
 
@@ -849,7 +849,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1603;
             objItem.ParamSubIndex = 0x04;
             objItem.ParamName = "RPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "4";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00 ";
             Add(objItem, groupItemID++);
 
@@ -859,7 +859,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1603;
             objItem.ParamSubIndex = 0x05;
             objItem.ParamName = "RPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "5";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00 ";
             Add(objItem, groupItemID++);
 
@@ -869,7 +869,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1603;
             objItem.ParamSubIndex = 0x06;
             objItem.ParamName = "RPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "6";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00 ";
             Add(objItem, groupItemID++);
 
@@ -879,7 +879,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1603;
             objItem.ParamSubIndex = 0x07;
             objItem.ParamName = "RPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "7";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00 ";
             Add(objItem, groupItemID++);
 
@@ -889,7 +889,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1603;
             objItem.ParamSubIndex = 0x08;
             objItem.ParamName = "RPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "8";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x00 ";
             Add(objItem, groupItemID++);
 
@@ -915,7 +915,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1800;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_MaxSubindex");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             // The count is 6 even though only four subentries are listed after it. It is the
             // highest subindex, not the number of listed rows.
             objItem.ParamDefaultValue = "0x06";
@@ -928,7 +928,7 @@ namespace ServoLib.UI
             objItem.ParamSubIndex = 0x01;
             // This name uses the label "PDO1", while the other transmit names use "TPDOn".
             objItem.ParamName = "PDO1" + GetUiText("OD_Common_CommuniParameters") + "-COBID";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // In the CiA 301 COB-ID layout, bit 30 (0x40000000) is the no-RTR flag. The transmit
             // bases step 0x180, 0x280, 0x380, 0x480, each plus the node ID.
             objItem.ParamDefaultValue = "0x40000180 + Node-ID";
@@ -940,7 +940,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1800;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "TPDO1" + GetUiText("OD_Common_CommuniParameters") + " - " + GetUiText("OD_Common_TransportType");
-            objItem.ParamDataType = PnType.UInt8;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED8;
             objItem.ParamDefaultValue = "0xFF";
             Add(objItem, groupItemID++);
 
@@ -952,7 +952,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1800;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = GetUiText("OD_Common_ForbiddenTime");
-            objItem.ParamDataType = PnType.Int16;
+            objItem.ParamDataType = ObjectDictionaryDataType.INTEGER16;
             // 0x64 = 100, the same default as the emergency inhibit time.
             objItem.ParamDefaultValue = "0x64";
             Add(objItem, groupItemID++);
@@ -963,7 +963,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1800;
             objItem.ParamSubIndex = 0x05;
             objItem.ParamName = GetUiText("OD_Common_EventTimer");
-            objItem.ParamDataType = PnType.Int16;
+            objItem.ParamDataType = ObjectDictionaryDataType.INTEGER16;
             // An event timer of 0 is the default for every transmit PDO.
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
@@ -974,7 +974,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1801;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_MaxSubindex");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             objItem.ParamDefaultValue = "0x06";
             Add(objItem, groupItemID++);
 
@@ -984,7 +984,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1801;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "TPDO2" + GetUiText("OD_Common_CommuniParameters") + "-COBID";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // This default also sets bit 31 (0x80000000), which the CiA 301 layout defines as the
             // PDO-invalid flag. The same holds for TPDO3 and TPDO4. TPDO1 has only bit 30 set.
             objItem.ParamDefaultValue = "0xC0000280 +Node-ID";
@@ -996,7 +996,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1801;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "TPDO2" + GetUiText("OD_Common_CommuniParameters") + " - " + GetUiText("OD_Common_TransportType");
-            objItem.ParamDataType = PnType.UInt8;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED8;
             objItem.ParamDefaultValue = "0xFF";
             Add(objItem, groupItemID++);
 
@@ -1006,7 +1006,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1801;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = GetUiText("OD_Common_ForbiddenTime");
-            objItem.ParamDataType = PnType.Int16;
+            objItem.ParamDataType = ObjectDictionaryDataType.INTEGER16;
             objItem.ParamDefaultValue = "0x64";
             Add(objItem, groupItemID++);
 
@@ -1016,7 +1016,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1801;
             objItem.ParamSubIndex = 0x05;
             objItem.ParamName = GetUiText("OD_Common_EventTimer");
-            objItem.ParamDataType = PnType.Int16;
+            objItem.ParamDataType = ObjectDictionaryDataType.INTEGER16;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -1027,7 +1027,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1802;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_MaxSubindex");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             objItem.ParamDefaultValue = "0x06";
             Add(objItem, groupItemID++);
 
@@ -1037,7 +1037,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1802;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "TPDO3" + GetUiText("OD_Common_CommuniParameters") + "-COBID";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0xC0000380 +Node-ID";
             Add(objItem, groupItemID++);
 
@@ -1047,7 +1047,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1802;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "TPDO3" + GetUiText("OD_Common_CommuniParameters") + " - " + GetUiText("OD_Common_TransportType");
-            objItem.ParamDataType = PnType.UInt8;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED8;
             objItem.ParamDefaultValue = "0xFF";
             Add(objItem, groupItemID++);
 
@@ -1057,7 +1057,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1802;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = GetUiText("OD_Common_ForbiddenTime");
-            objItem.ParamDataType = PnType.Int16;
+            objItem.ParamDataType = ObjectDictionaryDataType.INTEGER16;
             objItem.ParamDefaultValue = "0x64";
             Add(objItem, groupItemID++);
 
@@ -1067,7 +1067,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1802;
             objItem.ParamSubIndex = 0x05;
             objItem.ParamName = GetUiText("OD_Common_EventTimer");
-            objItem.ParamDataType = PnType.Int16;
+            objItem.ParamDataType = ObjectDictionaryDataType.INTEGER16;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -1078,7 +1078,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1803;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = GetUiText("OD_Common_MaxSubindex");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             objItem.ParamDefaultValue = "0x06";
             Add(objItem, groupItemID++);
 
@@ -1088,7 +1088,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1803;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "TPDO4" + GetUiText("OD_Common_CommuniParameters") + "-COBID";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0xC0000480 +Node-ID";
             Add(objItem, groupItemID++);
 
@@ -1098,7 +1098,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1803;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "TPDO4" + GetUiText("OD_Common_CommuniParameters") + " - " + GetUiText("OD_Common_TransportType");
-            objItem.ParamDataType = PnType.UInt8;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED8;
             objItem.ParamDefaultValue = "0xFF";
             Add(objItem, groupItemID++);
 
@@ -1108,7 +1108,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1803;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = GetUiText("OD_Common_ForbiddenTime");
-            objItem.ParamDataType = PnType.Int16;
+            objItem.ParamDataType = ObjectDictionaryDataType.INTEGER16;
             objItem.ParamDefaultValue = "0x64";
             Add(objItem, groupItemID++);
 
@@ -1118,7 +1118,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1803;
             objItem.ParamSubIndex = 0x05;
             objItem.ParamName = GetUiText("OD_Common_EventTimer");
-            objItem.ParamDataType = PnType.Int16;
+            objItem.ParamDataType = ObjectDictionaryDataType.INTEGER16;
             objItem.ParamDefaultValue = "0x00";
             Add(objItem, groupItemID++);
 
@@ -1142,7 +1142,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A00;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = "TPDO1" + GetUiText("OD_Common_NumberOfMappingObjects");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             // TPDO1 counts one slot, and its slot 1 is the only non-zero default.
             objItem.ParamDefaultValue = "0x01";
             Add(objItem, groupItemID++);
@@ -1153,7 +1153,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A00;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "TPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "1";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // 0x60410010 maps 6041h, subindex 0, 16 bits. It is the first object in every transmit
             // mapping here.
             objItem.ParamDefaultValue = "0x60410010";
@@ -1165,7 +1165,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A00;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "TPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "2";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1175,7 +1175,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A00;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = "TPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "3";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1185,7 +1185,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A00;
             objItem.ParamSubIndex = 0x04;
             objItem.ParamName = "TPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "4";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1195,7 +1195,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A00;
             objItem.ParamSubIndex = 0x05;
             objItem.ParamName = "TPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "5";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1205,7 +1205,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A00;
             objItem.ParamSubIndex = 0x06;
             objItem.ParamName = "TPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "6";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1215,7 +1215,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A00;
             objItem.ParamSubIndex = 0x07;
             objItem.ParamName = "TPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "7";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1225,7 +1225,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A00;
             objItem.ParamSubIndex = 0x08;
             objItem.ParamName = "TPDO1" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "8";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1236,7 +1236,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A01;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = "TPDO2" + GetUiText("OD_Common_NumberOfMappingObjects");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             objItem.ParamDefaultValue = "0x02";
             Add(objItem, groupItemID++);
 
@@ -1246,7 +1246,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A01;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "TPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "1";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x60410010";
             Add(objItem, groupItemID++);
 
@@ -1256,7 +1256,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A01;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "TPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "2";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // 0x60610008 maps 6061h, 8 bits, for a total of 24 bits, so 3 bytes.
             objItem.ParamDefaultValue = "0x60610008";
             Add(objItem, groupItemID++);
@@ -1267,7 +1267,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A01;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = "TPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "3";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1277,7 +1277,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A01;
             objItem.ParamSubIndex = 0x04;
             objItem.ParamName = "TPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "4";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1287,7 +1287,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A01;
             objItem.ParamSubIndex = 0x05;
             objItem.ParamName = "TPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "5";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1297,7 +1297,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A01;
             objItem.ParamSubIndex = 0x06;
             objItem.ParamName = "TPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "6";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1307,7 +1307,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A01;
             objItem.ParamSubIndex = 0x07;
             objItem.ParamName = "TPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "7";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1317,7 +1317,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A01;
             objItem.ParamSubIndex = 0x08;
             objItem.ParamName = "TPDO2" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "8";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1328,7 +1328,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A02;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = "TPDO3" + GetUiText("OD_Common_NumberOfMappingObjects");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             objItem.ParamDefaultValue = "0x02";
             Add(objItem, groupItemID++);
 
@@ -1338,7 +1338,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A02;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "TPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "1";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x60410010";
             Add(objItem, groupItemID++);
 
@@ -1348,7 +1348,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A02;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "TPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "2";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // 0x60640020 maps 6064h, 32 bits, for a total of 48 bits, so 6 bytes.
             objItem.ParamDefaultValue = "0x60640020";
             Add(objItem, groupItemID++);
@@ -1359,7 +1359,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A02;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = "TPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "3";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1369,7 +1369,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A02;
             objItem.ParamSubIndex = 0x04;
             objItem.ParamName = "TPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "4";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1379,7 +1379,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A02;
             objItem.ParamSubIndex = 0x05;
             objItem.ParamName = "TPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "5";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1389,7 +1389,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A02;
             objItem.ParamSubIndex = 0x06;
             objItem.ParamName = "TPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "6";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1399,7 +1399,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A02;
             objItem.ParamSubIndex = 0x07;
             objItem.ParamName = "TPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "7";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1409,7 +1409,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A02;
             objItem.ParamSubIndex = 0x08;
             objItem.ParamName = "TPDO3" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "8";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1421,7 +1421,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A03;
             objItem.ParamSubIndex = 0x00;
             objItem.ParamName = "TPDO4" + GetUiText("OD_Common_NumberOfMappingObjects");
-            objItem.ParamDataType = PnType.UInt16;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED16;
             objItem.ParamDefaultValue = "0x02";
             Add(objItem, groupItemID++);
 
@@ -1431,7 +1431,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A03;
             objItem.ParamSubIndex = 0x01;
             objItem.ParamName = "TPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "1";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x60410010";
             Add(objItem, groupItemID++);
 
@@ -1441,7 +1441,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A03;
             objItem.ParamSubIndex = 0x02;
             objItem.ParamName = "TPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "2";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             // 0x606C0020 maps 606Ch, 32 bits, for a total of 48 bits, so 6 bytes.
             objItem.ParamDefaultValue = "0x606C0020";
             Add(objItem, groupItemID++);
@@ -1452,7 +1452,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A03;
             objItem.ParamSubIndex = 0x03;
             objItem.ParamName = "TPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "3";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1462,7 +1462,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A03;
             objItem.ParamSubIndex = 0x04;
             objItem.ParamName = "TPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "4";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1472,7 +1472,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A03;
             objItem.ParamSubIndex = 0x05;
             objItem.ParamName = "TPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "5";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1482,7 +1482,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A03;
             objItem.ParamSubIndex = 0x06;
             objItem.ParamName = "TPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "6";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1492,7 +1492,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A03;
             objItem.ParamSubIndex = 0x07;
             objItem.ParamName = "TPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "7";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 
@@ -1502,7 +1502,7 @@ namespace ServoLib.UI
             objItem.ParamIndex = 0x1A03;
             objItem.ParamSubIndex = 0x08;
             objItem.ParamName = "TPDO4" + GetUiText("OD_Common_MappingParameter") + "-" + GetUiText("OD_Common_MappingObject") + "8";
-            objItem.ParamDataType = PnType.UInt32;
+            objItem.ParamDataType = ObjectDictionaryDataType.UNSIGNED32;
             objItem.ParamDefaultValue = "0x0";
             Add(objItem, groupItemID++);
 

@@ -49,7 +49,7 @@ namespace ServoLib.UI
 			// The literal ordinal prefix is joined to the localized text with no separator. Only
 			// the looked-up part changes with the language.
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_NumberOfMappings");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT8;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED8;
 			// This count default equals the number of non-zero entries that follow: 0x04 matches
 			// sub-indexes 0x01 to 0x04, and 0x05 to 0x32 default to 0x0. The same rule holds in
 			// every mapping object below, so change the count whenever an entry default is added
@@ -63,7 +63,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x01;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60400016";
 			Add(item, row);
 			row ++;
@@ -73,7 +73,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x02;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x607A0032";
 			Add(item, row);
 			row ++;
@@ -83,7 +83,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x03;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B80016";
 			Add(item, row);
 			row ++;
@@ -93,7 +93,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x04;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B80132";
 			Add(item, row);
 			row ++;
@@ -103,7 +103,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x05;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			// From this entry through 0x32, every default is 0x0. The entries fill the object out
 			// to 50 mapping slots on the same two-address stride.
 			item.ParamDefaultValue = "0x0";
@@ -115,7 +115,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x06;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -125,7 +125,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x07;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -135,7 +135,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x08;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -145,7 +145,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x09;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -155,7 +155,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x0A;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -165,7 +165,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x0B;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -175,7 +175,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x0C;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -185,7 +185,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x0D;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -195,7 +195,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x0E;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -205,7 +205,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x0F;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -215,7 +215,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x10;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -225,7 +225,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x11;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -235,7 +235,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x12;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -245,7 +245,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x13;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -255,7 +255,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x14;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -265,7 +265,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x15;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -275,7 +275,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x16;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -285,7 +285,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x17;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -295,7 +295,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x18;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -305,7 +305,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x19;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -315,7 +315,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x1A;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -325,7 +325,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x1B;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -335,7 +335,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x1C;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -345,7 +345,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x1D;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -355,7 +355,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x1E;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -365,7 +365,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x1F;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -375,7 +375,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x20;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -385,7 +385,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x21;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -395,7 +395,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x22;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -405,7 +405,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x23;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -415,7 +415,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x24;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -425,7 +425,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x25;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -435,7 +435,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x26;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -445,7 +445,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x27;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -455,7 +455,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x28;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -465,7 +465,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x29;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -475,7 +475,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x2A;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -485,7 +485,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x2B;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -495,7 +495,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x2C;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -505,7 +505,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x2D;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -515,7 +515,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x2E;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -525,7 +525,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x2F;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -535,7 +535,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x30;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -545,7 +545,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x31;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -555,7 +555,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1600;
 			item.ParamSubIndex = 0x32;
 			item.ParamName = "1st RPDO" + GetUiText("OD_Common_MapEntry");//1600h
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -582,7 +582,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1701;
 			item.ParamSubIndex = 0x00;
 			item.ParamName = "258th RPDO" + GetUiText("OD_Common_NumberOfMappings");
-			item.ParamDataType = (int)UnitDataType.T_UINT8;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED8;
 			item.ParamDefaultValue = "0x04";
 			Add(item, row);
 			row ++;
@@ -592,7 +592,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1701;
 			item.ParamSubIndex = 0x01;
 			item.ParamName = "258th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60400016";
 			Add(item, row);
 			row ++;
@@ -602,7 +602,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1701;
 			item.ParamSubIndex = 0x02;
 			item.ParamName = "258th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x607A0032";
 			Add(item, row);
 			row ++;
@@ -612,7 +612,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1701;
 			item.ParamSubIndex = 0x03;
 			item.ParamName = "258th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B80016";
 			Add(item, row);
 			row ++;
@@ -622,7 +622,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1701;
 			item.ParamSubIndex = 0x04;
 			item.ParamName = "258th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B80132";
 			Add(item, row);
 			row ++;
@@ -632,7 +632,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1702;
 			item.ParamSubIndex = 0x00;
 			item.ParamName = "259th RPDO" + GetUiText("OD_Common_NumberOfMappings");
-			item.ParamDataType = (int)UnitDataType.T_UINT8;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED8;
 			// The count 0x07 matches the seven entries 0x01 to 0x07 of 0x1702.
 			item.ParamDefaultValue = "0x07";
 			Add(item, row);
@@ -643,7 +643,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1702;
 			item.ParamSubIndex = 0x01;
 			item.ParamName = "259th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60400016";
 			Add(item, row);
 			row ++;
@@ -653,7 +653,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1702;
 			item.ParamSubIndex = 0x02;
 			item.ParamName = "259th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x607A0032";
 			Add(item, row);
 			row ++;
@@ -663,7 +663,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1702;
 			item.ParamSubIndex = 0x03;
 			item.ParamName = "259th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60FF0032";
 			Add(item, row);
 			row ++;
@@ -673,7 +673,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1702;
 			item.ParamSubIndex = 0x04;
 			item.ParamName = "259th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60710016";
 			Add(item, row);
 			row ++;
@@ -683,7 +683,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1702;
 			item.ParamSubIndex = 0x05;
 			item.ParamName = "259th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60600008";
 			Add(item, row);
 			row ++;
@@ -693,7 +693,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1702;
 			item.ParamSubIndex = 0x06;
 			item.ParamName = "259th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B80016";
 			Add(item, row);
 			row ++;
@@ -703,7 +703,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1702;
 			item.ParamSubIndex = 0x07;
 			item.ParamName = "259th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x607F0032";
 			Add(item, row);
 			row ++;
@@ -713,7 +713,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1703;
 			item.ParamSubIndex = 0x00;
 			item.ParamName = "260th RPDO" + GetUiText("OD_Common_NumberOfMappings");
-			item.ParamDataType = (int)UnitDataType.T_UINT8;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED8;
 			// The count 0x07 matches the seven entries 0x01 to 0x07 of 0x1703.
 			item.ParamDefaultValue = "0x07";
 			Add(item, row);
@@ -724,7 +724,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1703;
 			item.ParamSubIndex = 0x01;
 			item.ParamName = "260th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60400016";
 			Add(item, row);
 			row ++;
@@ -734,7 +734,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1703;
 			item.ParamSubIndex = 0x02;
 			item.ParamName = "260th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x607A0032";
 			Add(item, row);
 			row ++;
@@ -744,7 +744,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1703;
 			item.ParamSubIndex = 0x03;
 			item.ParamName = "260th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60FF0032";
 			Add(item, row);
 			row ++;
@@ -754,7 +754,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1703;
 			item.ParamSubIndex = 0x04;
 			item.ParamName = "260th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60600008";
 			Add(item, row);
 			row ++;
@@ -764,7 +764,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1703;
 			item.ParamSubIndex = 0x05;
 			item.ParamName = "260th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B80016";
 			Add(item, row);
 			row ++;
@@ -774,7 +774,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1703;
 			item.ParamSubIndex = 0x06;
 			item.ParamName = "260th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60E00016";
 			Add(item, row);
 			row ++;
@@ -784,7 +784,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1703;
 			item.ParamSubIndex = 0x07;
 			item.ParamName = "260th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60E10016";
 			Add(item, row);
 			row ++;
@@ -794,7 +794,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1704;
 			item.ParamSubIndex = 0x00;
 			item.ParamName = "261th RPDO" + GetUiText("OD_Common_NumberOfMappings");
-			item.ParamDataType = (int)UnitDataType.T_UINT8;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED8;
 			// The count 0x09 matches the nine entries 0x01 to 0x09 of 0x1704.
 			item.ParamDefaultValue = "0x09";
 			Add(item, row);
@@ -805,7 +805,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1704;
 			item.ParamSubIndex = 0x01;
 			item.ParamName = "261th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60400016";
 			Add(item, row);
 			row ++;
@@ -815,7 +815,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1704;
 			item.ParamSubIndex = 0x02;
 			item.ParamName = "261th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x607A0032";
 			Add(item, row);
 			row ++;
@@ -825,7 +825,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1704;
 			item.ParamSubIndex = 0x03;
 			item.ParamName = "261th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60FF0032";
 			Add(item, row);
 			row ++;
@@ -835,7 +835,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1704;
 			item.ParamSubIndex = 0x04;
 			item.ParamName = "261th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60710016";
 			Add(item, row);
 			row ++;
@@ -845,7 +845,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1704;
 			item.ParamSubIndex = 0x05;
 			item.ParamName = "261th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60600008";
 			Add(item, row);
 			row ++;
@@ -855,7 +855,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1704;
 			item.ParamSubIndex = 0x06;
 			item.ParamName = "261th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B80016";
 			Add(item, row);
 			row ++;
@@ -865,7 +865,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1704;
 			item.ParamSubIndex = 0x07;
 			item.ParamName = "261th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x607F0032";
 			Add(item, row);
 			row ++;
@@ -875,7 +875,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1704;
 			item.ParamSubIndex = 0x08;
 			item.ParamName = "261th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60E00016";
 			Add(item, row);
 			row ++;
@@ -885,7 +885,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1704;
 			item.ParamSubIndex = 0x09;
 			item.ParamName = "261th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60E10016";
 			Add(item, row);
 			row ++;
@@ -895,7 +895,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1705;
 			item.ParamSubIndex = 0x00;
 			item.ParamName = "262th RPDO" + GetUiText("OD_Common_NumberOfMappings");
-			item.ParamDataType = (int)UnitDataType.T_UINT8;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED8;
 			// The count 0x08 matches the eight entries 0x01 to 0x08 of 0x1705.
 			item.ParamDefaultValue = "0x08";
 			Add(item, row);
@@ -906,7 +906,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1705;
 			item.ParamSubIndex = 0x01;
 			item.ParamName = "262th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60400016";
 			Add(item, row);
 			row ++;
@@ -916,7 +916,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1705;
 			item.ParamSubIndex = 0x02;
 			item.ParamName = "262th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x607A0032";
 			Add(item, row);
 			row ++;
@@ -926,7 +926,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1705;
 			item.ParamSubIndex = 0x03;
 			item.ParamName = "262th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60FF0032";
 			Add(item, row);
 			row ++;
@@ -936,7 +936,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1705;
 			item.ParamSubIndex = 0x04;
 			item.ParamName = "262th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60600008";
 			Add(item, row);
 			row ++;
@@ -946,7 +946,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1705;
 			item.ParamSubIndex = 0x05;
 			item.ParamName = "262th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B80016";
 			Add(item, row);
 			row ++;
@@ -956,7 +956,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1705;
 			item.ParamSubIndex = 0x06;
 			item.ParamName = "262th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60E00016";
 			Add(item, row);
 			row ++;
@@ -966,7 +966,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1705;
 			item.ParamSubIndex = 0x07;
 			item.ParamName = "262th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60E10016";
 			Add(item, row);
 			row ++;
@@ -976,7 +976,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1705;
 			item.ParamSubIndex = 0x08;
 			item.ParamName = "262th RPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B82016";
 			Add(item, row);
 			row ++;
@@ -994,7 +994,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x00;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_NumberOfMappings");
-			item.ParamDataType = (int)UnitDataType.T_UINT8;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED8;
 			// The count 0x07 matches the seven non-zero entries at sub-indexes 0x01 to 0x07.
 			// Sub-indexes 0x08 to 0x32 default to 0x0.
 			item.ParamDefaultValue = "0x07";
@@ -1006,7 +1006,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x01;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60410016";
 			Add(item, row);
 			row ++;
@@ -1016,7 +1016,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x02;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60640032";
 			Add(item, row);
 			row ++;
@@ -1026,7 +1026,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x03;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B90016";
 			Add(item, row);
 			row ++;
@@ -1036,7 +1036,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x04;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60BA0032";
 			Add(item, row);
 			row ++;
@@ -1046,7 +1046,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x05;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60BC0032";
 			Add(item, row);
 			row ++;
@@ -1056,7 +1056,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x06;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x603F0016";
 			Add(item, row);
 			row ++;
@@ -1066,7 +1066,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x07;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60FD0032";
 			Add(item, row);
 			row ++;
@@ -1076,7 +1076,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x08;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			// From this entry through 0x32, every default is 0x0. The entries fill the object out
 			// to 50 slots, ending at address 14699.
 			item.ParamDefaultValue = "0x0";
@@ -1088,7 +1088,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x09;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1098,7 +1098,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x0A;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1108,7 +1108,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x0B;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1118,7 +1118,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x0C;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1128,7 +1128,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x0D;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1138,7 +1138,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x0E;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1148,7 +1148,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x0F;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1158,7 +1158,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x10;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1168,7 +1168,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x11;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1178,7 +1178,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x12;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1188,7 +1188,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x13;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1198,7 +1198,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x14;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1208,7 +1208,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x15;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1218,7 +1218,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x16;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1228,7 +1228,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x17;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1238,7 +1238,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x18;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1248,7 +1248,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x19;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1258,7 +1258,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x1A;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1268,7 +1268,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x1B;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1278,7 +1278,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x1C;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1288,7 +1288,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x1D;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1298,7 +1298,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x1E;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1308,7 +1308,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x1F;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1318,7 +1318,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x20;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1328,7 +1328,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x21;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1338,7 +1338,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x22;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1348,7 +1348,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x23;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1358,7 +1358,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x24;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1368,7 +1368,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x25;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1378,7 +1378,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x26;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1388,7 +1388,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x27;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1398,7 +1398,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x28;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1408,7 +1408,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x29;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1418,7 +1418,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x2A;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1428,7 +1428,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x2B;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1438,7 +1438,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x2C;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1448,7 +1448,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x2D;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1458,7 +1458,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x2E;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1468,7 +1468,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x2F;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1478,7 +1478,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x30;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1488,7 +1488,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x31;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1498,7 +1498,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1A00;
 			item.ParamSubIndex = 0x32;
 			item.ParamName = "1st TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x0";
 			Add(item, row);
 			row ++;
@@ -1519,7 +1519,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B01;
 			item.ParamSubIndex = 0x00;
 			item.ParamName = "258th TPDO" + GetUiText("OD_Common_NumberOfMappings");
-			item.ParamDataType = (int)UnitDataType.T_UINT8;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED8;
 			// The count 0x09 matches the nine entries 0x01 to 0x09 of 0x1B01.
 			item.ParamDefaultValue = "0x09";
 			Add(item, row);
@@ -1530,7 +1530,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B01;
 			item.ParamSubIndex = 0x01;
 			item.ParamName = "258th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60410016";
 			Add(item, row);
 			row ++;
@@ -1540,7 +1540,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B01;
 			item.ParamSubIndex = 0x02;
 			item.ParamName = "258th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60640032";
 			Add(item, row);
 			row ++;
@@ -1550,7 +1550,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B01;
 			item.ParamSubIndex = 0x03;
 			item.ParamName = "258th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60770016";
 			Add(item, row);
 			row ++;
@@ -1560,7 +1560,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B01;
 			item.ParamSubIndex = 0x04;
 			item.ParamName = "258th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60F40032";
 			Add(item, row);
 			row ++;
@@ -1570,7 +1570,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B01;
 			item.ParamSubIndex = 0x05;
 			item.ParamName = "258th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B90016";
 			Add(item, row);
 			row ++;
@@ -1580,7 +1580,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B01;
 			item.ParamSubIndex = 0x06;
 			item.ParamName = "258th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60BA0032";
 			Add(item, row);
 			row ++;
@@ -1590,7 +1590,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B01;
 			item.ParamSubIndex = 0x07;
 			item.ParamName = "258th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60BC0032";
 			Add(item, row);
 			row ++;
@@ -1600,7 +1600,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B01;
 			item.ParamSubIndex = 0x08;
 			item.ParamName = "258th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60FD0032";
 			Add(item, row);
 			row ++;
@@ -1610,7 +1610,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B01;
 			item.ParamSubIndex = 0x09;
 			item.ParamName = "258th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x603F0016";
 			Add(item, row);
 			row ++;
@@ -1620,7 +1620,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B02;
 			item.ParamSubIndex = 0x00;
 			item.ParamName = "259th TPDO" + GetUiText("OD_Common_NumberOfMappings");
-			item.ParamDataType = (int)UnitDataType.T_UINT8;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED8;
 			// The count 0x09 matches the nine entries 0x01 to 0x09 of 0x1B02.
 			item.ParamDefaultValue = "0x09";
 			Add(item, row);
@@ -1631,7 +1631,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B02;
 			item.ParamSubIndex = 0x01;
 			item.ParamName = "259th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60410016";
 			Add(item, row);
 			row ++;
@@ -1641,7 +1641,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B02;
 			item.ParamSubIndex = 0x02;
 			item.ParamName = "259th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60640032";
 			Add(item, row);
 			row ++;
@@ -1651,7 +1651,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B02;
 			item.ParamSubIndex = 0x03;
 			item.ParamName = "259th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60770016";
 			Add(item, row);
 			row ++;
@@ -1661,7 +1661,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B02;
 			item.ParamSubIndex = 0x04;
 			item.ParamName = "259th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60610008";
 			Add(item, row);
 			row ++;
@@ -1671,7 +1671,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B02;
 			item.ParamSubIndex = 0x05;
 			item.ParamName = "259th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B90016";
 			Add(item, row);
 			row ++;
@@ -1681,7 +1681,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B02;
 			item.ParamSubIndex = 0x06;
 			item.ParamName = "259th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60BA0032";
 			Add(item, row);
 			row ++;
@@ -1691,7 +1691,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B02;
 			item.ParamSubIndex = 0x07;
 			item.ParamName = "259th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60BC0032";
 			Add(item, row);
 			row ++;
@@ -1701,7 +1701,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B02;
 			item.ParamSubIndex = 0x08;
 			item.ParamName = "259th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60FD0032";
 			Add(item, row);
 			row ++;
@@ -1711,7 +1711,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B02;
 			item.ParamSubIndex = 0x09;
 			item.ParamName = "259th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x603F0016";
 			Add(item, row);
 			row ++;
@@ -1721,7 +1721,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B03;
 			item.ParamSubIndex = 0x00;
 			item.ParamName = "260th TPDO" + GetUiText("OD_Common_NumberOfMappings");
-			item.ParamDataType = (int)UnitDataType.T_UINT8;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED8;
 			// The count 0x0A (10) matches the ten entries 0x01 to 0x0A of 0x1B03.
 			item.ParamDefaultValue = "0x0A";
 			Add(item, row);
@@ -1732,7 +1732,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B03;
 			item.ParamSubIndex = 0x01;
 			item.ParamName = "260th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60410016";
 			Add(item, row);
 			row ++;
@@ -1742,7 +1742,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B03;
 			item.ParamSubIndex = 0x02;
 			item.ParamName = "260th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60640032";
 			Add(item, row);
 			row ++;
@@ -1752,7 +1752,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B03;
 			item.ParamSubIndex = 0x03;
 			item.ParamName = "260th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60770016";
 			Add(item, row);
 			row ++;
@@ -1762,7 +1762,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B03;
 			item.ParamSubIndex = 0x04;
 			item.ParamName = "260th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60F40032";
 			Add(item, row);
 			row ++;
@@ -1772,7 +1772,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B03;
 			item.ParamSubIndex = 0x05;
 			item.ParamName = "260th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60610008";
 			Add(item, row);
 			row ++;
@@ -1782,7 +1782,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B03;
 			item.ParamSubIndex = 0x06;
 			item.ParamName = "260th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B90016";
 			Add(item, row);
 			row ++;
@@ -1792,7 +1792,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B03;
 			item.ParamSubIndex = 0x07;
 			item.ParamName = "260th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60BA0032";
 			Add(item, row);
 			row ++;
@@ -1802,7 +1802,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B03;
 			item.ParamSubIndex = 0x08;
 			item.ParamName = "260th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60BC0032";
 			Add(item, row);
 			row ++;
@@ -1812,7 +1812,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B03;
 			item.ParamSubIndex = 0x09;
 			item.ParamName = "260th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60FD0032";
 			Add(item, row);
 			row ++;
@@ -1822,7 +1822,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B03;
 			item.ParamSubIndex = 0x0A;
 			item.ParamName = "260th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x603F0016";
 			Add(item, row);
 			row ++;
@@ -1832,7 +1832,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B04;
 			item.ParamSubIndex = 0x00;
 			item.ParamName = "261th TPDO" + GetUiText("OD_Common_NumberOfMappings");
-			item.ParamDataType = (int)UnitDataType.T_UINT8;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED8;
 			// The count 0x0A (10) matches the ten entries 0x01 to 0x0A of 0x1B04.
 			item.ParamDefaultValue = "0x0A";
 			Add(item, row);
@@ -1843,7 +1843,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B04;
 			item.ParamSubIndex = 0x01;
 			item.ParamName = "261th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60410016";
 			Add(item, row);
 			row ++;
@@ -1853,7 +1853,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B04;
 			item.ParamSubIndex = 0x02;
 			item.ParamName = "261th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60640032";
 			Add(item, row);
 			row ++;
@@ -1863,7 +1863,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B04;
 			item.ParamSubIndex = 0x03;
 			item.ParamName = "261th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60770016";
 			Add(item, row);
 			row ++;
@@ -1873,7 +1873,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B04;
 			item.ParamSubIndex = 0x04;
 			item.ParamName = "261th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x606C0032";
 			Add(item, row);
 			row ++;
@@ -1883,7 +1883,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B04;
 			item.ParamSubIndex = 0x05;
 			item.ParamName = "261th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60610008";
 			Add(item, row);
 			row ++;
@@ -1893,7 +1893,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B04;
 			item.ParamSubIndex = 0x06;
 			item.ParamName = "261th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60B90016";
 			Add(item, row);
 			row ++;
@@ -1903,7 +1903,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B04;
 			item.ParamSubIndex = 0x07;
 			item.ParamName = "261th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60BA0032";
 			Add(item, row);
 			row ++;
@@ -1913,7 +1913,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B04;
 			item.ParamSubIndex = 0x08;
 			item.ParamName = "261th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60BC0032";
 			Add(item, row);
 			row ++;
@@ -1923,7 +1923,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B04;
 			item.ParamSubIndex = 0x09;
 			item.ParamName = "261th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x60FD0032";
 			Add(item, row);
 			row ++;
@@ -1933,7 +1933,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1B04;
 			item.ParamSubIndex = 0x0A;
 			item.ParamName = "261th TPDO" + GetUiText("OD_Common_MapEntry");
-			item.ParamDataType = (int)UnitDataType.T_UINT32;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED32;
 			item.ParamDefaultValue = "0x603F0016";
 			Add(item, row);
 			row ++;
@@ -1951,7 +1951,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1C12;
 			item.ParamSubIndex = 0x00;
 			item.ParamName = "RPDO" + GetUiText("OD_Common_QuantityAllotted");
-			item.ParamDataType = (int)UnitDataType.T_UINT8;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED8;
 			item.ParamDefaultValue = "0x00";
 			Add(item, row);
 			row ++;
@@ -1961,7 +1961,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1C12;
 			item.ParamSubIndex = 0x01;
 			item.ParamName = "RPDO1" + GetUiText("OD_Common_AllocatingObjectIndexes");
-			item.ParamDataType = (int)UnitDataType.T_UINT16;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED16;
 			// This default is the index of the 0x1600 object built in the first group. If that
 			// object's index changes, this default no longer names it.
 			item.ParamDefaultValue = "0x1600";
@@ -1973,7 +1973,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1C13;
 			item.ParamSubIndex = 0x00;
 			item.ParamName = "TPDO" + GetUiText("OD_Common_QuantityAllotted");
-			item.ParamDataType = (int)UnitDataType.T_UINT8;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED8;
 			item.ParamDefaultValue = "0x01";
 			Add(item, row);
 			row ++;
@@ -1983,7 +1983,7 @@ namespace ServoLib.UI
 			item.ParamIndex = 0x1C13;
 			item.ParamSubIndex = 0x01;
 			item.ParamName = "TPDO1" + GetUiText("OD_Common_AllocatingObjectIndexes");
-			item.ParamDataType = (int)UnitDataType.T_UINT16;
+			item.ParamDataType = (int)ObjectDictionaryDataType.UNSIGNED16;
 			// This default is the index of the 0x1A00 object built above. The count 0x01 just
 			// above covers this single assignment.
 			item.ParamDefaultValue = "0x1A00";

@@ -145,12 +145,12 @@ namespace ServoLib.UI
 
                 // Only the command-finished status leads to a buffer read. A timeout or any other
                 // status ends the loop, and that status becomes the task result.
-                if (result == (uint)ReturnCode.LORRIRO_INIT_CMDOK)
+                if (result == (uint)CommDevice.Server.CommDeviceStatus.CommDone)
                 {
                     //succeeded, read data
                     result = commServer.ReadBuffer(commID, commBuff[2], commDataBuff);
 
-                    if (result == (uint)ReturnCode.LORRIRO_OK)
+                    if (result == (uint)CommDevice.Server.CommDeviceStatus.ReadOK)
                     {
                         // commBuff[2] is both the byte count read and the copy length.
                         // commDataBuff holds 128 bytes and task.DataBuffer must have room for the
@@ -195,11 +195,10 @@ namespace ServoLib.UI
             }
             else
             {
-                // When cmdCnt is 0 the result stays 0. The task then counts as completed only if
-                // LORRIRO_OK equals 0.
+                // When cmdCnt is 0 the result stays 0, which is not ReadOK, so the task fails.
                 task.Result = result;
 
-                if (result == (uint)ReturnCode.LORRIRO_OK)
+                if (result == (uint)CommDevice.Server.CommDeviceStatus.ReadOK)
                 {
                     RiseTaskCompletedEvent(task);
                 }
@@ -223,7 +222,7 @@ namespace ServoLib.UI
                 //get command status
                 stat = commServer.ReadStatus(commID);
 
-                if (stat == (uint)ReturnCode.LORRIRO_INIT_CMDOK)
+                if (stat == (uint)CommDevice.Server.CommDeviceStatus.CommDone)
                 {
                     //execute finished
                     break;

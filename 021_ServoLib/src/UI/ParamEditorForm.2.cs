@@ -212,6 +212,23 @@ namespace ServoLib.UI
             return "";
         }
         /// <summary>
+        /// Byte length of a value of the same type codes: the 16-bit types take 2, the others 4.
+        /// </summary>
+        private int ParamValueLength(uint dataType)
+        {
+            switch (dataType)
+            {
+                case 0:
+                case 2:
+                    return 2;
+                case 1:
+                case 3:
+                case 4:
+                    return 4;
+            }
+            return 0;
+        }
+        /// <summary>
         /// Inverse of ParamValueToString for the same type codes. An unknown type returns null, so
         /// callers must expect no bytes.
         /// </summary>
@@ -887,7 +904,7 @@ namespace ServoLib.UI
                 paramAddress = address[i];
                 pInfo = GetParameterInfo(paramAddress);
                 // Every address must have parameter info; a null here throws.
-                valueLength = ParamDataType.ValueLength(pInfo.DataType);
+                valueLength = ParamValueLength(pInfo.DataType);
 
                 cmdList.Items[j++] = srvProject.DataMgr.CommSetInfo.DeviceSn;
                 cmdList.Items[j++] = paramAddress;

@@ -67,10 +67,10 @@ namespace ServoLib.UI
             
             // Update Data            
             ReadParameters_UpdateData(groupIndex, buffer);
-            ParamGroupViewBuffer_Update(groupIndex, (int)ParamValueViewMode.Default);
+            ParamGroupViewBuffer_Update(groupIndex, COL_CURVAL);
 
             // Show Group of Parameters
-            ShowAGroupParameters(groupIndex, (int)ParamValueViewMode.Default);
+            ShowAGroupParameters(groupIndex, COL_CURVAL);
         }
 
         #endregion // Read a Group Parameters
@@ -186,7 +186,7 @@ namespace ServoLib.UI
                 AllParameters_ClearSettingValueWriteErrorMark();
             }
                         
-            ShowAllParameters((int)ParamValueViewMode.ParamSettingValue);
+            ShowAllParameters(COL_SETVAL);
             // Reads the drive back so the displayed values reflect what the device actually holds.
             ReadAllParameters_Start(commBuffer);
             Communication_End();
@@ -248,7 +248,7 @@ namespace ServoLib.UI
                 if (!isValidValue) { continue; }
 
                 paramInfo = GetParameterInfo(paramAddress);
-                valueLength = ParamDataType.ValueLength(paramInfo.DataType);
+                valueLength = ParamValueLength(paramInfo.DataType);
                 cmdBuffer.Items[commCmdIndex++] = srvProject.DataMgr.CommSetInfo.DeviceSn;
                 cmdBuffer.Items[commCmdIndex++] = paramAddress;
                 cmdBuffer.Items[commCmdIndex++] = (uint)valueLength;
@@ -336,7 +336,7 @@ namespace ServoLib.UI
                 {
                     // The device's own result code replaces the status code, so errorCode holds
                     // the write result from here on.
-                    errorCode = commServer.ReadBuffer(commID, (uint)DataBufferType.ErrorCode, result);
+                    errorCode = commServer.ReadBuffer(commID, (uint)result.Length, result);
                     if (errorCode != DeviceWriteSuccess)
                     {
                         buffer.RecordWriteErrorAddress(params_id[1]);
@@ -419,7 +419,7 @@ namespace ServoLib.UI
                 AGroupParameters_ClearSettingValueWriteErrorMark(groupIndex);
             }
                         
-            ShowAGroupParameters(groupIndex, (int)ParamValueViewMode.ParamSettingValue);
+            ShowAGroupParameters(groupIndex, COL_SETVAL);
             // Reads the group back after writing. Unlike the write-all path, Communication_End is
             // not called here.
             ReadAGroupParameters_Start(groupIndex, commBuffer);
@@ -974,21 +974,21 @@ namespace ServoLib.UI
         // -----------------------------------------------------------------------
         private void buttonItemReadAllParameters_Click(object sender, EventArgs e)
         {
-            CheckModelToComm((int)ModelChecker.CheckId.ReadAllParameters);
+            CheckModelToComm(ReadAll);
         }
         // -----------------------------------------------------------------------
         // Write All Parameters
         // -----------------------------------------------------------------------
         private void buttonItemWriteAllParameters_Click(object sender, EventArgs e)
         {
-            CheckModelToComm((int)ModelChecker.CheckId.WriteAllParameters);
+            CheckModelToComm(WriteAll);
         }
         // -----------------------------------------------------------------------
         // Write A Group Parameters
         // -----------------------------------------------------------------------
         private void buttonItemWriteAGroupParameters_Click(object sender, EventArgs e)
         {
-            CheckModelToComm((int)ModelChecker.CheckId.WriteAGroupParameters);
+            CheckModelToComm(WriteAGroup);
         }
 
         private void buttonItemReset_Click(object sender, EventArgs e)
@@ -998,7 +998,7 @@ namespace ServoLib.UI
             {
                 return;
             }
-            CheckModelToComm((int)ModelChecker.CheckId.ResetDeviceSetting);
+            CheckModelToComm(ResetDevice);
         }
 
         /// <summary>
@@ -1021,7 +1021,7 @@ namespace ServoLib.UI
             if (errorCode == ReadBufferComplete)
             {
                 byte[] result = new byte[4];
-                errorCode = commServer.ReadBuffer(commID, (uint)DataBufferType.ErrorCode, result);
+                errorCode = commServer.ReadBuffer(commID, (uint)result.Length, result);
             }
 
             commServer.LogOut(commID);
@@ -1159,12 +1159,12 @@ namespace ServoLib.UI
         {
             switch (id)
             {
-                case (int)ModelChecker.CheckId.ReadAllParameters: ReadAllParameters_Start(); break;
-                case (int)ModelChecker.CheckId.WriteAllParameters: WriteAllParameters_Start(); break;
+                case ReadAll: ReadAllParameters_Start(); break;
+                case WriteAll: WriteAllParameters_Start(); break;
                 // The current group is read when the check finishes, not when the button was
                 // clicked.
-                case (int)ModelChecker.CheckId.WriteAGroupParameters: WriteAGroupParameters_Start(paramsView.CurrentGroup); break;
-                case (int)ModelChecker.CheckId.ResetDeviceSetting: ResetDeviceSetting(); break;
+                case WriteAGroup: WriteAGroupParameters_Start(paramsView.CurrentGroup); break;
+                case ResetDevice: ResetDeviceSetting(); break;
             }
         }
         #endregion
@@ -1199,7 +1199,7 @@ namespace ServoLib.UI
                     continue; // Skip this item
                 }
 
-                valueLength = ParamDataType.ValueLength(paramInfo.DataType);
+                valueLength = ParamValueLength(paramInfo.DataType);
                 Array.Copy(buffer, pos, valueBuffer, 0, valueLength);
                 ParamValueData_Update(address, valueBuffer);
                 pos += valueLength;

@@ -12,6 +12,7 @@ using SourceGrid.Cells;
 
 using ServoLib.Language;
 using ServoLib.DataX;
+using IXRANEX.ProductInfo.Drive.Feature;
 using ServoLib.UI.Utility;
 
 namespace ServoLib.UI
@@ -65,17 +66,17 @@ namespace ServoLib.UI
             paramData.PnAddr = paramInfo.Address;
 
             // 确定数据长度
-            if (paramInfo.DataType == (uint)ParamDataType.INT8)
+            if (paramInfo.DataType == (uint)PnDataType.Int16)
                 paramData.ByteSize = 2;
-            else if (paramInfo.DataType == (uint)ParamDataType.UINT8)
+            else if (paramInfo.DataType == (uint)PnDataType.UInt16)
                 paramData.ByteSize = 2;
-            else if (paramInfo.DataType == (uint)ParamDataType.INT16)
+            else if (paramInfo.DataType == (uint)PnDataType.Int32)
                 paramData.ByteSize = 4;
-            else if (paramInfo.DataType == (uint)ParamDataType.UINT16)
+            else if (paramInfo.DataType == (uint)PnDataType.UInt32)
                 paramData.ByteSize = 4;
-            else if (paramInfo.DataType == (uint)ParamDataType.INT32)
+            else if (paramInfo.DataType == (uint)PnDataType.Float)
                 paramData.ByteSize = 4;
-            else if (paramInfo.DataType == (uint)ParamDataType.FP32)
+            else if (paramInfo.DataType == (uint)PnDataType.UInt64)
                 paramData.ByteSize = 8;
 
             // DefaultValue must hold at least ByteSize elements, or Array.Copy throws. The current
@@ -181,7 +182,7 @@ namespace ServoLib.UI
             this.CustomParameters_CompareToShow();
 
             // 显示当前参数数据信息
-            SourceGrid.Grid theGridItem = theGridItems[(int)ParamEditUI.CustomParameter];
+            SourceGrid.Grid theGridItem = theGridItems[7];
             if (theGridItem != null)
             {
                 // The saved row index can point past the end once the list has shrunk. Row 0 is

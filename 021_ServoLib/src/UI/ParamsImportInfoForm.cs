@@ -816,8 +816,8 @@ namespace ServoLib.UI
 
             // The access rule comes from the project definition. A read-only or write-only project
             // parameter can never take an imported value, whatever the file holds.
-            if (paramInfo_Proj.EffectiveTime == ParamAttr.Readonly) return false;  // 只读参数
-            if (paramInfo_Proj.EffectiveTime == ParamAttr.WriteOnly) return false;
+            if (paramInfo_Proj.EffectiveTime == (uint)PnEffectTiming.ReadOnly) return false;  // 只读参数
+            if (paramInfo_Proj.EffectiveTime == (uint)PnEffectTiming.WriteOnly) return false;
 
             // An import with no valid set value has nothing to write.
             if (!paramData_Import.SetValueIsValid) return false;
@@ -827,7 +827,7 @@ namespace ServoLib.UI
             if (paramInfo_Proj.DataType != paramInfo_Import.DataType) return false;  // 数据类型
 
             // 设定值是否超出物理范围
-            if (paramInfo_Proj.DataType == ParamType.t_i16)
+            if (paramInfo_Proj.DataType == (uint)PnDataType.Int16)
             {
                 // BitConverter uses the machine's byte order, so the stored buffers must be in
                 // that order too.
@@ -847,7 +847,7 @@ namespace ServoLib.UI
                 // pass and 11 fails.
                 if (val < minValue_Proj || val > maxValue_Proj) return false;
             }
-            else if (paramInfo_Proj.DataType == ParamType.t_u16)
+            else if (paramInfo_Proj.DataType == (uint)PnDataType.UInt16)
             {
                 ushort minValue_Proj = BitConverter.ToUInt16(paramInfo_Proj.MinValue, 0);
                 ushort maxValue_Proj = BitConverter.ToUInt16(paramInfo_Proj.MaxValue, 0);
@@ -860,7 +860,7 @@ namespace ServoLib.UI
                 ushort val = BitConverter.ToUInt16(paramData_Import.SetBuffer, 0);
                 if (val < minValue_Proj || val > maxValue_Proj) return false;
             }
-            else if (paramInfo_Proj.DataType == ParamType.t_i32)
+            else if (paramInfo_Proj.DataType == (uint)PnDataType.Int32)
             {
                 int minValue_Proj = BitConverter.ToInt32(paramInfo_Proj.MinValue, 0);
                 int maxValue_Proj = BitConverter.ToInt32(paramInfo_Proj.MaxValue, 0);
@@ -873,7 +873,7 @@ namespace ServoLib.UI
                 int val = BitConverter.ToInt32(paramData_Import.SetBuffer, 0);
                 if (val < minValue_Proj || val > maxValue_Proj) return false;
             }
-            else if (paramInfo_Proj.DataType == ParamType.t_u32)
+            else if (paramInfo_Proj.DataType == (uint)PnDataType.UInt32)
             {
                 uint minValue_Proj = BitConverter.ToUInt32(paramInfo_Proj.MinValue, 0);
                 uint maxValue_Proj = BitConverter.ToUInt32(paramInfo_Proj.MaxValue, 0);
@@ -886,7 +886,7 @@ namespace ServoLib.UI
                 uint val = BitConverter.ToUInt32(paramData_Import.SetBuffer, 0);
                 if (val < minValue_Proj || val > maxValue_Proj) return false;
             }
-            else if (paramInfo_Proj.DataType == ParamType.t_f)
+            else if (paramInfo_Proj.DataType == (uint)PnDataType.Float)
             {
                 // Float bounds are compared for exact bit-level value equality, with no tolerance.
                 float minValue_Proj = BitConverter.ToSingle(paramInfo_Proj.MinValue, 0);
@@ -901,7 +901,7 @@ namespace ServoLib.UI
                 float val = BitConverter.ToSingle(paramData_Import.SetBuffer, 0);
                 if (val < minValue_Proj || val > maxValue_Proj) return false;
             }
-            else if (paramInfo_Proj.DataType == ParamType.t_u64)
+            else if (paramInfo_Proj.DataType == (uint)PnDataType.UInt64)
             {
                 // The unsigned 64-bit branch reads 8 bytes from each buffer.
                 ulong minValue_Proj = BitConverter.ToUInt64(paramInfo_Proj.MinValue, 0);
@@ -969,8 +969,8 @@ namespace ServoLib.UI
             if (paramInfo_Proj != null && paramInfo_Import == null) return GetUiText("ParamsImport_Not_FileNoParam");
             if (paramInfo_Proj == null && paramInfo_Import != null) return GetUiText("ParamsImport_Not_ProjNoParam");
 
-            if (paramInfo_Proj.EffectiveTime == ParamAttr.Readonly) return GetUiText("ParamsImport_Not_ReadOnly");  // 只读参数
-            if (paramInfo_Proj.EffectiveTime == ParamAttr.WriteOnly) return GetUiText("ParamsImport_Not_WriteOnly");
+            if (paramInfo_Proj.EffectiveTime == (uint)PnEffectTiming.ReadOnly) return GetUiText("ParamsImport_Not_ReadOnly");  // 只读参数
+            if (paramInfo_Proj.EffectiveTime == (uint)PnEffectTiming.WriteOnly) return GetUiText("ParamsImport_Not_WriteOnly");
 
             // Here the data-type test runs before the set-value test, so a slot failing both is
             // reported as a type difference.
@@ -979,7 +979,7 @@ namespace ServoLib.UI
             if (!paramData_Import.SetValueIsValid) return GetUiText("ParamsImport_Not_SetValueNa");
 
             // 设定值是否超出物理范围
-            if (paramInfo_Proj.DataType == ParamType.t_i16)
+            if (paramInfo_Proj.DataType == (uint)PnDataType.Int16)
             {
                 short minValue_Proj = BitConverter.ToInt16(paramInfo_Proj.MinValue, 0);
                 short maxValue_Proj = BitConverter.ToInt16(paramInfo_Proj.MaxValue, 0);
@@ -994,7 +994,7 @@ namespace ServoLib.UI
                 if (val < minValue_Proj || val > maxValue_Proj) return GetUiText("ParamsImport_Not_SetOutRange");
                 else return GetUiText("ParamsImport_Yes");
             }
-            else if (paramInfo_Proj.DataType == ParamType.t_u16)
+            else if (paramInfo_Proj.DataType == (uint)PnDataType.UInt16)
             {
                 ushort minValue_Proj = BitConverter.ToUInt16(paramInfo_Proj.MinValue, 0);
                 ushort maxValue_Proj = BitConverter.ToUInt16(paramInfo_Proj.MaxValue, 0);
@@ -1008,7 +1008,7 @@ namespace ServoLib.UI
                 if (val < minValue_Proj || val > maxValue_Proj) return GetUiText("ParamsImport_Not_SetOutRange");
                 else return GetUiText("ParamsImport_Yes");
             }
-            else if (paramInfo_Proj.DataType == ParamType.t_i32)
+            else if (paramInfo_Proj.DataType == (uint)PnDataType.Int32)
             {
                 int minValue_Proj = BitConverter.ToInt32(paramInfo_Proj.MinValue, 0);
                 int maxValue_Proj = BitConverter.ToInt32(paramInfo_Proj.MaxValue, 0);
@@ -1022,7 +1022,7 @@ namespace ServoLib.UI
                 if (val < minValue_Proj || val > maxValue_Proj) return GetUiText("ParamsImport_Not_SetOutRange");
                 else return GetUiText("ParamsImport_Yes");
             }
-            else if (paramInfo_Proj.DataType == ParamType.t_u32)
+            else if (paramInfo_Proj.DataType == (uint)PnDataType.UInt32)
             {
                 uint minValue_Proj = BitConverter.ToUInt32(paramInfo_Proj.MinValue, 0);
                 uint maxValue_Proj = BitConverter.ToUInt32(paramInfo_Proj.MaxValue, 0);
@@ -1036,7 +1036,7 @@ namespace ServoLib.UI
                 if (val < minValue_Proj || val > maxValue_Proj) return GetUiText("ParamsImport_Not_SetOutRange");
                 else return GetUiText("ParamsImport_Yes");
             }
-            else if (paramInfo_Proj.DataType == ParamType.t_f)
+            else if (paramInfo_Proj.DataType == (uint)PnDataType.Float)
             {
                 float minValue_Proj = BitConverter.ToSingle(paramInfo_Proj.MinValue, 0);
                 float maxValue_Proj = BitConverter.ToSingle(paramInfo_Proj.MaxValue, 0);
@@ -1050,7 +1050,7 @@ namespace ServoLib.UI
                 if (val < minValue_Proj || val > maxValue_Proj) return GetUiText("ParamsImport_Not_SetOutRange");
                 else return GetUiText("ParamsImport_Yes");
             }
-            else if (paramInfo_Proj.DataType == ParamType.t_u64)
+            else if (paramInfo_Proj.DataType == (uint)PnDataType.UInt64)
             {
                 ulong minValue_Proj = BitConverter.ToUInt64(paramInfo_Proj.MinValue, 0);
                 ulong maxValue_Proj = BitConverter.ToUInt64(paramInfo_Proj.MaxValue, 0);

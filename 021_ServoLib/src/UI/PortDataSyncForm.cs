@@ -9,6 +9,7 @@ using ServoLib.Project;
 using ServoLib.DataX;
 
 using IXRANEX.ProductInfo.Drive;
+using IXRANEX.ProductInfo.Drive.Feature;
 
 namespace ServoLib.UI
 {
@@ -327,8 +328,7 @@ namespace ServoLib.UI
 
                 if (pnInfo != null && paramX != null && codeBuf != null)
                 {
-                    if (pnInfo.DataType == (uint)ParamDataType.PORT_IN ||
-                        pnInfo.DataType == (uint)ParamDataType.PORT_OUT)
+                    if (pnInfo.DataType == (uint)PnDataType.UInt16)
                     {
                         // Only the first two bytes decide equality, and a row turns cyan on both
                         // grids when either byte differs. For example, codes 0x01,0x02 and
@@ -558,8 +558,7 @@ namespace ServoLib.UI
                 // skip a port here.
                 if (pnInfo != null && paramX != null && codeBuf != null)
                 {
-                    if (pnInfo.DataType == (uint)ParamDataType.PORT_IN ||
-                        pnInfo.DataType == (uint)ParamDataType.PORT_OUT)
+                    if (pnInfo.DataType == (uint)PnDataType.UInt16)
                     {
                         // Copies only the first two bytes of the current value into the shared
                         // two-byte buffer, then stores it as the port's function code. Unlike the
@@ -631,8 +630,7 @@ namespace ServoLib.UI
 
                 if (pnInfo != null && paramX != null && codeBuf != null)
                 {
-                    if (pnInfo.DataType == (uint)ParamDataType.PORT_IN ||
-                        pnInfo.DataType == (uint)ParamDataType.PORT_OUT)
+                    if (pnInfo.DataType == (uint)PnDataType.UInt16)
                     {
                         if (codeBuf[0] != paramX.NowBuffer[0] || codeBuf[1] != paramX.NowBuffer[1])
                         {
@@ -761,8 +759,7 @@ namespace ServoLib.UI
 
                 if (pnInfo != null && paramX != null && codeBuf != null)
                 {
-                    if (pnInfo.DataType == (uint)ParamDataType.PORT_IN ||
-                        pnInfo.DataType == (uint)ParamDataType.PORT_OUT)
+                    if (pnInfo.DataType == (uint)PnDataType.UInt16)
                     {
                         // Writes straight into the parameter's NowBuffer array, and only its first
                         // two bytes. Nothing else in this form is told of the change except

@@ -152,6 +152,45 @@ namespace ServoLib.Data.ECamModel
     /// </summary>
     public class ECamParams
     {
+        /// <summary>
+        /// Parameter addresses (Pn number = address in decimal) read and written by ECamRecord.
+        /// </summary>
+        public const uint CompensationStrategyParamID = 0x0345;
+        public const uint CompensationStyleParamID = 0x0346;
+        public const uint CompensationTypeParamID = 0x0347;
+        public const uint MasterAxisTimesPulseParamID = 0x0348;
+        public const uint MultiSensorDelayDeviationParamID = 0x034A;
+        public const uint SensorDelayedErrorParamID = 0x034B;
+        public const uint ReferLength4DeviationParamID = 0x034C;
+        public const uint SlaveAxisPulsePerCycleParamID = 0x034E;
+        public const uint SlaveAxisCyclePulseCountParamID = 0x034F;
+        public const uint SlaveAxisReturnVelocityParamID = 0x0350;
+        public const uint SlaveAxisAccDecPeriodParamID = 0x0351;
+        public const uint SlaveAxisSynchronizeZoneParamID = 0x0353;
+        public const uint FixedFlyingsawParamID = 0x0355;
+        public const uint FixedFlyingsawCircleControlParamID = 0x0356;
+        public const uint FixedFlyingsawConfigParamID = 0x0357;
+        public const uint FixedFlyingsawVelocityParamID = 0x0358;
+        public const uint SpeedReductionRatioParamID = 0x035A;
+        public const uint ServoSizingVelocityParamID = 0x035B;
+        public const uint ServoSizingAccParamID = 0x035C;
+        public const uint ServoSizingDecParamID = 0x035D;
+        public const uint FlyingsawTestVelocityParamID = 0x035E;
+        public const uint FlyingsawTestAccParamID = 0x035F;
+        public const uint FlyingsawTestDecParamID = 0x0360;
+        public const uint FlyingsawTestVctStepParamID = 0x0361;
+        public const uint FlyingsawSizingTestVelocityParamID = 0x0362;
+        public const uint FlyingsawSizingTestPositionParamID = 0x0363;
+        public const uint ServoSizingSelfLearnCountParamID = 0x0365;
+        public const uint SpeedReductionRatioDenominatorParamID = 0x0368;
+        public const uint FollowUpFilterConstantParamID = 0x0369;
+        public const uint FollowUpVelocitySwdCoefficientParamID = 0x036B;
+        public const uint FixedFlyingsawBandCoefficientParamID = 0x036D;
+        public const uint MasterAxisReturnBandCoefficientParamID = 0x036F;
+        public const uint AccLengthParamID = 0x0373;
+        public const uint AccLength1ParamID = 0x0374;
+        public const uint AccLength2ParamID = 0x0375;
+
         private Dictionary<uint, byte[]> data = new Dictionary<uint, byte[]>();
 
         public ECamParams()

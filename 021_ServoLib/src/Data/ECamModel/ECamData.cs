@@ -10,12 +10,12 @@ namespace ServoLib.Data.ECamModel
     public class ECamGenerateType
     {
         public const int Invalid = -1;
-        public const int AsMonolithic = 1;
-        public const int AsSubsection = 2;
-        public const int AsFlyingShear = 3;
-        public const int AsVelocityFitting = 4;
-        public const int AsTraceShear = 5;
-        public const int AsManualCreation = 6;
+        public const int Monolithic = 1;
+        public const int Sections = 2;
+        public const int Flyingsaw = 3;
+        public const int Velocity = 4;
+        public const int Traceshear = 5;
+        public const int UserReated = 6;
     }
     
     /// <summary>

@@ -402,7 +402,7 @@ namespace ServoLib.UI.AdvanceV2 {
             // is 2.
             UInt16 val = 0x000E; // 調諧后仍保留原已設定的參數
             byte[] buff = BitConverter.GetBytes(val);
-            DeviceComm.Drive.DrvCommIns cmdex = CreateDrvCommIns_WritePn(1500 + axisInfo.PnAddrBase, 1, buff);
+            DeviceComm.Drive.DrvCommIns cmdex = CreateDrvCommIns_WritePn(1500 + pnAddrBase, 1, buff);
             int drvCommRet = ExecuteDrvCommIns(cmdex);
 
             if(drvCommRet != 1) {

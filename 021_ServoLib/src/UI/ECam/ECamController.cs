@@ -2512,6 +2512,9 @@ namespace ServoLib.UI.ECam
                 funcPam.XSettingValues = data.X;
                 funcPam.YSettingValues = data.Y;
                 funcPam.SettingPointInterpIndice = data.SettingPointInpterpIndice;
+                funcPam.SyncStartPhase = data.SyncStartPhaseA;
+                funcPam.SyncEndPhase = data.SyncEndPhaseA;
+                funcPam.SCurvePortion = data.SCurvePortion;
                 funcPam.TargetDisplacement = data.TargetDisplacement;
                 funcPam.TargetVelocity = data.TargetVelocity;
                 funcPam.ReturnToOrg = data.ReturnToOrg;
@@ -2745,7 +2748,7 @@ namespace ServoLib.UI.ECam
                 }
 
                 // 只读参数，不能烧录
-                if (epi.ValidTime == (byte)ValidTimeCode.ReadOnly)
+                if (epi.ValidTime == (byte)IXRANEX.ProductInfo.Drive.Feature.PnEffectTiming.ReadOnly)
                 {
                     continue;
                 }

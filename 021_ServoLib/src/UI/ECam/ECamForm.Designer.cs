@@ -65,7 +65,7 @@ namespace ServoLib.UI.ECam
             this.buttonItem_ExportECamTable = new DevComponents.DotNetBar.ButtonItem();
             this.buttonItem_ImportECamTable = new DevComponents.DotNetBar.ButtonItem();
             this.tlpBtm = new System.Windows.Forms.TableLayoutPanel();
-            this.statePane = new ServoLib.UI.ECam.FlashLightPane();
+            this.statePane = new ServoLib.UI.FlashLightPane();
             this.prgsBar = new DevComponents.DotNetBar.Controls.ProgressBarX();
             this.tlpClient.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.superTabStrip)).BeginInit();

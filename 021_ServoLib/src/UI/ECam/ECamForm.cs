@@ -2697,24 +2697,24 @@ namespace ServoLib.UI.ECam
             switch (eCamData.XUnit)
             {
                 // Unknown X units fall back to degrees; Y is always pulses.
-                case (int)ECamXUnit.Degree:
-                    viewBuffer.XUnit = (int)ECamXUnit.Degree;
+                case (int)ECamUnit.Angle:
+                    viewBuffer.XUnit = (int)ECamUnit.Angle;
                     break;
-                case (int)ECamXUnit.Pulse:
-                    viewBuffer.XUnit = (int)ECamXUnit.Pulse;
+                case (int)ECamUnit.Pulse:
+                    viewBuffer.XUnit = (int)ECamUnit.Pulse;
                     break;
                 default:
-                    viewBuffer.XUnit = (int)ECamXUnit.Degree;
+                    viewBuffer.XUnit = (int)ECamUnit.Angle;
                     break;
             }
             // Y Unit
             switch (eCamData.YUnit)
             {
-                case (int)ECamYUnit.Pulse:
-                    viewBuffer.YUnit = (int)ECamYUnit.Pulse;
+                case (int)ECamUnit.Pulse:
+                    viewBuffer.YUnit = (int)ECamUnit.Pulse;
                     break;
                 default:
-                    viewBuffer.YUnit = (int)ECamYUnit.Pulse;
+                    viewBuffer.YUnit = (int)ECamUnit.Pulse;
                     break;
             }
         }
@@ -2746,13 +2746,13 @@ namespace ServoLib.UI.ECam
             
             // Degrees are shown with two decimals. Pulse values are converted from degrees and
             // shown as whole pulses.
-            if (eCamData.XUnit == (int)ECamXUnit.Degree)
+            if (eCamData.XUnit == (int)ECamUnit.Angle)
             {
                 viewBuffer.SyncStartPhase = eCamData.SyncStartPhase.ToString("F2");
                 viewBuffer.SyncEndPhase = eCamData.SyncEndPhase.ToString("F2");
                 viewBuffer.SyncPhaseUnit = "Degree";
             }
-            else if (eCamData.XUnit == (int)ECamXUnit.Pulse)
+            else if (eCamData.XUnit == (int)ECamUnit.Pulse)
             {
                 double phaseValue = eCamData.SyncStartPhase;
                 phaseValue = eCamController.ConvertPhase_A2PUnit(eCamData, ref phaseValue);
@@ -2781,14 +2781,14 @@ namespace ServoLib.UI.ECam
             viewBuffer.Ts_AccDecMode = eCamData.AccDecMode;
             viewBuffer.Ts_SyncVelocity = eCamData.SyncVelocity2.ToString();
             viewBuffer.Ts_ReturnVelocity = eCamData.ReturnVelocity.ToString();
-            if (eCamData.XUnit == (int)ECamXUnit.Degree)
+            if (eCamData.XUnit == (int)ECamUnit.Angle)
             {
                 viewBuffer.Ts_SyncStartPhase = eCamData.SyncStartPhase2.ToString("F2");
                 viewBuffer.Ts_SyncEndPhase = eCamData.SyncEndPhase2.ToString("F2");
                 viewBuffer.Ts_IdleZoneWidth = eCamData.IdleZoneWidth.ToString("F2");
                 viewBuffer.Ts_PhaseUnit = "Degree";
             }
-            else if (eCamData.XUnit == (int)ECamXUnit.Pulse)
+            else if (eCamData.XUnit == (int)ECamUnit.Pulse)
             {
                 double phaseValue = eCamData.SyncStartPhase2;
                 phaseValue = eCamController.ConvertPhase_A2PUnit(eCamData, ref phaseValue);
@@ -2818,7 +2818,7 @@ namespace ServoLib.UI.ECam
             int settingPointsCount = eCamData.SettingPointsCount;
             ECamSettingPointViewBuffer settingPointViewBuffer;
             
-            if (eCamData.XUnit == (int)ECamXUnit.Degree)
+            if (eCamData.XUnit == (int)ECamUnit.Angle)
             {
                 double[] x = eCamData.X;
                 for (int index = 0; index < settingPointsCount; index++)
@@ -2827,7 +2827,7 @@ namespace ServoLib.UI.ECam
                     settingPointViewBuffer.Buffer[0] = x[index].ToString("F2");
                 }
             }
-            else if (eCamData.XUnit == (int)ECamXUnit.Pulse)
+            else if (eCamData.XUnit == (int)ECamUnit.Pulse)
             {
                 double phaseValue = 0d;
                 for (int index = 0; index < settingPointsCount; index++)
@@ -3005,7 +3005,7 @@ namespace ServoLib.UI.ECam
             // interp points
             int interpPointCount = eCamData.InterpPointsCount;
             ECamInterpolationPointViewBuffer interpPointViewBuffer;
-            if (eCamData.XUnit == (int)ECamXUnit.Degree)
+            if (eCamData.XUnit == (int)ECamUnit.Angle)
             {
                 // Interp Grid grid
                 double[] ix = eCamData.GetIX();
@@ -3015,7 +3015,7 @@ namespace ServoLib.UI.ECam
                     interpPointViewBuffer.Buffer[0] = ix[iix].ToString("F2");
                 }
             }
-            else if (eCamData.XUnit == (int)ECamXUnit.Pulse)
+            else if (eCamData.XUnit == (int)ECamUnit.Pulse)
             {
                 // Interp Grid grid
                 UInt32 cyclePulseCount = 

@@ -275,7 +275,7 @@ namespace ServoLib.UI.MotorX
 
                 TaskStart_RaiseEvent(task);
                 retValue = ExecuteDrvCommTask(task);
-                if (retValue == TaskResult.Success)
+                if (retValue == DrvCommTaskResult.OK)
                 {
                     ReadDriveStatus_ParseCommTask(task, data);
 
@@ -289,7 +289,7 @@ namespace ServoLib.UI.MotorX
                 Delay(100);
                 TaskEnd_RaiseEvent(task);
 
-                if (retValue != TaskResult.Success)
+                if (retValue != DrvCommTaskResult.OK)
                 {
                     return;
                 }
@@ -339,7 +339,7 @@ namespace ServoLib.UI.MotorX
                             Delay(100);
                             TaskEnd_RaiseEvent(task);
 
-                            if (retValue != TaskResult.Success)
+                            if (retValue != DrvCommTaskResult.OK)
                             {
                                 return;
                             }
@@ -386,7 +386,7 @@ namespace ServoLib.UI.MotorX
                             Delay(100);
                             TaskEnd_RaiseEvent(task);
 
-                            if (retValue != TaskResult.Success)
+                            if (retValue != DrvCommTaskResult.OK)
                             {
                                 return;
                             }
@@ -407,14 +407,14 @@ namespace ServoLib.UI.MotorX
 
             TaskStart_RaiseEvent(task);
             retValue = ExecuteDrvCommTask(task);
-            if (retValue == TaskResult.Success)
+            if (retValue == DrvCommTaskResult.OK)
             {
                 ReadDriveStatus_ParseCommTask(task, data);
             }
             Delay(100);
             TaskEnd_RaiseEvent(task);
 
-            if (retValue != TaskResult.Success)
+            if (retValue != DrvCommTaskResult.OK)
             {
                 return;
             }
@@ -446,7 +446,7 @@ namespace ServoLib.UI.MotorX
                     Delay(100);
                     TaskEnd_RaiseEvent(task);
 
-                    if (retValue != TaskResult.Success)
+                    if (retValue != DrvCommTaskResult.OK)
                     {
                         return;
                     }
@@ -458,14 +458,14 @@ namespace ServoLib.UI.MotorX
 
                     TaskStart_RaiseEvent(task);
                     retValue = ExecuteDrvCommTask(task);
-                    if (retValue == TaskResult.Success)
+                    if (retValue == DrvCommTaskResult.OK)
                     {
                         ReadMagneticPoleOffset_ParseCommTask(task, data);
                     }
                     Delay(100);
                     TaskEnd_RaiseEvent(task);
 
-                    if (retValue != TaskResult.Success)
+                    if (retValue != DrvCommTaskResult.OK)
                     {
                         return;
                     }
@@ -480,7 +480,7 @@ namespace ServoLib.UI.MotorX
                     Delay(50);
                     TaskEnd_RaiseEvent(task);
 
-                    if (retValue != TaskResult.Success)
+                    if (retValue != DrvCommTaskResult.OK)
                     {
                         return;
                     }
@@ -506,7 +506,7 @@ namespace ServoLib.UI.MotorX
 
                     TaskStart_RaiseEvent(task);
                     retValue = ExecuteDrvCommTask(task);
-                    if (retValue == TaskResult.Success)
+                    if (retValue == DrvCommTaskResult.OK)
                     {
                         ReadUVWAndReverse_ParseCommTask(task, data, axisInfo);
                     }
@@ -586,9 +586,9 @@ namespace ServoLib.UI.MotorX
             ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_VectorIntensity + pnAddrBase,
                                             ConstAPC.Motor.ByteSize_VectorIntensity, buffer);
             int retValue = ExecuteDrvCommIns(ins);
-            if (retValue != TaskResult.Success)
+            if (retValue != DrvCommTaskResult.OK)
             {
-                task.Result = TaskResult.Failed;
+                task.Result = DrvCommTaskResult.CommError;
                 return task.Result;
             }
 
@@ -599,9 +599,9 @@ namespace ServoLib.UI.MotorX
             ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_DebugMode + pnAddrBase,
                                             ConstAPC.Motor.ByteSize_DebugMode, buffer);
             retValue = ExecuteDrvCommIns(ins);
-            if (retValue != TaskResult.Success)
+            if (retValue != DrvCommTaskResult.OK)
             {
-                task.Result = TaskResult.Failed;
+                task.Result = DrvCommTaskResult.CommError;
                 return task.Result;
             }
 
@@ -615,9 +615,9 @@ namespace ServoLib.UI.MotorX
                 ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_MagneticPoleAlignCommand + pnAddrBase,
                                                 ConstAPC.Motor.ByteSize_MagneticPoleAlignCommand, buffer);
                 retValue = ExecuteDrvCommIns(ins);
-                if (retValue != TaskResult.Success)
+                if (retValue != DrvCommTaskResult.OK)
                 {
-                    task.Result = TaskResult.Failed;
+                    task.Result = DrvCommTaskResult.CommError;
                     return task.Result;
                 }
 
@@ -628,9 +628,9 @@ namespace ServoLib.UI.MotorX
                 ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_MagneticPoleAlignCommand + pnAddrBase,
                                                 ConstAPC.Motor.ByteSize_MagneticPoleAlignCommand, buffer);
                 retValue = ExecuteDrvCommIns(ins);
-                if (retValue != TaskResult.Success)
+                if (retValue != DrvCommTaskResult.OK)
                 {
-                    task.Result = TaskResult.Failed;
+                    task.Result = DrvCommTaskResult.CommError;
                     return task.Result;
                 }
             }
@@ -668,26 +668,26 @@ namespace ServoLib.UI.MotorX
             // then error status 7, then the two cancel sources, and only then success.
             if (retValue != 2)
             {
-                task.Result = TaskResult.Failed;
+                task.Result = DrvCommTaskResult.CommError;
             }
             else if (statusX == 7)
             {
-                task.Result = TaskResult.HasExcpetion;
+                task.Result = DrvCommTaskResult.HasException;
                 MagneticPoleAlignError_RaiseEvent();
             }
             else if (isWaitToStop)
             {
-                task.Result = TaskResult.Cancelled;
+                task.Result = DrvCommTaskResult.Cancelled;
                 MagneticPoleAlignCancelled_RaiseEvent();
             }
             else if (theStopTestCtrl)
             {
-                task.Result = TaskResult.Cancelled;
+                task.Result = DrvCommTaskResult.Cancelled;
                 MagneticPoleAlignCancelled_RaiseEvent();
             }
             else if (statusX == 6 || statusX == 5)
             {
-                task.Result = TaskResult.Success;  
+                task.Result = DrvCommTaskResult.OK;  
                 MagneticPoleAlignFinish_RaiseEvent();
             }
 
@@ -699,9 +699,9 @@ namespace ServoLib.UI.MotorX
             ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_MagneticPoleAlignResult + pnAddrBase,
                                             ConstAPC.Motor.ByteSize_MagneticPoleAlignResult, buffer);
             retValue = ExecuteDrvCommIns(ins);
-            if (retValue != TaskResult.Success)
+            if (retValue != DrvCommTaskResult.OK)
             {
-                task.Result = TaskResult.Failed;
+                task.Result = DrvCommTaskResult.CommError;
             }
 
             data0 = 1;
@@ -709,9 +709,9 @@ namespace ServoLib.UI.MotorX
             ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_MagneticPoleAlignResult + pnAddrBase,
                                             ConstAPC.Motor.ByteSize_MagneticPoleAlignResult, buffer);
             retValue = ExecuteDrvCommIns(ins);
-            if (retValue != TaskResult.Success)
+            if (retValue != DrvCommTaskResult.OK)
             {
-                task.Result = TaskResult.Failed;
+                task.Result = DrvCommTaskResult.CommError;
             }
 
             data0 = 0;
@@ -719,9 +719,9 @@ namespace ServoLib.UI.MotorX
             ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_DebugMode + pnAddrBase,
                                             ConstAPC.Motor.ByteSize_DebugMode, buffer);
             retValue = ExecuteDrvCommIns(ins);
-            if (retValue != TaskResult.Success)
+            if (retValue != DrvCommTaskResult.OK)
             {
-                task.Result = TaskResult.Failed;
+                task.Result = DrvCommTaskResult.CommError;
             }
             return task.Result;
         }
@@ -908,16 +908,16 @@ namespace ServoLib.UI.MotorX
             {
                 if (findStatus && cycle < cycleMax)
                 {
-                    return TaskResult.Success;
+                    return DrvCommTaskResult.OK;
                 }
                 else
                 {
-                    return TaskResult.Failed;
+                    return DrvCommTaskResult.CommError;
                 }
             }
             else
             {
-                return TaskResult.Cancelled;
+                return DrvCommTaskResult.Cancelled;
             }
         }
         #endregion
@@ -937,9 +937,9 @@ namespace ServoLib.UI.MotorX
             ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_DebugMode + pnAddrBase,
                                             ConstAPC.Motor.ByteSize_DebugMode, buffer);
             int retValue = ExecuteDrvCommIns(ins);
-            if (retValue != TaskResult.Success)
+            if (retValue != DrvCommTaskResult.OK)
             {
-                task.Result = TaskResult.Failed;
+                task.Result = DrvCommTaskResult.CommError;
                 CommunicationError_RaiseEvent();
                 return task.Result;
             }
@@ -951,9 +951,9 @@ namespace ServoLib.UI.MotorX
                 ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_MagneticPoleAlignCommand + pnAddrBase,
                                                 ConstAPC.Motor.ByteSize_MagneticPoleAlignCommand, buffer);
                 retValue = ExecuteDrvCommIns(ins);
-                if (retValue != TaskResult.Success)
+                if (retValue != DrvCommTaskResult.OK)
                 {
-                    task.Result = TaskResult.Failed;
+                    task.Result = DrvCommTaskResult.CommError;
                     CommunicationError_RaiseEvent();
                     return task.Result;
                 }
@@ -963,9 +963,9 @@ namespace ServoLib.UI.MotorX
                 ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_MagneticPoleAlignCommand + pnAddrBase,
                                                 ConstAPC.Motor.ByteSize_MagneticPoleAlignCommand, buffer);
                 retValue = ExecuteDrvCommIns(ins);
-                if (retValue != TaskResult.Success)
+                if (retValue != DrvCommTaskResult.OK)
                 {
-                    task.Result = TaskResult.Failed;
+                    task.Result = DrvCommTaskResult.CommError;
                     CommunicationError_RaiseEvent();
                     return task.Result;
                 }
@@ -976,8 +976,8 @@ namespace ServoLib.UI.MotorX
             retValue = MonitorPn1550(3, pnAddrBase);
             if (retValue == 2)
             {
-                task.Result = TaskResult.Success;
-                return TaskResult.Success;
+                task.Result = DrvCommTaskResult.OK;
+                return DrvCommTaskResult.OK;
             }
             else
             {
@@ -992,9 +992,9 @@ namespace ServoLib.UI.MotorX
                     ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_MagneticPoleAlignResult + pnAddrBase,
                                                     ConstAPC.Motor.ByteSize_MagneticPoleAlignResult, buffer);
                     retValue = ExecuteDrvCommIns(ins);
-                    if (retValue != TaskResult.Success)
+                    if (retValue != DrvCommTaskResult.OK)
                     {
-                        task.Result = TaskResult.Failed;
+                        task.Result = DrvCommTaskResult.CommError;
                     }
 
                     // write 1
@@ -1003,9 +1003,9 @@ namespace ServoLib.UI.MotorX
                     ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_MagneticPoleAlignResult + pnAddrBase,
                                                     ConstAPC.Motor.ByteSize_MagneticPoleAlignResult, buffer);
                     retValue = ExecuteDrvCommIns(ins);
-                    if (retValue != TaskResult.Success)
+                    if (retValue != DrvCommTaskResult.OK)
                     {
-                        task.Result = TaskResult.Failed;
+                        task.Result = DrvCommTaskResult.CommError;
                     }
 
                     // write 0
@@ -1014,14 +1014,14 @@ namespace ServoLib.UI.MotorX
                     ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_DebugMode + pnAddrBase,
                                                     ConstAPC.Motor.ByteSize_DebugMode, buffer);
                     retValue = ExecuteDrvCommIns(ins);
-                    if (retValue != TaskResult.Success)
+                    if (retValue != DrvCommTaskResult.OK)
                     {
-                        task.Result = TaskResult.Failed;
+                        task.Result = DrvCommTaskResult.CommError;
                     }
 
                     // This always ends as Cancelled, so a failed cleanup write above does not
                     // change the returned result.
-                    task.Result = TaskResult.Cancelled;
+                    task.Result = DrvCommTaskResult.Cancelled;
                     IdentificationStateCanceled_RaiseEvent();
                     return task.Result;
                 }
@@ -1029,7 +1029,7 @@ namespace ServoLib.UI.MotorX
                 {
                     // 11, a timeout or a failed read, is reported as an identification exception
                     // and sends no cleanup writes.
-                    task.Result = TaskResult.Failed;
+                    task.Result = DrvCommTaskResult.CommError;
                     IdentificationStateHasException_RaiseEvent();
                     return task.Result;
                 }
@@ -1051,9 +1051,9 @@ namespace ServoLib.UI.MotorX
             ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_PhaseConvertFlag + pnAddrBase,
                                             ConstAPC.Motor.ByteSize_PhaseConvertFlag, buffer);
             int retValue = ExecuteDrvCommIns(ins);
-            if (retValue != TaskResult.Success)
+            if (retValue != DrvCommTaskResult.OK)
             {
-                task.Result = TaskResult.Failed;
+                task.Result = DrvCommTaskResult.CommError;
                 CommunicationError_RaiseEvent();
                 return task.Result;
             }
@@ -1069,9 +1069,9 @@ namespace ServoLib.UI.MotorX
                 ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_MagneticPoleAlignResult + pnAddrBase,
                                                 ConstAPC.Motor.ByteSize_MagneticPoleAlignResult, buffer);
                 retValue = ExecuteDrvCommIns(ins);
-                if (retValue != TaskResult.Success)
+                if (retValue != DrvCommTaskResult.OK)
                 {
-                    task.Result = TaskResult.Failed;
+                    task.Result = DrvCommTaskResult.CommError;
                     CommunicationError_RaiseEvent();
                     return task.Result;
                 }
@@ -1082,14 +1082,14 @@ namespace ServoLib.UI.MotorX
                 ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_MagneticPoleAlignResult + pnAddrBase,
                                                 ConstAPC.Motor.ByteSize_MagneticPoleAlignResult, buffer);
                 retValue = ExecuteDrvCommIns(ins);
-                if (retValue != TaskResult.Success)
+                if (retValue != DrvCommTaskResult.OK)
                 {
-                    task.Result = TaskResult.Failed;
+                    task.Result = DrvCommTaskResult.CommError;
                     CommunicationError_RaiseEvent();
                     return task.Result;
                 }
 
-                task.Result = TaskResult.Success;
+                task.Result = DrvCommTaskResult.OK;
                 return task.Result;
             }
             else
@@ -1102,9 +1102,9 @@ namespace ServoLib.UI.MotorX
                     ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_MagneticPoleAlignResult + pnAddrBase,
                                                     ConstAPC.Motor.ByteSize_MagneticPoleAlignResult, buffer);
                     retValue = ExecuteDrvCommIns(ins);
-                    if (retValue != TaskResult.Success)
+                    if (retValue != DrvCommTaskResult.OK)
                     {
-                        task.Result = TaskResult.Failed;
+                        task.Result = DrvCommTaskResult.CommError;
                     }
 
                     // write 1
@@ -1113,9 +1113,9 @@ namespace ServoLib.UI.MotorX
                     ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_MagneticPoleAlignResult + pnAddrBase,
                                                     ConstAPC.Motor.ByteSize_MagneticPoleAlignResult, buffer);
                     retValue = ExecuteDrvCommIns(ins);
-                    if (retValue != TaskResult.Success)
+                    if (retValue != DrvCommTaskResult.OK)
                     {
-                        task.Result = TaskResult.Failed;
+                        task.Result = DrvCommTaskResult.CommError;
                     }
 
                     // write 0
@@ -1124,18 +1124,18 @@ namespace ServoLib.UI.MotorX
                     ins = CreateDrvCommIns_WritePn(ConstAPC.Motor.IDNO_DebugMode + pnAddrBase,
                                                     ConstAPC.Motor.ByteSize_DebugMode, buffer);
                     retValue = ExecuteDrvCommIns(ins);
-                    if (retValue != TaskResult.Success)
+                    if (retValue != DrvCommTaskResult.OK)
                     {
-                        task.Result = TaskResult.Failed;
+                        task.Result = DrvCommTaskResult.CommError;
                     }
 
-                    task.Result = TaskResult.Cancelled;
+                    task.Result = DrvCommTaskResult.Cancelled;
                     IdentificationStateCanceled_RaiseEvent();
                     return task.Result;
                 }
                 else
                 {
-                    task.Result = TaskResult.Failed;
+                    task.Result = DrvCommTaskResult.CommError;
                     IdentificationStateHasException_RaiseEvent();
                     return task.Result;
                 }

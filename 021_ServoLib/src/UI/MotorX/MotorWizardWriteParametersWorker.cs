@@ -80,7 +80,7 @@ namespace ServoLib.UI.MotorX
             // Parameters are written only when the online drive matches; the end event is raised
             // on both paths so the UI always sees the match finish.
             uint matchRslt = MatchOnlineDriveInfo();
-            if (matchRslt == cmdOK)
+            if (matchRslt == (uint)CommDevice.Server.CommDeviceStatus.ReadOK)
             {
                 MatchDriveInfoEnd_RaiseEvent(matchRslt);
 
@@ -131,7 +131,7 @@ namespace ServoLib.UI.MotorX
             DrvCommTask task = ReadDriveState_CreateCommTask(id, motorWizardData, axisInfo);
             TaskStart_RaiseEvent(task);
             int result = ExecuteDrvCommTask(task);
-            if (result == TASK_RESULT_DONE)
+            if (result == DrvCommTaskResult.OK)
             {
                 ReadDriveState_ParseCommTask(task, motorWizardData);
             }
@@ -140,7 +140,7 @@ namespace ServoLib.UI.MotorX
 
             TaskEnd_RaiseEvent(task);
 
-            if (result != TASK_RESULT_DONE)
+            if (result != DrvCommTaskResult.OK)
             {
                 return;
             }
@@ -166,7 +166,7 @@ namespace ServoLib.UI.MotorX
             task = ReadCurrentMotorInfo_CreateCommTask(id, axisInfo);
             TaskStart_RaiseEvent(task);
             result = ExecuteDrvCommTask(task);
-            if (result == TASK_RESULT_DONE)
+            if (result == DrvCommTaskResult.OK)
             {
                 ReadCurrrentMotorInfo_ParseCommTask(task, dataBuffer);
             }
@@ -175,7 +175,7 @@ namespace ServoLib.UI.MotorX
 
             TaskEnd_RaiseEvent(task);
 
-            if (result != TASK_RESULT_DONE)
+            if (result != DrvCommTaskResult.OK)
             {
                 return;
             }
@@ -187,7 +187,7 @@ namespace ServoLib.UI.MotorX
             Delay(50);
             TaskEnd_RaiseEvent(task);
 
-            if (result != TASK_RESULT_DONE)
+            if (result != DrvCommTaskResult.OK)
             {
                 return;
             }
@@ -218,7 +218,7 @@ namespace ServoLib.UI.MotorX
                 task.ID = id;
                 TaskStart_RaiseEvent(task);
                 task.Result = Reset_Confirm(axisInfo, motorWizardData);
-                if (task.Result == TASK_RESULT_DONE)
+                if (task.Result == DrvCommTaskResult.OK)
                 {
                     Delay(1000);
                     RebootFinish_RaiseEvent();
@@ -445,9 +445,9 @@ namespace ServoLib.UI.MotorX
             ushort Pn11Addr = (ushort)(1515 + axisInfo.PnAddrBase);
             DrvCommIns ins = CreateDrvCommIns_WritePn(Pn11Addr, 1, writeBuffer);
             int result = this.ExecuteDrvCommIns(ins);
-            if (result != TASK_RESULT_DONE)
+            if (result != DrvCommTaskResult.OK)
             {
-                return TASK_RESULT_FAILED;
+                return DrvCommTaskResult.CommError;
             }
 
             operationNumber = 0xA501;
@@ -455,12 +455,12 @@ namespace ServoLib.UI.MotorX
             ushort Pn12Addr = (ushort)(1517 + axisInfo.PnAddrBase);
             ins = CreateDrvCommIns_WritePn(Pn12Addr, 1, writeBuffer);
             uint cmdRslt = theCommServer.WritePn(theConnID, ins.CmdList, writeBuffer);
-            if (cmdRslt == (uint)enuExpCmdResult.xIDW_CMD_IS_RUNNING)
+            if (cmdRslt == (uint)CommDevice.Server.CommDeviceStatus.WaitResponse)
                 cmdRslt = theCommServer_WaitCommDone(theConnID, 1000);
-            if (cmdRslt != (uint)enuExpCmdResult.xCMD_OK)
-                return TASK_RESULT_FAILED;
+            if (cmdRslt != (uint)CommDevice.Server.CommDeviceStatus.CommDone)
+                return DrvCommTaskResult.CommError;
 
-            return TASK_RESULT_DONE;
+            return DrvCommTaskResult.OK;
         }
 
         private int WriteBoard_Confirm(AxisInfo axisInfo)
@@ -472,15 +472,15 @@ namespace ServoLib.UI.MotorX
             ushort addr = (ushort)(1514 + axisInfo.PnAddrBase);
             DrvCommIns executeCommand = CreateDrvCommIns_WritePn(addr, 1, writeBuffer);
             int cmdRslt = ExecuteDrvCommIns(executeCommand);
-            if (cmdRslt != TASK_RESULT_DONE)
+            if (cmdRslt != DrvCommTaskResult.OK)
             {
-                return TASK_RESULT_FAILED;
+                return DrvCommTaskResult.CommError;
             }
 
             // Each step waits for Pn1518 to reach the expected status before the next write: 1
             // after activation, 5 after the write state is set.
             cmdRslt = MonitorPn1518(1, pnAddrBase);
-            if (cmdRslt != TASK_RESULT_DONE)
+            if (cmdRslt != DrvCommTaskResult.OK)
             {
                 return cmdRslt;
             }
@@ -490,9 +490,9 @@ namespace ServoLib.UI.MotorX
             addr = (ushort)(1515 + axisInfo.PnAddrBase);
             executeCommand = CreateDrvCommIns_WritePn(addr, 2, writeBuffer);
             cmdRslt = ExecuteDrvCommIns(executeCommand);
-            if (cmdRslt != TASK_RESULT_DONE)
+            if (cmdRslt != DrvCommTaskResult.OK)
             {
-                return TASK_RESULT_FAILED;
+                return DrvCommTaskResult.CommError;
             }
 
             //激活烧写状态
@@ -501,9 +501,9 @@ namespace ServoLib.UI.MotorX
             addr = (ushort)(1514 + axisInfo.PnAddrBase);
             executeCommand = CreateDrvCommIns_WritePn(addr, 1, writeBuffer);
             cmdRslt = ExecuteDrvCommIns(executeCommand);
-            if (cmdRslt != TASK_RESULT_DONE)
+            if (cmdRslt != DrvCommTaskResult.OK)
             {
-                return TASK_RESULT_FAILED;
+                return DrvCommTaskResult.CommError;
             }
 
             return MonitorPn1518(5, pnAddrBase);
@@ -511,7 +511,7 @@ namespace ServoLib.UI.MotorX
 
         /// <summary>
         /// Polls Pn1518 every 5 ms, up to 300 reads (about 1500 ms), until it equals statusX. It
-        /// returns STOP if a stop was requested, and fails on a read error or timeout.
+        /// returns Cancelled if a stop was requested, and fails on a read error or timeout.
         /// </summary>
         private int MonitorPn1518(int statusX, uint pnAddrBase)
         {
@@ -530,7 +530,7 @@ namespace ServoLib.UI.MotorX
                 Delay(5);       //Write后应有时延
                 executeCommand.Reset();
                 cmdRsult = ExecuteDrvCommIns(executeCommand);
-                if (cmdRsult == TASK_RESULT_DONE)
+                if (cmdRsult == DrvCommInsResult.ReadOK)
                 {
                     int cmdStatus = BitConverter.ToUInt16(executeCommand.Buffer, 0);
                     if (cmdStatus == statusX)
@@ -539,22 +539,22 @@ namespace ServoLib.UI.MotorX
                     }
                 }
                 checkTimes++;
-            } while (!loopCondition && !isWaitToStop && checkTimes < checkTimesMax && cmdRsult == TASK_RESULT_DONE);
+            } while (!loopCondition && !isWaitToStop && checkTimes < checkTimesMax && cmdRsult == DrvCommInsResult.ReadOK);
 
             if (isWaitToStop == false)
             {
                 if (loopCondition && checkTimes < checkTimesMax)
                 {
-                    return TASK_RESULT_DONE;
+                    return DrvCommTaskResult.OK;
                 }
                 else
                 {
-                    return TASK_RESULT_FAILED;
+                    return DrvCommTaskResult.CommError;
                 }
             }
             else
             {
-                return (int)eumRUNRESULT.STOP;
+                return DrvCommTaskResult.Cancelled;
             }
         }
 

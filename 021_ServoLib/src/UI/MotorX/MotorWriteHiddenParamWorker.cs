@@ -24,7 +24,7 @@ namespace ServoLib.UI.MotorX
 
             uint matchRslt = MatchOnlineDriveInfo();
             
-            if (matchRslt == cmdOK)
+            if (matchRslt == (uint)CommDevice.Server.CommDeviceStatus.ReadOK)
             {
                 MatchDriveInfoEnd_RaiseEvent(matchRslt);
 

@@ -21,13 +21,13 @@ namespace ServoLib.UI.ParamWizard
         const ushort LINE = 1;
         const ushort SCURVE = 2;
 
-        Device.ParameterInfoManager theParamInfoManager = null;
+        ServoLib.Device.ParameterInfoManager theParamInfoManager = null;
 
         /// <summary>
         /// theParamInfoManager is assigned after InitText, but it is only read when OK is clicked,
         /// so this order does not affect validation.
         /// </summary>
-        public AccDecSForm( Device.ParameterInfoManager piManager)
+        public AccDecSForm( ServoLib.Device.ParameterInfoManager piManager)
         {
             InitializeComponent();
             Initialize();

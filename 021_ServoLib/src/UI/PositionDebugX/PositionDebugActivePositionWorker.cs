@@ -79,7 +79,7 @@ namespace ServoLib.UI.PositionDebugX
             DeviceComm.Drive.DrvCommTask task2 = this.PosActivePositionLimit_CreateCommTask(id2, axisInfoObject, config);
 
             //執行
-            int ret = (int)AutoTuning.Drive.DrvExecuteResult.Error;
+            int ret = DeviceComm.Drive.DrvCommTaskResult.NA;
             // The body runs at least once, even if a stop was already requested before the first
             // pass.
             do
@@ -87,7 +87,7 @@ namespace ServoLib.UI.PositionDebugX
                 //執行:活動位置
                 this.TaskStart_RaiseEvent(task1);
                 ret = this.ExecuteDrvCommTask(task1);
-                if (ret == (int)AutoTuning.Drive.DrvExecuteResult.Ok)
+                if (ret == DeviceComm.Drive.DrvCommTaskResult.OK)
                 {
                     // Values are stored only on a successful read, so a failed read leaves the
                     // previous values in data.
@@ -102,13 +102,13 @@ namespace ServoLib.UI.PositionDebugX
                 // only the limit read. A failed position read does not end polling if the limit
                 // read then succeeds.
                 ret = this.ExecuteDrvCommTask(task2);
-                if (ret == (int)AutoTuning.Drive.DrvExecuteResult.Ok)
+                if (ret == DeviceComm.Drive.DrvCommTaskResult.OK)
                 {
                     this.PosActivePositionLimit_ParseCommTask(task2, data);
                 }
                 this.TaskEnd_RaiseEvent(task2);
 
-            } while ((ret == (int)AutoTuning.Drive.DrvExecuteResult.Ok) && (this.isWaitToStop == false));           
+            } while ((ret == DeviceComm.Drive.DrvCommTaskResult.OK) && (this.isWaitToStop == false));           
         }
 
         /// <summary>

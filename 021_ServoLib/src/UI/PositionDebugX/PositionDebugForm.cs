@@ -1263,7 +1263,7 @@ namespace ServoLib.UI.PositionDebugX
 			if (e.Task.ID == 1)
 			{
 				// 读取活动位置成功
-                if (e.Task.Result == TaskResult.Success)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     // 维显活动位置
                     this.textBox_ActivePosition.Text = this.thePosDebugData.ActivePosition.ToString();
@@ -1273,7 +1273,7 @@ namespace ServoLib.UI.PositionDebugX
                     this.theErrorMessage = "";
                 }
                 // 读取活动位置失败
-                else if (e.Task.Result == TaskResult.Fail)
+                else if (e.Task.Result == DrvCommTaskResult.CommError)
                 {
                     // 显示读取活动位置失败的错误信息
                     string failInfo = this.GetUiText("PDForm_FailToGetActivePositionCmd");
@@ -1284,7 +1284,7 @@ namespace ServoLib.UI.PositionDebugX
             else if (e.Task.ID == 2)
             {
                 //读取限位成功
-                if (e.Task.Result == TaskResult.Success)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     // readLimit is set once and nothing in this form resets it. The drive's limit
                     // values are copied into the boxes only on the first successful read, so later
@@ -1640,7 +1640,7 @@ namespace ServoLib.UI.PositionDebugX
             // and task 2 writes the command.
             if (e.Task.ID == 1)
             {
-                if (e.Task.Result == TaskResult.Fail)
+                if (e.Task.Result == DrvCommTaskResult.CommError)
                 {
                     string failReadDrvState = this.GetUiText("PDForm_ReadDriveStateError");
                     this.ShowErrorMessage(failReadDrvState);
@@ -1648,7 +1648,7 @@ namespace ServoLib.UI.PositionDebugX
             }
             else if(e.Task.ID == 2)
             {
-                if (e.Task.Result == TaskResult.Success)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     // JogDirection is read when the task ends. It still holds the value set by the
                     // MouseDown handler that started this run unless another press changed it in
@@ -1664,7 +1664,7 @@ namespace ServoLib.UI.PositionDebugX
                         this.ShowSuccessMessage(reverseJogOk);
                     }
                 }
-                else if (e.Task.Result == TaskResult.Fail)
+                else if (e.Task.Result == DrvCommTaskResult.CommError)
                 {
                     string failWriteRunCommand = this.GetUiText("PDForm_FailToWriteRunCommand");
                     this.ShowErrorMessage(failWriteRunCommand);
@@ -1945,7 +1945,7 @@ namespace ServoLib.UI.PositionDebugX
             }
             if (e.Task.ID == 1)
             {
-                if (e.Task.Result == TaskResult.Fail)
+                if (e.Task.Result == DrvCommTaskResult.CommError)
                 {
                     string failReadDrvState = this.GetUiText("PDForm_ReadDriveStateError");
                     this.ShowErrorMessage(failReadDrvState);
@@ -1953,12 +1953,12 @@ namespace ServoLib.UI.PositionDebugX
             }
             if (e.Task.ID == 2)
             {
-                if (e.Task.Result == TaskResult.Success)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     string okWriteStopCommand = this.GetUiText("PDForm_WriteStopCmdOK");
                     this.ShowSuccessMessage(okWriteStopCommand);
                 }
-                else if (e.Task.Result == TaskResult.Fail)
+                else if (e.Task.Result == DrvCommTaskResult.CommError)
                 {
                     string failWriteStopCommand = this.GetUiText("PDForm_FailToWriteStopCmd");
                     this.ShowErrorMessage(failWriteStopCommand);
@@ -2217,7 +2217,7 @@ namespace ServoLib.UI.PositionDebugX
             }
             if (e.Task.ID == 2)
             {
-                if (e.Task.Result == TaskResult.Success)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     string message = "";
                     // LimitDirection was set by the button handler before this worker started.
@@ -2520,7 +2520,7 @@ namespace ServoLib.UI.PositionDebugX
             }
             if (e.Task.ID == 1)
             {
-                if (e.Task.Result == TaskResult.Fail)
+                if (e.Task.Result == DrvCommTaskResult.CommError)
                 {
                     string failReadDrvState = this.GetUiText("PDForm_ReadDriveStateError");
                     this.ShowErrorMessage(failReadDrvState);
@@ -2528,12 +2528,12 @@ namespace ServoLib.UI.PositionDebugX
             }
             if (e.Task.ID == 2)
             {
-                if (e.Task.Result == TaskResult.Success)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     string okWriteRunCommand = this.GetUiText("PDForm_WriteRunCommandOK");
                     this.ShowSuccessMessage(okWriteRunCommand);
                 }
-                else if (e.Task.Result == TaskResult.Fail)
+                else if (e.Task.Result == DrvCommTaskResult.CommError)
                 {
                     string failWriteRunCommand = this.GetUiText("PDForm_FailToWriteRunCommand");
                     this.ShowErrorMessage(failWriteRunCommand);
@@ -2811,7 +2811,7 @@ namespace ServoLib.UI.PositionDebugX
             }
             if (e.Task.ID == 1)
             {
-                if (e.Task.Result == TaskResult.Fail)
+                if (e.Task.Result == DrvCommTaskResult.CommError)
                 {
                     string failReadDrvState = this.GetUiText("PDForm_ReadDriveStateError");
                     this.ShowErrorMessage(failReadDrvState);
@@ -2819,12 +2819,12 @@ namespace ServoLib.UI.PositionDebugX
             }
             if (e.Task.ID == 2)
             {
-                if (e.Task.Result == TaskResult.Success)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     string okWriteStopCommand = this.GetUiText("PDForm_WriteStopCmdOK");
                     this.ShowSuccessMessage(okWriteStopCommand);
                 }
-                else if (e.Task.Result == TaskResult.Fail)
+                else if (e.Task.Result == DrvCommTaskResult.CommError)
                 {
                     string failWriteStopCommand = this.GetUiText("PDForm_FailToWriteStopCmd");
                     this.ShowErrorMessage(failWriteStopCommand);

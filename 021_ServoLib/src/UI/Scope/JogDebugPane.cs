@@ -209,12 +209,12 @@ namespace ServoLib.UI.Scope
             if (checkBox_EnableAutoScope.Checked)
             {
                 // 如果启用自动示波器
-                theDebugData.DebugType = (ushort)OscTriggerType.JogControl;
+                theDebugData.DebugType = (ushort)OscDebugType.JogDebug;
             }
             else
             {
                 // 如果无启用自动示波器
-                theDebugData.DebugType = (ushort)OscTriggerType.Free;
+                theDebugData.DebugType = (ushort)OscDebugType.NotDebug;
             }
 
             // verify flags failure, so the result is its negation: true only when both fields are

@@ -8,6 +8,7 @@ using SourceGrid.Cells.Editors;
 using SourceGrid.Cells.Views;
 
 using DriveOscilloscope.DataX;
+using ServoLib.DataX;
 
 namespace ServoLib.UI.Scope
 {
@@ -433,13 +434,13 @@ namespace ServoLib.UI.Scope
             // A second start while this test type is already selected and idle starts the run
             // directly. Any other state clears the type to None and goes through the full start
             // sequence.
-            if (theDebugData.DebugType == DebugType.Torque && !theRunWorker.IsRunning)
+            if (theDebugData.DebugType == OscDebugType.TorqueDebug && !theRunWorker.IsRunning)
             {
                 Button_Run_Click(null, null);
             }
             else
             {
-                theDebugData.DebugType = DebugType.None;
+                theDebugData.DebugType = OscDebugType.NotDebug;
                 TorqueDebug_Start();
             }
         }
@@ -448,7 +449,7 @@ namespace ServoLib.UI.Scope
         {
             // While the run worker is running this test, stopping the worker is enough. Otherwise
             // the test and the drive are stopped explicitly.
-            if (theDebugData.DebugType == DebugType.Torque && theRunWorker.IsRunning)
+            if (theDebugData.DebugType == OscDebugType.TorqueDebug && theRunWorker.IsRunning)
             {
                 theRunWorker.StopDebugAndSample();
             }
@@ -478,21 +479,21 @@ namespace ServoLib.UI.Scope
 
         private void UcSpeedDebugPane_SpeedDebugStart(object sender, EventArgs e)
         {
-            // Same start rule as the torque test, keyed on DebugType.Speed.
-            if (theDebugData.DebugType == DebugType.Speed && !theRunWorker.IsRunning)
+            // Same start rule as the torque test, keyed on OscDebugType.SpeedDebug.
+            if (theDebugData.DebugType == OscDebugType.SpeedDebug && !theRunWorker.IsRunning)
             {
                 Button_Run_Click(null, null);
             }
             else
             {
-                theDebugData.DebugType = DebugType.None;
+                theDebugData.DebugType = OscDebugType.NotDebug;
                 SpeedDebug_Start();
             }
         }
 
         private void UcSpeedDebugPane_SpeedDebugStop(object sender, EventArgs e)
         {
-            if (theDebugData.DebugType == DebugType.Speed && theRunWorker.IsRunning)
+            if (theDebugData.DebugType == OscDebugType.SpeedDebug && theRunWorker.IsRunning)
             {
                 theRunWorker.StopDebugAndSample();
             }
@@ -527,21 +528,21 @@ namespace ServoLib.UI.Scope
 
         private void UcPositionDebugPane_PositionDebugStart(object sender, EventArgs e)
         {
-            // Same start rule as the torque test, keyed on DebugType.Position.
-            if (theDebugData.DebugType == DebugType.Position && !theRunWorker.IsRunning)
+            // Same start rule as the torque test, keyed on OscDebugType.PositionDebug.
+            if (theDebugData.DebugType == OscDebugType.PositionDebug && !theRunWorker.IsRunning)
             {
                 Button_Run_Click(null, null);
             }
             else
             {
-                theDebugData.DebugType = DebugType.None;
+                theDebugData.DebugType = OscDebugType.NotDebug;
                 PositionDebug_Start();
             }
         }
 
         private void UcPositionDebugPane_PositionDebugStop(object sender, EventArgs e)
         {
-            if (theDebugData.DebugType == DebugType.Position && theRunWorker.IsRunning)
+            if (theDebugData.DebugType == OscDebugType.PositionDebug && theRunWorker.IsRunning)
             {
                 theRunWorker.StopDebugAndSample();
             }
@@ -577,26 +578,26 @@ namespace ServoLib.UI.Scope
         {
             // Forward and reverse share this logic. Which direction is used is left to the
             // attached debug data, since both call JogDebug_Start.
-            if (theDebugData.DebugType == DebugType.Jog && !theRunWorker.IsRunning)
+            if (theDebugData.DebugType == OscDebugType.JogDebug && !theRunWorker.IsRunning)
             {
                 Button_Run_Click(null, null);
             }
             else
             {
-                theDebugData.DebugType = DebugType.None;
+                theDebugData.DebugType = OscDebugType.NotDebug;
                 JogDebug_Start();
             }
         }
 
         private void UcJogDebugPane_JogReverseStart(object sender, EventArgs e)
         {
-            if (theDebugData.DebugType == DebugType.Jog && !theRunWorker.IsRunning)
+            if (theDebugData.DebugType == OscDebugType.JogDebug && !theRunWorker.IsRunning)
             {
                 Button_Run_Click(null, null);
             }
             else
             {
-                theDebugData.DebugType = DebugType.None;
+                theDebugData.DebugType = OscDebugType.NotDebug;
                 JogDebug_Start();
             }
         }
@@ -604,7 +605,7 @@ namespace ServoLib.UI.Scope
         private void UcJogDebugPane_JogStop(object sender, EventArgs e)
         {
             // Jog uses its own stop sequence, JogDebugStop_Start, instead of DebugStop_Start.
-            if (theDebugData.DebugType == DebugType.Jog && theRunWorker.IsRunning)
+            if (theDebugData.DebugType == OscDebugType.JogDebug && theRunWorker.IsRunning)
             {
                 theRunWorker.StopDebugAndSample();
             }

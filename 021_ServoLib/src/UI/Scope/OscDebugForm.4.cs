@@ -725,7 +725,7 @@ namespace ServoLib.UI.Scope
 				DriveOscChParam chParam = mgr.GetChParamByU32Id(ch.DataSourceId);
 				if (chParam != null)
 				{
-					if (chParam.DataType == (ushort)DriveOscDataType.DO_U32 || chParam.DataType == (ushort)DriveOscDataType.DO_DiDo)
+					if (chParam.DataType == (ushort)DriveOscChDataType.OctetArray16 || chParam.DataType == (ushort)DriveOscChDataType.OctetArray8)
 					{
 						uint value = 0;
 						if (!ValueTextHelper.TryParse(valueText, out value))
@@ -737,7 +737,7 @@ namespace ServoLib.UI.Scope
 						Array.Copy(arr, trigerSetup.TrigerChValue, 4);
 						return true;
 					}
-					else if (chParam.DataType == (ushort)DriveOscDataType.DO_Long)
+					else if (chParam.DataType == (ushort)DriveOscChDataType.Int32)
 					{
 						int value = 0;
 						if (!ValueTextHelper.TryParse(valueText, out value))
@@ -749,7 +749,7 @@ namespace ServoLib.UI.Scope
 						Array.Copy(arr, trigerSetup.TrigerChValue, 4);
 						return true;	
 					}
-					else if (chParam.DataType == (ushort)DriveOscDataType.DO_Float)
+					else if (chParam.DataType == (ushort)DriveOscChDataType.Float32)
 					{
 						float value = 0;
 						if (!float.TryParse(valueText, out value))
@@ -761,7 +761,7 @@ namespace ServoLib.UI.Scope
 						Array.Copy(arr, trigerSetup.TrigerChValue, 4);
 						return true;	
 					}
-					else if (trigerSetup.TrigerChDataType == (int)TrigerDataType.D_U32)
+					else if (trigerSetup.TrigerChDataType == DriveOscTrigerSetup.TrigerDataType_U32)
 					{
 						uint value = 0;
 						if (!ValueTextHelper.TryParse(valueText, out value))
@@ -773,7 +773,7 @@ namespace ServoLib.UI.Scope
 						Array.Copy(arr, trigerSetup.TrigerChValue, 4);
 						return true;
 					}
-					else if (trigerSetup.TrigerChDataType == (int)TrigerDataType.D_I16)
+					else if (trigerSetup.TrigerChDataType == DriveOscTrigerSetup.TrigerDataType_I16)
 					{
 						short value = 0;
 						if (!ValueTextHelper.TryParse(valueText, out value))
@@ -786,7 +786,7 @@ namespace ServoLib.UI.Scope
 						Array.Copy(arr, trigerSetup.TrigerChValue, 4);
 						return true;
 					}
-					else if (trigerSetup.TrigerChDataType == (int)TrigerDataType.D_U16)
+					else if (trigerSetup.TrigerChDataType == DriveOscTrigerSetup.TrigerDataType_U16)
 					{
 						ushort value = 0;
 						if (!ValueTextHelper.TryParse(valueText, out value))
@@ -799,7 +799,7 @@ namespace ServoLib.UI.Scope
 						Array.Copy(arr, trigerSetup.TrigerChValue, 4);
 						return true;
 					}
-					else if (trigerSetup.TrigerChDataType == (int)TrigerDataType.D_U8)
+					else if (trigerSetup.TrigerChDataType == DriveOscTrigerSetup.TrigerDataType_U8)
 					{
 						// The value is parsed as a ushort and then range-checked, so "300" is
 						// refused for U8 instead of wrapping.
@@ -814,7 +814,7 @@ namespace ServoLib.UI.Scope
 						Array.Copy(arr, trigerSetup.TrigerChValue, 4);
 						return true;
 					}
-					else if (trigerSetup.TrigerChDataType == (int)TrigerDataType.D_I8)
+					else if (trigerSetup.TrigerChDataType == DriveOscTrigerSetup.TrigerDataType_I8)
 					{
 						// The value is parsed as a short and limited to -128..127 before being
 						// sign-extended to 32 bits.
@@ -870,7 +870,7 @@ namespace ServoLib.UI.Scope
 					return false;
 				}
 				
-				if (chParam.DataType != (ushort)DriveOscDataType.DO_DiDo)
+				if (chParam.DataType != (ushort)DriveOscChDataType.OctetArray8)
 				{
 					this.theOscSetup_CheckErrorMessage = GetUiText("OSC_TrigerChDataSourceNa");
 					return false;
@@ -967,7 +967,7 @@ namespace ServoLib.UI.Scope
 			
 			// A Param_ui value uses 2 bytes. The upper 2 bytes are cleared first, so a leftover
 			// wider value cannot remain in TrigerPnValue.
-			if (trigerSetup.TrigerPnDataType == (int)TrigerPnDataType.Param_ui)
+			if (trigerSetup.TrigerPnDataType == DriveOscTrigerSetup.TrigerPnDataType_Hex)
 			{
 				ushort value = 0;
 				if (!ushort.TryParse(valueText, out value))
@@ -980,7 +980,7 @@ namespace ServoLib.UI.Scope
 				Array.Copy(arr, trigerSetup.TrigerPnValue, 2);
 				return true;
 			}
-			else if (trigerSetup.TrigerPnDataType == (int)TrigerPnDataType.Param_ud)
+			else if (trigerSetup.TrigerPnDataType == DriveOscTrigerSetup.TrigerPnDataType_I32)
 			{
 				int value = 0;
 				if (!int.TryParse(valueText, out value))

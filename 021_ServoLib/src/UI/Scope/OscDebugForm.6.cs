@@ -91,9 +91,8 @@ namespace ServoLib.UI.Scope
             // read.
             if (e.Task == null) return;
 
-            // The task ID is compared against the worker's own task enum, so only the gain-write
-            // task updates the status line.
-            if (e.Task.ID == (int)TorqueWriteWorkerTask.WriteTorqueGain)
+            // The gain write is the worker's only task, ID 1, so only it updates the status line.
+            if (e.Task.ID == 1)
             {
                 string str = this.GetCommonString("Osci_WritingTorqueGain");
                 this.Status_ShowNormalInfo(str);
@@ -111,7 +110,7 @@ namespace ServoLib.UI.Scope
         {
             if (e.Task == null) return;
 
-            if (e.Task.ID == (int)TorqueWriteWorkerTask.WriteTorqueGain)
+            if (e.Task.ID == 1)
             {
                 // A Result of 1 means the gain was written. Any other value, including codes not
                 // known here, is reported as the shared gain-write failure text.
@@ -250,9 +249,9 @@ namespace ServoLib.UI.Scope
         }
         private void TorqueDebug_MatchDriveInfoEnd_Update(DrvCommWorkerEventArgs e)
         {
-            // Only a status other than CmdSuccess is shown, so a successful drive match leaves the
+            // Only a status other than DATA_OK is shown, so a successful drive match leaves the
             // previous status text in place. The text comes from the numeric comm status code.
-            if (e.TheCommStatus != (uint)VmStatusCode.CmdSuccess)
+            if (e.TheCommStatus != PortComm.Server.CommStatus.DATA_OK)
             {
                 string str = this.GetCommStatusString(e.TheCommStatus);
                 this.Status_ShowErrorInfo(str);
@@ -289,10 +288,10 @@ namespace ServoLib.UI.Scope
 
             // Both task IDs are recognized when a task starts, but neither changes the status
             // line. Messages for these tasks are shown only when the task ends.
-            if (e.Task.ID == (int)TorqueDebugWorkerTask.ReadDriveState)
+            if (e.Task.ID == 1)
             {
             }
-            else if (e.Task.ID == (int)TorqueDebugWorkerTask.WriteRunCommand)
+            else if (e.Task.ID == 2)
             {
             }
         }
@@ -308,7 +307,7 @@ namespace ServoLib.UI.Scope
         {
             if (e.Task == null) return;
 
-            if (e.Task.ID == (int)TorqueDebugWorkerTask.ReadDriveState)
+            if (e.Task.ID == 1)
             {
                 // Only a failed drive-state read is reported. A successful read shows nothing
                 // here, because the following task reports the outcome.
@@ -320,7 +319,7 @@ namespace ServoLib.UI.Scope
                 }
             }
 
-            else if (e.Task.ID == (int)TorqueDebugWorkerTask.WriteRunCommand)
+            else if (e.Task.ID == 2)
             {
                 // For the run command, 1 is reported as success and 2 as failure. Any other Result
                 // value leaves the status line unchanged.
@@ -458,7 +457,7 @@ namespace ServoLib.UI.Scope
         {
             if (e.Task == null) return;
 
-            if (e.Task.ID == (int)SpeedWriteWorkerTask.WriteSpeedGain)
+            if (e.Task.ID == 1)
             {
                 string str = this.GetCommonString("Osci_WritingSpeedGain");
                 this.Status_ShowNormalInfo(str);
@@ -476,7 +475,7 @@ namespace ServoLib.UI.Scope
         {
             // Result 1 is reported as success. Every other value falls back to the shared
             // gain-write failure text.
-            if (e.Task.ID == (int)SpeedWriteWorkerTask.WriteSpeedGain)
+            if (e.Task.ID == 1)
             {
                 if (e.Task.Result == 1)
                 {
@@ -601,7 +600,7 @@ namespace ServoLib.UI.Scope
         }
         private void SpeedDebug_MatchDriveInfoEnd_Update(DrvCommWorkerEventArgs e)
         {
-            if (e.TheCommStatus != (uint)VmStatusCode.CmdSuccess)
+            if (e.TheCommStatus != PortComm.Server.CommStatus.DATA_OK)
             {
                 string str = this.GetCommStatusString(e.TheCommStatus);
                 this.Status_ShowErrorInfo(str);
@@ -634,10 +633,10 @@ namespace ServoLib.UI.Scope
         {
             if (e.Task == null) return;
 
-            if (e.Task.ID == (int)SpeedDebugWorkerTask.ReadDriveState)
+            if (e.Task.ID == 1)
             {
             }
-            else if (e.Task.ID == (int)SpeedDebugWorkerTask.WriteRunCommand)
+            else if (e.Task.ID == 2)
             {
             }
         }
@@ -653,7 +652,7 @@ namespace ServoLib.UI.Scope
         {
             if (e.Task == null) return;
 
-            if (e.Task.ID == (int)SpeedDebugWorkerTask.ReadDriveState)
+            if (e.Task.ID == 1)
             {
                 // A drive-state read only appears in the status line when it fails.
                 if (e.Task.Result != 1)
@@ -664,7 +663,7 @@ namespace ServoLib.UI.Scope
                 }
             }
 
-            else if (e.Task.ID == (int)SpeedDebugWorkerTask.WriteRunCommand)
+            else if (e.Task.ID == 2)
             {
                 // Result 1 reports the run command as written and 2 reports it as failed. Other
                 // values leave the status line unchanged.
@@ -806,7 +805,7 @@ namespace ServoLib.UI.Scope
             if (e.Task == null) return;
 
             // Only the position-gain task puts a "writing" notice in the status line.
-            if (e.Task.ID == (int)PositionWriteWorkerTask.WritePositionGain)
+            if (e.Task.ID == 1)
             {
                 string str = this.GetCommonString("Osci_WritingPositionGain");
                 this.Status_ShowNormalInfo(str);

@@ -27,12 +27,11 @@ namespace ServoLib.UI.Scope
                 return;
             }
             // Task IDs here are compared against TrigerOscRunWorkerLegacyX.TaskIndex. The
-            // direct-read handlers compare against TrigerOscReadDataWorkerLegacy.TaskIndex
-            // instead. Each handler has to use its own worker's enum, because the raw uint values
-            // alone do not say which worker sent them.
+            // direct-read handlers compare against the read worker's plain IDs instead: 1 reads
+            // device info, 2 the setup and 3 the sample data.
             if (e.Task.ID == (uint)TrigerOscRunWorkerLegacyX.TaskIndex.ReadDeviceInfo)
             {
-                if (e.Task.Result != (uint)DrvCommWorker.TaskResult.OK)
+                if (e.Task.Result != DrvCommTaskResult.OK)
                 {
                     string warningString = this.GetUiText("OSC_ReadDeviceInfoFail");
                     this.Status_ShowErrorInfo(warningString);
@@ -44,7 +43,7 @@ namespace ServoLib.UI.Scope
             }
             else if (e.Task.ID == (uint)TrigerOscRunWorkerLegacyX.TaskIndex.ConfigOscParams)
             {
-                if (e.Task.Result == (uint)DrvCommWorker.TaskResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                 }
                 else
@@ -56,7 +55,7 @@ namespace ServoLib.UI.Scope
             }
             else if (e.Task.ID == (uint)TrigerOscRunWorkerLegacyX.TaskIndex.StartTriger)
             {
-                if (e.Task.Result == (uint)DrvCommWorker.TaskResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                 }
                 else
@@ -65,22 +64,16 @@ namespace ServoLib.UI.Scope
             }
             else if (e.Task.ID == (uint)TrigerOscRunWorkerLegacyX.TaskIndex.ReadDataPrepare)
             {
-                if (e.Task.Result == (uint)DrvCommWorker.TaskResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                 }
                 else
                 {
-                    if (e.Task.Result == (uint)DrvCommWorker.TaskResult.ManualQuit)
-                    {
-                    }
-                    else
-                    {
-                    }
                 }
             }
             else if (e.Task.ID == (uint)TrigerOscRunWorkerLegacyX.TaskIndex.ReadSampleData)
             {
-                if (e.Task.Result == (uint)DrvCommWorker.TaskResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     string infoString = this.GetUiText("OSC_ReadSampleDataOK");
                     this.Status_ShowSuccessInfo(infoString);
@@ -100,12 +93,9 @@ namespace ServoLib.UI.Scope
                 }
                 else
                 {
-                    // A manual quit ends silently and a manual cancel shows a warning. Other
-                    // failures of this task show nothing in this handler.
-                    if (e.Task.Result == (uint)DrvCommWorker.TaskResult.ManualQuit)
-                    {
-                    }
-                    else if (e.Task.Result == (uint)DrvCommWorker.TaskResult.ManualCancel)
+                    // A manual cancel shows a warning. Other failures of this task show nothing
+                    // in this handler.
+                    if (e.Task.Result == DrvCommTaskResult.Cancelled)
                     {
                         string warningString = this.GetUiText("OSC_ReadSampleDataCancelled");
                         this.Status_ShowWarningInfo(warningString);
@@ -139,7 +129,7 @@ namespace ServoLib.UI.Scope
             // instruction.
             if (e.Task.ID == (uint)TrigerOscRunWorkerLegacyX.TaskIndex.ReadSampleData)
             {
-                if (e.Ins.Result == (uint)DrvComm.CommOperateResult.OK)
+                if (e.Ins.Result == DrvCommInsResult.ReadOK)
                 {
                     // Rounds to the nearest whole percent by adding 0.5 before truncation. With
                     // Progress 2 and MaxProgress 3: 66.67 + 0.5 = 67.17, shown as 67%. The bar on
@@ -371,17 +361,17 @@ namespace ServoLib.UI.Scope
             }
 
             string infoString = "";
-            if (e.Task.ID == (uint)ScopeTiger.TrigerOscReadDataWorkerLegacy.TaskIndex.ReadDeviceInfo)
+            if (e.Task.ID == 1)
             {
                 infoString = this.GetUiText("OSC_ReadDeviceInfo");
                 this.theProgressBar_Wait(infoString);
             }
-            else if (e.Task.ID == (uint)ScopeTiger.TrigerOscReadDataWorkerLegacy.TaskIndex.ConfigOscParams)
+            else if (e.Task.ID == 2)
             {
                 infoString = this.GetUiText("OSC_ReadOscSetup");
                 this.theProgressBar_Wait(infoString);
             }
-            else if (e.Task.ID == (uint)ScopeTiger.TrigerOscReadDataWorkerLegacy.TaskIndex.ReadSampleData)
+            else if (e.Task.ID == 3)
             {
                 infoString = this.GetUiText("OSC_ReadSampleData");
                 // Abort becomes available only once the sample read itself starts. Stop stays
@@ -414,16 +404,16 @@ namespace ServoLib.UI.Scope
                 return;
             }
 
-            if (e.Task.ID == (uint)ScopeTiger.TrigerOscReadDataWorkerLegacy.TaskIndex.ReadDeviceInfo)
+            if (e.Task.ID == 1)
             {
-                if (e.Task.Result == (uint)DrvCommWorker.TaskResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     string infoString = this.GetUiText("OSC_ReadDeviceInfoOK");
                     this.Status_ShowNormalInfo(infoString);
 
                     this.ReadDriveInfoOK_ShowSampleCycleTime();
                 }
-                else if (e.Task.Result == (uint)DrvCommWorker.TaskResult.ReadSampleCycleError)
+                else if (e.Task.Result == DrvCommTaskResult.ReadOK_CheckError)
                 {
                     string infoString = this.GetUiText("OSC_ReadDeviceInfoToGetSampleCycleFail");
                     this.Status_ShowErrorInfo(infoString);
@@ -442,14 +432,14 @@ namespace ServoLib.UI.Scope
                     this.textBox_MinSampleCycleTime.Text = this.GetUiText("OSC_CommError");
                 }
             }
-            else if (e.Task.ID == (uint)ScopeTiger.TrigerOscReadDataWorkerLegacy.TaskIndex.ConfigOscParams)
+            else if (e.Task.ID == 2)
             {
-                if (e.Task.Result == (uint)DrvCommWorker.TaskResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     string infoString = this.GetUiText("OSC_ReadParamsOK");
                     this.Status_ShowNormalInfo(infoString);
                 }
-                else if (e.Task.Result == (uint)DrvCommWorker.TaskResult.ParamsCheckError)
+                else if (e.Task.Result == DrvCommTaskResult.ReadOK_CheckError)
                 {
                 }
                 else
@@ -458,9 +448,9 @@ namespace ServoLib.UI.Scope
                     this.Status_ShowErrorInfo(errorString);
                 }
             }
-            else if (e.Task.ID == (uint)ScopeTiger.TrigerOscReadDataWorkerLegacy.TaskIndex.ReadSampleData)
+            else if (e.Task.ID == 3)
             {
-                if (e.Task.Result == (uint)DrvCommWorker.TaskResult.OK)
+                if (e.Task.Result == DrvCommTaskResult.OK)
                 {
                     string infoString = this.GetUiText("OSC_ReadDataDirectlyOK");
                     this.Status_ShowSuccessInfo(infoString);
@@ -470,7 +460,7 @@ namespace ServoLib.UI.Scope
                     this.ReloadOscSetupFromData();
                     this.graphPane_XResetRange_Show();
                 }
-                else if (e.Task.Result == (uint)DrvCommWorker.TaskResult.ReadSampleDataParamsCheckError)
+                else if (e.Task.Result == DrvCommTaskResult.ReadOK_CheckError)
                 {
                     string infoString = this.GetUiText("OSC_ReadDataDirectlyOK_ParamsCheckError");
                     this.Status_ShowWarningInfo(infoString);
@@ -481,7 +471,7 @@ namespace ServoLib.UI.Scope
                     this.theOscData_Active.OscSetup_Data.Copy(this.theOscData_Active.OscSetup_Run);
                     this.graphPane_XResetRange_Show();
                 }
-                else if (e.Task.Result == (uint)DrvCommWorker.TaskResult.ManualCancel)
+                else if (e.Task.Result == DrvCommTaskResult.Cancelled)
                 {
                     string warningString = this.GetUiText("OSC_ReadSampleDataCancelled");
                     this.Status_ShowWarningInfo(warningString);
@@ -509,11 +499,11 @@ namespace ServoLib.UI.Scope
             {
                 return;
             }
-            if (e.Task.ID == (uint)ScopeTiger.TrigerOscReadDataWorkerLegacy.TaskIndex.ReadDeviceInfo)
+            if (e.Task.ID == 1)
             { }
-            else if (e.Task.ID == (uint)ScopeTiger.TrigerOscReadDataWorkerLegacy.TaskIndex.ConfigOscParams)
+            else if (e.Task.ID == 2)
             { }
-            else if (e.Task.ID == (uint)ScopeTiger.TrigerOscReadDataWorkerLegacy.TaskIndex.ReadSampleData)
+            else if (e.Task.ID == 3)
             { }
             // Shown for every task ID, including IDs not listed above. An error event with no Task
             // is never shown, because of the early return.
@@ -534,9 +524,9 @@ namespace ServoLib.UI.Scope
             {
                 return;
             }
-            if (e.Task.ID == (uint)ScopeTiger.TrigerOscReadDataWorkerLegacy.TaskIndex.ReadSampleData)
+            if (e.Task.ID == 3)
             {
-                if (e.Ins.Result == (uint)DrvComm.CommOperateResult.OK)
+                if (e.Ins.Result == DrvCommInsResult.ReadOK)
                 {
                     // Same rounding as in the run path. With Progress 1 and MaxProgress 8: 12.5 +
                     // 0.5 = 13.0, shown as 13%, while the bar is given 2 of 8.

@@ -996,7 +996,7 @@ namespace ServoLib.UI.Scope
         {
             // Any result other than Success is shown as an error. On success the status text is
             // set to an empty string, which clears an earlier match message.
-            if (e.TheCommStatus != ModbusDataResult.Success)
+            if (e.TheCommStatus != PortComm.Server.CommStatus.DATA_OK)
             {
                 String commStatusInfo = GetCommStatusString(e.TheCommStatus);
                 Status_ShowErrorInfo(commStatusInfo);

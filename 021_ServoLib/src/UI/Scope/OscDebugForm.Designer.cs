@@ -169,7 +169,7 @@ namespace ServoLib.UI.Scope
             this.comboBox_CH2_Offset = new System.Windows.Forms.ComboBox();
             this.comboBox_CH2_DataSource = new System.Windows.Forms.ComboBox();
             this.button_AddDataSource = new System.Windows.Forms.Button();
-            this.theProgressBar = new DriveOscilloscope.UI.Panes.ProgressPane();
+            this.theProgressBar = new DriveOscilloscope.UI.PanesX.ProgressPane();
             this.superTooltip_Oscilloscope = new DevComponents.DotNetBar.SuperTooltip();
             this.superTabItem1 = new DevComponents.DotNetBar.SuperTabItem();
             this.superTabItem2 = new DevComponents.DotNetBar.SuperTabItem();

@@ -167,7 +167,7 @@ namespace ServoLib.UI.Scope
         {
             // A matching message is shown only on failure, so a successful match leaves the
             // "matching" status text in place until the next message.
-            if (e.TheCommStatus != CommStatusModel.CommOK)
+            if (e.TheCommStatus != PortComm.Server.CommStatus.DATA_OK)
             {
                 string str = GetCommStatusString(e.TheCommStatus);
                 Status_ShowErrorInfo(str);
@@ -384,7 +384,7 @@ namespace ServoLib.UI.Scope
 
         private void DebugStop_MatchDriveInfoEnd_Update(DrvCommWorkerEventArgs e)
         {
-            if (e.TheCommStatus != CommStatusModel.CommOK)
+            if (e.TheCommStatus != PortComm.Server.CommStatus.DATA_OK)
             {
                 string str = GetCommStatusString(e.TheCommStatus);
                 Status_ShowErrorInfo(str);
@@ -850,7 +850,7 @@ namespace ServoLib.UI.Scope
 
                 DriveOscTrigerSetup trigerS = theOscData_Active.OscSetup_Run.TrigerSetup;
 
-                if (trigerS.TrigerType == VMSckCommDrv.VM_DrvOsciTrigerType.ManualTriger)
+                if (trigerS.TrigerType == DriveOscTrigerType.Any_ValueTriger)
                 {
                     button_ManualTriger.Enabled = true;
                 }

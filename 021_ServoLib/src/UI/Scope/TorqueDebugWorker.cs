@@ -131,13 +131,13 @@ namespace ServoLib.UI.Scope
             task.ID = taskId;
 
             // The read order fixes the parse indexes: 0 is Pn1046, 1 is Pn1200, 2 is Pn1500.
-            DrvCommIns ins = this.CreateDrvCommIns_ReadPn(PnConstDef.Pn1046 + axisAddr, 1);
+            DrvCommIns ins = this.CreateDrvCommIns_ReadPn(1046 + axisAddr, 1);
             task.AddCommIns(ins);
 
-            ins = this.CreateDrvCommIns_ReadPn(PnConstDef.Pn1200 + axisAddr, 1);
+            ins = this.CreateDrvCommIns_ReadPn(1200 + axisAddr, 1);
             task.AddCommIns(ins);
 
-            ins = this.CreateDrvCommIns_ReadPn(PnConstDef.Pn1500 + axisAddr, 1);
+            ins = this.CreateDrvCommIns_ReadPn(1500 + axisAddr, 1);
             task.AddCommIns(ins);
 
             return task;
@@ -171,15 +171,15 @@ namespace ServoLib.UI.Scope
             task.ID = taskId;
 
             byte[] bytes = BitConverter.GetBytes(data.TorqueIns);
-            DrvCommIns ins = this.CreateDrvCommIns_WritePn(PnConstDef.Pn1501 + axisAddr, 1, bytes);
+            DrvCommIns ins = this.CreateDrvCommIns_WritePn(1501 + axisAddr, 1, bytes);
             task.AddCommIns(ins);
 
             bytes = BitConverter.GetBytes(data.TorqueReverseTime);
-            ins = this.CreateDrvCommIns_WritePn(PnConstDef.Pn1502 + axisAddr, 1, bytes);
+            ins = this.CreateDrvCommIns_WritePn(1502 + axisAddr, 1, bytes);
             task.AddCommIns(ins);
 
             bytes = BitConverter.GetBytes(data.TorqueInitDirection);
-            ins = this.CreateDrvCommIns_WritePn(PnConstDef.Pn1503 + axisAddr, 1, bytes);
+            ins = this.CreateDrvCommIns_WritePn(1503 + axisAddr, 1, bytes);
             task.AddCommIns(ins);
 
             // Gains are written only when AutoWriteGain is set; otherwise the drive keeps its
@@ -187,11 +187,11 @@ namespace ServoLib.UI.Scope
             if (data.AutoWriteGain)
             {
                 bytes = BitConverter.GetBytes(data.TorqueKp);
-                ins = this.CreateDrvCommIns_WritePn(PnConstDef.Pn242 + axisAddr, 1, bytes);
+                ins = this.CreateDrvCommIns_WritePn(242 + axisAddr, 1, bytes);
                 task.AddCommIns(ins);
 
                 bytes = BitConverter.GetBytes(data.TorqueKi);
-                ins = this.CreateDrvCommIns_WritePn(PnConstDef.Pn243 + axisAddr, 1, bytes);
+                ins = this.CreateDrvCommIns_WritePn(243 + axisAddr, 1, bytes);
                 task.AddCommIns(ins);
             }
 
@@ -199,7 +199,7 @@ namespace ServoLib.UI.Scope
             // and any gains in the same task.
             ushort start = 1;
             bytes = BitConverter.GetBytes(start);
-            ins = this.CreateDrvCommIns_WritePn(PnConstDef.Pn1500 + axisAddr, 1, bytes);
+            ins = this.CreateDrvCommIns_WritePn(1500 + axisAddr, 1, bytes);
             task.AddCommIns(ins);
             
             return task;
@@ -218,7 +218,7 @@ namespace ServoLib.UI.Scope
             }
 
             // Bit1 of Pn1046 clear means the drive is reported as disconnected.
-            if ((data.Pn1046 & PnBitConstDef.Pn1046_bit1) == 0)
+            if ((data.Pn1046 & 0x02) == 0)
             {
                 String message = "Osci_DrvDisconn";
                 CheckDriveState_RaiseEvent(message);
@@ -228,8 +228,8 @@ namespace ServoLib.UI.Scope
             // Pn1500 must be 0 or one of the two listed values; anything else means another mode
             // is using the drive.
             if (data.Pn1500 != 0
-                && data.Pn1500 != PnValueConstDef.Pn1500_Value1
-                && data.Pn1500 != PnValueConstDef.Pn1500_Value11)
+                && data.Pn1500 != 1
+                && data.Pn1500 != 11)
             {
                 String message = "Osci_DrvOnOtherModelUnableTorqueDebug";
                 CheckDriveState_RaiseEvent(message);

@@ -313,8 +313,8 @@ namespace ServoLib.UI.Scope
                 if (chParam != null)
                 {
                     // Uint32 and BitU32 channels share the unsigned 32-bit parse.
-                    if (chParam.DataType == (int)(SampleChannelDataType.Uint32)
-                        || chParam.DataType == (int)(SampleChannelDataType.BitU32))
+                    if (chParam.DataType == DriveOscChParam.DATATYPE_U16INBIT
+                        || chParam.DataType == DriveOscChParam.DATATYPE_BOOLINBIT)
                     {
                         UInt32 value = 0;
                         if (!ValueTextHelper.TryParse(text, out value))
@@ -330,7 +330,7 @@ namespace ServoLib.UI.Scope
                         Array.Copy(TrigerChValue, trigerSetup.TrigerChValue, 4);
                         return true;
                     }
-                    else if (chParam.DataType == (int)(SampleChannelDataType.Int32))
+                    else if (chParam.DataType == DriveOscChParam.DATATYPE_S32)
                     {
                         int value = 0;
                         if (!ValueTextHelper.TryParse(text, out value))
@@ -342,7 +342,7 @@ namespace ServoLib.UI.Scope
                         Array.Copy(TrigerChValue, trigerSetup.TrigerChValue, 4);
                         return true;
                     }
-                    else if (chParam.DataType == (int)(SampleChannelDataType.Float))
+                    else if (chParam.DataType == DriveOscChParam.DATATYPE_F32)
                     {
                         float value = 0;
                         // float.TryParse follows the current culture, so the decimal separator
@@ -400,7 +400,7 @@ namespace ServoLib.UI.Scope
                 }
                 // A DIDO bit trigger accepts only channels whose source parameter has the BitU32
                 // data type. Any other type is reported as an unusable data source.
-                if (chParam.DataType != (int)(SampleChannelDataType.BitU32))
+                if (chParam.DataType != DriveOscChParam.DATATYPE_BOOLINBIT)
                 {
                     theOscSetup_CheckErrorMessage = GetUiText("OSC_TrigerChDataSourceNa");
                     return false;
@@ -1775,7 +1775,7 @@ namespace ServoLib.UI.Scope
                 comboBox_TrigerDataType.Items.Clear();
                 comboBox_TrigerDataType.Items.AddRange(items);
                 comboBox_TrigerDataType.SelectedIndex = 0;
-                trigerSetup.TrigerChDataType = (int)SampleChannelDataType.Int32;
+                trigerSetup.TrigerChDataType = DriveOscChParam.DATATYPE_S32;
             }
 
             comboBox_TrigerDataType.MouseEnter += new System.EventHandler(this.ComboBox_TrigerDataType_MouseEnter);
@@ -1843,16 +1843,16 @@ namespace ServoLib.UI.Scope
                     comboBox_TrigerValue.SelectionChangeCommitted -= new System.EventHandler(this.ComboBox_TrigerValue_SelectionChangeCommitted);
                     comboBox_TrigerValue.DropDownStyle = ComboBoxStyle.DropDown;
                     comboBox_TrigerValue.Items.Clear();
-                    if ((trigerSetup.TrigerChDataType == (int)SampleChannelDataType.Uint32) ||
-                        (trigerSetup.TrigerChDataType == (int)SampleChannelDataType.BitU32))
+                    if ((trigerSetup.TrigerChDataType == DriveOscChParam.DATATYPE_U16INBIT) ||
+                        (trigerSetup.TrigerChDataType == DriveOscChParam.DATATYPE_BOOLINBIT))
                     {
                         text = BitConverter.ToInt32(trigerSetup.TrigerChValue, 0).ToString();
                     }
-                    else if (trigerSetup.TrigerChDataType == (int)SampleChannelDataType.Int32)
+                    else if (trigerSetup.TrigerChDataType == DriveOscChParam.DATATYPE_S32)
                     {
                         text = BitConverter.ToInt32(trigerSetup.TrigerChValue, 0).ToString();
                     }
-                    else if (trigerSetup.TrigerChDataType == (int)SampleChannelDataType.Float)
+                    else if (trigerSetup.TrigerChDataType == DriveOscChParam.DATATYPE_F32)
                     {
                         text = BitConverter.ToSingle(trigerSetup.TrigerChValue, 0).ToString();
                     }
@@ -1933,8 +1933,8 @@ namespace ServoLib.UI.Scope
 
                 // How the text is parsed depends on TrigerChDataType, which
                 // comboBox_TrigerDataType_Load sets from the selected channel's parameter.
-                if ((trigerSetup.TrigerChDataType == (int)SampleChannelDataType.Uint32) ||
-                    (trigerSetup.TrigerChDataType == (int)SampleChannelDataType.BitU32))
+                if ((trigerSetup.TrigerChDataType == DriveOscChParam.DATATYPE_U16INBIT) ||
+                    (trigerSetup.TrigerChDataType == DriveOscChParam.DATATYPE_BOOLINBIT))
                 {
                     UInt32 value = 0;
                     // Invalid text only turns the box orange. The stored bytes keep the last valid
@@ -1951,7 +1951,7 @@ namespace ServoLib.UI.Scope
                         Array.Copy(TrigerChValue, trigerSetup.TrigerChValue, 4);
                     }
                 }
-                else if (trigerSetup.TrigerChDataType == (int)SampleChannelDataType.Int32)
+                else if (trigerSetup.TrigerChDataType == DriveOscChParam.DATATYPE_S32)
                 {
                     int value = 0;
                     if (!ValueTextHelper.TryParse(text, out value))
@@ -1967,7 +1967,7 @@ namespace ServoLib.UI.Scope
                         
                     }
                 }
-                else if (trigerSetup.TrigerChDataType == (int)SampleChannelDataType.Float)
+                else if (trigerSetup.TrigerChDataType == DriveOscChParam.DATATYPE_F32)
                 {
                     float value = 0;
                     if (!float.TryParse(text, out value))

@@ -9,6 +9,18 @@ namespace ServoLib.UI.Scope
 {
     public class TrigerOscRunWorkerLegacyX : DrvCommWorker
     {
+        /// <summary>
+        /// IDs of the run tasks, in run order.
+        /// </summary>
+        public enum TaskIndex
+        {
+            ReadDeviceInfo = 1,
+            ConfigOscParams = 2,
+            StartTriger = 3,
+            ReadDataPrepare = 4,
+            ReadSampleData = 5
+        }
+
         protected void OscRunError_RaiseEvent(DrvCommTask task, string message)
         {
             if (OscRunError != null)
@@ -190,7 +202,7 @@ namespace ServoLib.UI.Scope
             #endregion
 
             #region 读取设备信息
-            int snr = (int)CommTaskId.GetDrvInfo;
+            int snr = (int)TaskIndex.ReadDeviceInfo;
 
             DrvCommTask drvInfoTask = ReadDriveInfo_CreateCommTask(snr, pnAddrBase);
 
@@ -198,7 +210,7 @@ namespace ServoLib.UI.Scope
 
             int result = ExecuteDrvCommTask(drvInfoTask);
 
-            if (result == (int)DriveComm.DCResult.Success)
+            if (result == DrvCommTaskResult.OK)
             {
                 ReadDriveInfo_ParseCommTask(drvInfoTask, tempDataBuf);
 
@@ -248,7 +260,7 @@ namespace ServoLib.UI.Scope
 
             TaskEnd_RaiseEvent(drvInfoTask);
 
-            if (result != (int)DriveComm.DCResult.Success)
+            if (result != DrvCommTaskResult.OK)
             {
                 return;
             }
@@ -357,10 +369,10 @@ namespace ServoLib.UI.Scope
                 }
 
                 // Bit channels trigger on their raw Int32 word.
-                if (trigerSetup.TrigerChDataType == (int)ChDataType.BitValue
-                    || trigerSetup.TrigerChDataType == (int)ChDataType.BitNValue)
+                if (trigerSetup.TrigerChDataType == (int)DriveOscChDataType.OctetArray16
+                    || trigerSetup.TrigerChDataType == (int)DriveOscChDataType.OctetArray8)
                 {
-                    pnSetup.TrigerDataType = (UInt16)ChDataType.Int32;
+                    pnSetup.TrigerDataType = (UInt16)DriveOscChDataType.Int32;
                 }
                 else
                 {
@@ -431,13 +443,13 @@ namespace ServoLib.UI.Scope
                     return;
                 }
 
-                if (trigerSetup.TrigerPnDataType == OscTrigerPnDataType.DataType_UInt16)
+                if (trigerSetup.TrigerPnDataType == DriveOscTrigerSetup.TrigerPnDataType_Hex)
                 {
-                    pnSetup.TrigerPnDataType = (UInt16)OscTrigerPnDataType.DataType_UInt16;
+                    pnSetup.TrigerPnDataType = (UInt16)DriveOscTrigerSetup.TrigerPnDataType_Hex;
                 }
-                else if (trigerSetup.TrigerPnDataType == OscTrigerPnDataType.DataType_Int16)
+                else if (trigerSetup.TrigerPnDataType == DriveOscTrigerSetup.TrigerPnDataType_I32)
                 {
-                    pnSetup.TrigerPnDataType = (UInt16)OscTrigerPnDataType.DataType_Int16;
+                    pnSetup.TrigerPnDataType = (UInt16)DriveOscTrigerSetup.TrigerPnDataType_I32;
                 }
                 else
                 {
@@ -502,7 +514,7 @@ namespace ServoLib.UI.Scope
 
             #region 写入参数
             DrvCommTask writeInitPnTask = new DrvCommTask();
-            writeInitPnTask.ID = (int)CommTaskId.WriteInitPn;
+            writeInitPnTask.ID = (int)TaskIndex.ConfigOscParams;
 
             #region 1417,停止命令为2
             {
@@ -629,7 +641,7 @@ namespace ServoLib.UI.Scope
 
             TaskEnd_RaiseEvent(writeInitPnTask);
 
-            if (result != (int)DriveComm.DCResult.Success)
+            if (result != DrvCommTaskResult.OK)
             {
                 return;
             }
@@ -638,7 +650,7 @@ namespace ServoLib.UI.Scope
 
             #region 轮询执行状态
             DrvCommTask monitorTask = new DrvCommTask();
-            monitorTask.ID = (int)CommTaskId.MonitorSample;
+            monitorTask.ID = (int)TaskIndex.StartTriger;
             TaskStart_RaiseEvent(monitorTask);
 
             bool theStateIsSampleFinish = false;
@@ -671,12 +683,10 @@ namespace ServoLib.UI.Scope
 
                 drvCmdIns1.Reset();
                 result = ExecuteDrvCommIns(drvCmdIns1);
-                // In this communication layer, a successful read is reported as TaskExecuteFail.
-                // That result is then remapped to NotExecuteCommand, the value that keeps the loop
-                // running.
-                if (result == (int)DriveComm.DCResult.TaskExecuteFail)
+                // A successful read is remapped to OK, the value that keeps the loop running.
+                if (result == DrvCommInsResult.ReadOK)
                 {
-                    result = (int)DriveComm.DCResult.NotExecuteCommand;
+                    result = DrvCommInsResult.OK;
                     UInt16 stateA = BitConverter.ToUInt16(drvCmdIns1.Buffer, 0 * 2);
                     UInt16 stateB = BitConverter.ToUInt16(drvCmdIns1.Buffer, 1 * 2);
 
@@ -720,11 +730,11 @@ namespace ServoLib.UI.Scope
                 {
                     drvCmdInsMonitor.Reset();
                     result = ExecuteDrvCommIns(drvCmdInsMonitor);
-                    // A write that succeeds is also mapped to NotExecuteCommand so that polling
-                    // continues. Any other result ends the loop as a failure.
-                    if (result == (int)DriveComm.DCResult.Success)
+                    // A write that succeeds is also mapped to OK so that polling continues. Any
+                    // other result ends the loop as a failure.
+                    if (result == DrvCommInsResult.WriteOK)
                     {
-                        result = (int)DriveComm.DCResult.NotExecuteCommand;
+                        result = DrvCommInsResult.OK;
                     }
 
                     stopSampleCmdIsDone = true;
@@ -737,9 +747,9 @@ namespace ServoLib.UI.Scope
                 {
                     DrvCommIns debugIns = RunDebug(debugData, pnAddrBase);
                     result = ExecuteDrvCommIns(debugIns);
-                    if (result == (int)DriveComm.DCResult.Success)
+                    if (result == DrvCommInsResult.WriteOK)
                     {
-                        result = (int)DriveComm.DCResult.NotExecuteCommand;
+                        result = DrvCommInsResult.OK;
                     }
 
                     debugCmdInsDone = true;
@@ -748,7 +758,7 @@ namespace ServoLib.UI.Scope
                 if (stopDebugCmdIsActive == true
                     && stopDebugCmdIsDone== false)
                 {
-                    if (debugData.DebugType == (int)DebugDataType.DebugType_Jog)
+                    if (debugData.DebugType == OscDebugType.JogDebug)
                     {
                         result = ExecuteDrvCommIns(StopJogDebug(debugData, pnAddrBase));
                     }
@@ -757,9 +767,9 @@ namespace ServoLib.UI.Scope
                         result = ExecuteDrvCommIns(StopDebug(debugData, pnAddrBase));
                     }
                     
-                    if (result == (int)DriveComm.DCResult.Success)
+                    if (result == DrvCommInsResult.WriteOK)
                     {
-                        result = (int)DriveComm.DCResult.NotExecuteCommand;
+                        result = DrvCommInsResult.OK;
                     }
 
                     // Clearing DebugType keeps the debug start from being resent, and marks the
@@ -774,9 +784,9 @@ namespace ServoLib.UI.Scope
                 {
                     drvCmdInsTriger.Reset();
                     result = ExecuteDrvCommIns(drvCmdInsTriger);
-                    if (result == (int)DriveComm.DCResult.Success)
+                    if (result == DrvCommInsResult.WriteOK)
                     {
-                        result = (int)DriveComm.DCResult.NotExecuteCommand;
+                        result = DrvCommInsResult.OK;
                     }
 
                     manualTrigerCmdIsDone = true;
@@ -785,7 +795,7 @@ namespace ServoLib.UI.Scope
             while (isWaitToStop == false
                 && stateError == false
                 && theStateIsSampleFinish == false
-                && result == (int)DriveComm.DCResult.NotExecuteCommand);
+                && result == DrvCommInsResult.OK);
 
             // If the loop ends with motion still flagged, the flag is cleared locally only. No
             // stop command is sent.
@@ -799,23 +809,23 @@ namespace ServoLib.UI.Scope
 
             if (stateError == true)
             {
-                monitorTask.Result = (int)DriveComm.DCResult.InternalError;
+                monitorTask.Result = DrvCommTaskResult.ReadOK_CheckError;
             }
             else
             {
                 if (isWaitToStop == true)
                 {
-                    monitorTask.Result = (int)DriveComm.DCResult.UserTerminal;
+                    monitorTask.Result = DrvCommTaskResult.Cancelled;
                 }
                 else
                 {
-                    if (result == (int)DriveComm.DCResult.NotExecuteCommand)
+                    if (result == DrvCommInsResult.OK)
                     {
-                        monitorTask.Result = (int)DriveComm.DCResult.Success;
+                        monitorTask.Result = DrvCommTaskResult.OK;
                     }
                     else
                     {
-                        monitorTask.Result = (int)DriveComm.DCResult.TaskExecuteFail;
+                        monitorTask.Result = DrvCommTaskResult.CommError;
                     }
                 }
             }
@@ -823,7 +833,7 @@ namespace ServoLib.UI.Scope
             TaskEnd_RaiseEvent(monitorTask);
             #endregion
 
-            if (monitorTask.Result != (int)DriveComm.DCResult.Success)
+            if (monitorTask.Result != DrvCommTaskResult.OK)
             {
                 debugData.DebugType = 0;
                 return;
@@ -858,7 +868,7 @@ namespace ServoLib.UI.Scope
                     && trigerSetup.EnabledSaveSampleDataToFlash == true)
                 {
                     DrvCommTask monitor2Task = new DrvCommTask();
-                    monitor2Task.ID = (int)CommTaskId.SaveSampleDataToFlash;
+                    monitor2Task.ID = (int)TaskIndex.ReadDataPrepare;
                     TaskStart_RaiseEvent(monitor2Task);
 
                     UInt16 val1422_eno = 0;
@@ -877,7 +887,7 @@ namespace ServoLib.UI.Scope
 
                         drvCmdIns2.Reset();
                         result = ExecuteDrvCommIns(drvCmdIns2);
-                        if (result == (int)DriveComm.DCResult.TaskExecuteFail)
+                        if (result == DrvCommInsResult.ReadOK)
                         {
                             val1422_eno = BitConverter.ToUInt16(drvCmdIns2.Buffer, 0 * 2);
                             val1422_flashPnRw = BitConverter.ToUInt16(drvCmdIns2.Buffer, 1 * 2);
@@ -905,36 +915,35 @@ namespace ServoLib.UI.Scope
                     } while (isWaitToStop == false
                         && stateError == false
                         && flashSampleDataWriteBack == false
-                        && result == (int)DriveComm.DCResult.TaskExecuteFail);
+                        && result == DrvCommInsResult.ReadOK);
 
                     if (stateError)
                     {
-                        monitor2Task.Result = (int)DriveComm.DCResult.InternalError;
+                        monitor2Task.Result = DrvCommTaskResult.ReadOK_CheckError;
                     }
                     else
                     {
                         if (isWaitToStop == true)
                         {
-                            monitor2Task.Result = (int)DriveComm.DCResult.UserTerminal;
+                            monitor2Task.Result = DrvCommTaskResult.Cancelled;
                         }
                         else
                         {
-                            // As with the first loop, TaskExecuteFail here means the last read
-                            // returned data.
-                            if (result == (int)DriveComm.DCResult.TaskExecuteFail)
+                            // ReadOK here means the last read returned data.
+                            if (result == DrvCommInsResult.ReadOK)
                             {
-                                monitor2Task.Result = (int)DriveComm.DCResult.Success;
+                                monitor2Task.Result = DrvCommTaskResult.OK;
                             }
                             else
                             {
-                                monitor2Task.Result = (int)DriveComm.DCResult.TaskExecuteFail;
+                                monitor2Task.Result = DrvCommTaskResult.CommError;
                             }
                         }
                     }
 
                     TaskEnd_RaiseEvent(monitor2Task);
 
-                    if (monitor2Task.Result != (int)DriveComm.DCResult.Success)
+                    if (monitor2Task.Result != DrvCommTaskResult.OK)
                     {
                         return;
                     }
@@ -952,7 +961,7 @@ namespace ServoLib.UI.Scope
             #endregion
 
             #region 读取采样数据
-            snr = (int)CommTaskId.ReadSampleData;
+            snr = (int)TaskIndex.ReadSampleData;
 
             DrvCommTask readDataTask = ReadOscSampleData_CreateCommTask(snr, pnAddrBase);
 
@@ -960,7 +969,7 @@ namespace ServoLib.UI.Scope
 
             result = ExecuteDrvCommTask(readDataTask);
 
-            if (result == (int)DriveComm.DCResult.Success)
+            if (result == DrvCommTaskResult.OK)
             {
                 ReadOscSampleData_ParseCommTask(readDataTask, oscData);
             }
@@ -1064,7 +1073,7 @@ namespace ServoLib.UI.Scope
             // read is marked invalid before any sample is parsed.
             if (val1405 >= 8192)
             {
-                task.Result = (int)DriveComm.DCResult.CheckResultFail;
+                task.Result = DrvCommTaskResult.ReadOK_CheckError;
                 return;
             }
             #endregion
@@ -1183,7 +1192,7 @@ namespace ServoLib.UI.Scope
                     Array.Copy(theSampleData, (idx2 * channelsCountAct + pos) * 4, tempDataBuf, 0, 4);
                     Array.Copy(tempDataBuf, 0, samplePts[idx3].Buffer, 0, 4);
 
-                    if (chParam.DataType == (int)ChDataType.Int32)
+                    if (chParam.DataType == (int)DriveOscChDataType.Int32)
                     {
                         tempValue = BitConverter.ToInt32(tempDataBuf, 0 * 4);
                         samplePts[idx3].I32Value = tempValue;
@@ -1207,7 +1216,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.Float32)
+                    else if (chParam.DataType == (int)DriveOscChDataType.Float32)
                     {
                         tempFValue = BitConverter.ToSingle(tempDataBuf, 0 * 4);
                         samplePts[idx3].F32Value = tempFValue;
@@ -1231,7 +1240,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.BitValue)
+                    else if (chParam.DataType == (int)DriveOscChDataType.OctetArray16)
                     {
                         tempValue = BitConverter.ToInt32(tempDataBuf, 0 * 4);
                         tempValue = (int)(tempValue & chParam.BitMask);
@@ -1257,7 +1266,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.BitNValue)
+                    else if (chParam.DataType == (int)DriveOscChDataType.OctetArray8)
                     {
                         tempValue = BitConverter.ToInt32(tempDataBuf, 0 * 4);
                         // BitNValue extracts a multi-bit field: mask first, then shift down by
@@ -1285,7 +1294,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.UInt32)
+                    else if (chParam.DataType == (int)DriveOscChDataType.UInt32)
                     {
                         tempUValue = BitConverter.ToUInt32(tempDataBuf, 0 * 4);
                         samplePts[idx3].UI32Value = tempUValue;
@@ -1309,7 +1318,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.UInt16)
+                    else if (chParam.DataType == (int)DriveOscChDataType.UInt16)
                     {
                         tempUValue = BitConverter.ToUInt16(tempDataBuf, 0 * 4);
                         samplePts[idx3].UI32Value = tempUValue;
@@ -1333,7 +1342,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.Int16)
+                    else if (chParam.DataType == (int)DriveOscChDataType.Int16)
                     {
                         tempValue = BitConverter.ToInt16(tempDataBuf, 0 * 4);
                         samplePts[idx3].I32Value = tempValue;
@@ -1357,7 +1366,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.UInt8)
+                    else if (chParam.DataType == (int)DriveOscChDataType.UInt8)
                     {
                         // UInt8 and Int8 keep only the low byte. Int8 is not sign-extended, so it
                         // ranges 0..255.
@@ -1383,7 +1392,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.Int8)
+                    else if (chParam.DataType == (int)DriveOscChDataType.Int8)
                     {
                         // Masking with 255 yields 0..255. Negative Int8 samples therefore appear
                         // as large positives.
@@ -1427,7 +1436,7 @@ namespace ServoLib.UI.Scope
                     Array.Copy(theSampleData, (idx2 * channelsCountAct + pos) * 4, tempDataBuf, 0, 4);
                     Array.Copy(tempDataBuf, 0, samplePts[idx3].Buffer, 0, 4);
 
-                    if (chParam.DataType == (int)ChDataType.Int32)
+                    if (chParam.DataType == (int)DriveOscChDataType.Int32)
                     {
                         tempValue = BitConverter.ToInt32(tempDataBuf, 0 * 4);
                         samplePts[idx3].I32Value = tempValue;
@@ -1443,7 +1452,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.Float32)
+                    else if (chParam.DataType == (int)DriveOscChDataType.Float32)
                     {
                         tempFValue = BitConverter.ToSingle(tempDataBuf, 0 * 4);
                         samplePts[idx3].F32Value = tempFValue;
@@ -1459,7 +1468,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.BitValue)
+                    else if (chParam.DataType == (int)DriveOscChDataType.OctetArray16)
                     {
                         tempValue = BitConverter.ToInt32(tempDataBuf, 0 * 4);
                         tempValue = (int)(tempValue & chParam.BitMask);
@@ -1477,7 +1486,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.BitNValue)
+                    else if (chParam.DataType == (int)DriveOscChDataType.OctetArray8)
                     {
                         tempValue = BitConverter.ToInt32(tempDataBuf, 0 * 4);
                         tempValue = (int)((tempValue & chParam.BitMask) >> chParam.BitOffset);
@@ -1495,7 +1504,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.UInt32)
+                    else if (chParam.DataType == (int)DriveOscChDataType.UInt32)
                     {
                         tempUValue = BitConverter.ToUInt32(tempDataBuf, 0 * 4);
                         samplePts[idx3].UI32Value = tempUValue;
@@ -1511,7 +1520,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.UInt16)
+                    else if (chParam.DataType == (int)DriveOscChDataType.UInt16)
                     {
                         tempUValue = BitConverter.ToUInt16(tempDataBuf, 0 * 4);
                         samplePts[idx3].UI32Value = tempUValue;
@@ -1528,7 +1537,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.Int16)
+                    else if (chParam.DataType == (int)DriveOscChDataType.Int16)
                     {
                         tempValue = BitConverter.ToInt16(tempDataBuf, 0 * 4);
                         samplePts[idx3].I32Value = tempValue;
@@ -1545,7 +1554,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.UInt8)
+                    else if (chParam.DataType == (int)DriveOscChDataType.UInt8)
                     {
                         tempUValue = (UInt32)((BitConverter.ToUInt16(tempDataBuf, 0 * 4)) & 0x00FF);
                         samplePts[idx3].UI32Value = tempUValue;
@@ -1561,7 +1570,7 @@ namespace ServoLib.UI.Scope
                             theMaxValueIdx = idx3;
                         }
                     }
-                    else if (chParam.DataType == (int)ChDataType.Int8)
+                    else if (chParam.DataType == (int)DriveOscChDataType.Int8)
                     {
                         tempValue = BitConverter.ToInt16(tempDataBuf, 0 * 4) & 255;
                         samplePts[idx3].I32Value = tempValue;
@@ -1586,23 +1595,23 @@ namespace ServoLib.UI.Scope
                 chData.SamplePtIdx_MinYValue = theMinValueIdx;
                 chData.SamplePtIdx_MaxYValue = theMaxValueIdx;
 
-                if (chParam.DataType == (int)ChDataType.Int32
-                || chParam.DataType == (int)ChDataType.BitValue
-                || chParam.DataType == (int)ChDataType.BitNValue
-                || chParam.DataType == (int)ChDataType.Int16
-                || chParam.DataType == (int)ChDataType.Int8)
+                if (chParam.DataType == (int)DriveOscChDataType.Int32
+                || chParam.DataType == (int)DriveOscChDataType.OctetArray16
+                || chParam.DataType == (int)DriveOscChDataType.OctetArray8
+                || chParam.DataType == (int)DriveOscChDataType.Int16
+                || chParam.DataType == (int)DriveOscChDataType.Int8)
                 {
                     chData.MinYValue = val_int32_min;
                     chData.MaxYValue = val_int32_max;
                 }
-                else if (chParam.DataType == (int)ChDataType.Float32)
+                else if (chParam.DataType == (int)DriveOscChDataType.Float32)
                 {
                     chData.MinYValue = val_f32_min;
                     chData.MaxYValue = val_f32_max;
                 }
-                else if (chParam.DataType == (int)ChDataType.UInt32
-                || chParam.DataType == (int)ChDataType.UInt16
-                || chParam.DataType == (int)ChDataType.UInt8)
+                else if (chParam.DataType == (int)DriveOscChDataType.UInt32
+                || chParam.DataType == (int)DriveOscChDataType.UInt16
+                || chParam.DataType == (int)DriveOscChDataType.UInt8)
                 {
                     chData.MinYValue = val_uint32_min;
                     chData.MaxYValue = val_uint32_max;
@@ -1678,22 +1687,22 @@ namespace ServoLib.UI.Scope
         {
             switch (data.DebugType)
             {
-                case (int)DebugDataType.DebugType_Torque:
+                case OscDebugType.TorqueDebug:
                     {
                         TorqueDebug(task, data, pnAddrBase);
                     }
                     break;
-                case (int)DebugDataType.DebugType_Speed:
+                case OscDebugType.SpeedDebug:
                     {
                         SpeedDebug(task, data, pnAddrBase);
                     }
                     break;
-                case (int)DebugDataType.DebugType_Position:
+                case OscDebugType.PositionDebug:
                     {
                         PositionDebug(task, data, pnAddrBase);
                     }
                     break;
-                case (int)DebugDataType.DebugType_Jog:
+                case OscDebugType.JogDebug:
                     {
                         JogDebug(task, data, pnAddrBase);
                     }
@@ -1711,17 +1720,17 @@ namespace ServoLib.UI.Scope
 
             switch (data.DebugType)
             {
-                case (int)DebugDataType.DebugType_Torque:
+                case OscDebugType.TorqueDebug:
                     {
                         TorqueGain(task, data, pnAddrBase);
                     }
                     break;
-                case (int)DebugDataType.DebugType_Speed:
+                case OscDebugType.SpeedDebug:
                     {
                         SpeedGain(task, data, pnAddrBase);
                     }
                     break;
-                case (int)DebugDataType.DebugType_Position:
+                case OscDebugType.PositionDebug:
                     {
                         PositionGain(task, data, pnAddrBase);
                     }
@@ -1737,24 +1746,24 @@ namespace ServoLib.UI.Scope
             DrvCommIns drvCmdIns = null;
             switch (data.DebugType)
             {
-                case (int)DebugDataType.DebugType_Torque:
+                case OscDebugType.TorqueDebug:
                     // Pn1500 selects the debug run mode: 1 is torque, 2 is speed and 3 is
                     // position. Jog also writes 3.
                     uiData = 1;// Pn1500 == 1,SR启动力矩指令调试运转
                     tempBuff = BitConverter.GetBytes(uiData);
                     drvCmdIns = CreateDrvCommIns_WritePn((uint)(1500 + pnAddrBase), 1, tempBuff);
                     return drvCmdIns;
-                case (int)DebugDataType.DebugType_Speed:
+                case OscDebugType.SpeedDebug:
                     uiData = 2;// Pn1500 == 2,SR启动速度指令调试运转
                     tempBuff = BitConverter.GetBytes(uiData);
                     drvCmdIns = CreateDrvCommIns_WritePn((uint)(1500 + pnAddrBase), 1, tempBuff);
                     return drvCmdIns;
-                case (int)DebugDataType.DebugType_Position:
+                case OscDebugType.PositionDebug:
                     uiData = 3;// Pn1500 == 3,SR启动位置指令调试运转
                     tempBuff = BitConverter.GetBytes(uiData);
                     drvCmdIns = CreateDrvCommIns_WritePn((uint)(1500 + pnAddrBase), 1, tempBuff);
                     return drvCmdIns;
-                case (int)DebugDataType.DebugType_Jog:
+                case OscDebugType.JogDebug:
                     uiData = 3;// Pn1500 == 3
                     tempBuff = BitConverter.GetBytes(uiData);
                     drvCmdIns = CreateDrvCommIns_WritePn((uint)(1500 + pnAddrBase), 1, tempBuff);
