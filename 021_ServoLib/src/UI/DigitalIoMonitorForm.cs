@@ -19,7 +19,7 @@ namespace ServoLib.UI
     {
         private DriveProject srvProject = null;
         private DriveInfo theDrvInfo = null;
-        private MessageManager msgMgr = null;
+        private MessageBase msgMgr = null;
 
         // The pane draws this many ports of each kind.
         private const int DiPortsCount = 12;
@@ -63,7 +63,7 @@ namespace ServoLib.UI
         /// <summary>
         /// The owner's message manager; a failed match is reported through it once.
         /// </summary>
-        public MessageManager MsgMgr
+        public MessageBase MsgMgr
         {
             set { msgMgr = value; }
         }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace ServoLib.UI
 {
     /// <summary>
-    /// Modal message box of the forms, captioned with the owner's title.
+    /// Modal message box of the forms, captioned with the given title or the owner's.
     /// </summary>
     public static class MessageService
     {
@@ -13,6 +13,11 @@ namespace ServoLib.UI
             Form form = (ctrl != null) ? ctrl.FindForm() : null;
             string caption = (form != null) ? form.Text : Application.ProductName;
 
+            return ShowMessageBox(owner, caption, message, icon, buttons);
+        }
+
+        public static DialogResult ShowMessageBox(IWin32Window owner, string caption, string message, MessageIcon icon, MessageBoxButtons buttons)
+        {
             return MessageBox.Show(owner, message, caption, buttons, ToMessageBoxIcon(icon));
         }
 

@@ -62,6 +62,12 @@ namespace ServoLib.UI
         private const int WriteAGroup = 2;
         /// <summary> 通讯功能中，特殊操作的定义——复位 </summary>
         private const int ResetDevice = 3;
+        /// <summary> Tab indices of the parameter groups the main form opens (ActivePage). </summary>
+        public enum TabPageNameIndex
+        {
+            GAIN = 1,
+            DIO = 3
+        }
 
         /// <summary> 驱动器型号检查器 </summary>
         private ServoLib.UI.Device.ModelChecker modelChecker;

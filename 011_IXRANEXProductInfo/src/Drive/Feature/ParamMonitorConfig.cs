@@ -13,5 +13,12 @@ namespace IXRANEX.ProductInfo.Drive.Feature
         public bool CustomEnabled { get; set; }
 
         public void AddDefaultItem(ParamMonitorItemInfo item) { theDefaultItems.Add(item); }
+
+        public int DefaultItemsCount { get { return theDefaultItems.Count; } }
+
+        public ParamMonitorItemInfo GetDefaultItem(int index)
+        {
+            return (index >= 0 && index < theDefaultItems.Count) ? theDefaultItems[index] : null;
+        }
     }
 }

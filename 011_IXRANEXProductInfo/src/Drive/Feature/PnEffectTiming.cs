@@ -6,6 +6,7 @@ namespace IXRANEX.ProductInfo.Drive.Feature
     /// </summary>
     public enum PnEffectTiming : uint
     {
+        WriteOnly = 2,
         ReadOnly = 3,
         SubDevice = 4,
     }
