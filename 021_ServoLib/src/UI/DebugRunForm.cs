@@ -121,6 +121,12 @@ namespace ServoLib.UI
             set { msgMgr = value; }
         }
 
+        /// <summary> Tab indices of the pages the main form opens (ActivePage). </summary>
+        public enum TabPageNameIndex
+        {
+            DIO = 4
+        }
+
         public void ActivePage(int pageIndex)
         {
             if (pageIndex >= 0 && pageIndex < superTabControl.Tabs.Count)

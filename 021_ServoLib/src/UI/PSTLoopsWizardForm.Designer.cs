@@ -38,6 +38,7 @@ namespace ServoLib.UI
             this.superTabItemPLoop = new DevComponents.DotNetBar.SuperTabItem();
             this.superTabItemSLoop = new DevComponents.DotNetBar.SuperTabItem();
             this.superTabItemTLoop = new DevComponents.DotNetBar.SuperTabItem();
+            ((System.ComponentModel.ISupportInitialize)(this.superTabControl)).BeginInit();
             this.superTabControl.SuspendLayout();
             this.superTabControlPanelPLoop.SuspendLayout();
             this.superTabControlPanelSLoop.SuspendLayout();
@@ -149,6 +150,7 @@ namespace ServoLib.UI
             this.superTabControlPanelSLoop.PerformLayout();
             this.superTabControlPanelPLoop.ResumeLayout(false);
             this.superTabControlPanelPLoop.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.superTabControl)).EndInit();
             this.superTabControl.ResumeLayout(false);
             this.superTabControl.PerformLayout();
             this.ResumeLayout(false);
