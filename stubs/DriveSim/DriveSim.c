@@ -245,7 +245,7 @@ static void ScopeRun(Scope *sc, double now)
             theMem[(sc->base + SAMPLE_BUFFER + (point * sc->n + c) * 2) & 0xFFFF] = (uint16_t)u;
             theMem[(sc->base + SAMPLE_BUFFER + (point * sc->n + c) * 2 + 1) & 0xFFFF] = (uint16_t)(u >> 16);
         }
-        if (sc->state == SCOPE_ARMED && (sc->manual || sc->sampleNo + 1 >= sc->p - sc->k) && Triggers(sc, values))
+        if (sc->state == SCOPE_ARMED && (sc->manual || sc->sampleNo >= sc->p - sc->k) && Triggers(sc, values))
         {
             sc->state = SCOPE_TRIGGERED;
             sc->trigNo = sc->sampleNo;
