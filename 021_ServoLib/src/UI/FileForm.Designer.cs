@@ -125,10 +125,12 @@ namespace ServoLib.UI
             // 
             // columnHeader_Name
             // 
+            this.columnHeader_Name.Text = "文件名";
             this.columnHeader_Name.Width = 420;
             // 
             // columnHeader_Time
             // 
+            this.columnHeader_Time.Text = "";
             this.columnHeader_Time.Width = 150;
             // 
             // label_FileName

@@ -26,6 +26,7 @@ namespace ServoLib.UI
             this.label_Folder.Text = GetUiText("Folder");
             this.button_UpLevelFolder.Text = GetUiText("UpLevelFolder");
             this.label_FileName.Text = GetUiText("FileName");
+            this.columnHeader_Name.Text = GetUiText("FileName");
             this.label_FileType.Text = GetUiText("FileType");
             this.button_OK.Text = GetUiText("Msg_OK") + "(&O)";
             this.button_Cancel.Text = GetUiText("Msg_Cancel") + "(&C)";
@@ -128,6 +129,10 @@ namespace ServoLib.UI
                 DirectoryInfo dirInfo = new DirectoryInfo(path);
                 foreach (DirectoryInfo dir in dirInfo.GetDirectories())
                 {
+                    if ((dir.Attributes & FileAttributes.Hidden) != 0)
+                    {
+                        continue;
+                    }
                     ListViewItem item = new ListViewItem("[" + dir.Name + "]");
                     item.Tag = dir.FullName;
                     this.listView_Files.Items.Add(item);

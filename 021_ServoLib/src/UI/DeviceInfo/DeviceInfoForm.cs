@@ -39,7 +39,7 @@ namespace ServoLib.UI.DeviceInfo
         {
             InitializeComponent();
 
-            this.button_Read.Text = GetUiText("DeviceInfo_DriveInfo") + "(&R)";
+            this.button_Read.Text = GetUiText("Read") + "(&R)";
             this.button_SaveToFile.Text = GetUiText("DeviceInfo_SaveToFile") + "(&S)";
             this.button_Close.Text = GetUiText("Close") + "(&C)";
 
