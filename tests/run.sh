@@ -13,7 +13,7 @@ else
 fi
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 export MONO_IOMAP=all
-xvfb-run -a -s "-screen 0 1600x1000x24" mono "$RUNNER" "$OUT/Lorvebex.Tests.dll" -noshadow -parallel none -xml "$OUT/results.xml" "$@" | tee "$OUT/last-run.log"
+timeout 1800 xvfb-run -a -s "-screen 0 1600x1000x24" mono "$RUNNER" "$OUT/Lorvebex.Tests.dll" -noshadow -parallel none -xml "$OUT/results.xml" "$@" | tee "$OUT/last-run.log"
 python3 - "$OUT/results.xml" <<'PY'
 import xml.etree.ElementTree as ET, sys
 try:

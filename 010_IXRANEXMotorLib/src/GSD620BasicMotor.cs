@@ -387,8 +387,8 @@ namespace IXRANEX.MotorLib
                 Unit = "",
                 Note = LanguageManager.GetString("Note_PolePairNumber")
             });
-            // The 16-byte Model field takes 8 registers, 0x660 to 0x667, and stops short of
-            // TorqueCurrentRatio at 0x670.
+            // The 16-byte Model field takes 8 registers, 0x660 to 0x667; TorqueCurrentRatio follows
+            // at 0x668.
             buffer = new byte[0x10];
             Array.Clear(buffer, 0, buffer.Length);
             this.AddParam(new MotorParam((ushort)(0x660 + pnAddrBase), 0, 10, 0x10, buffer) { 
@@ -403,7 +403,7 @@ namespace IXRANEX.MotorLib
             });
             buffer = new byte[4];
             Array.Clear(buffer, 0, buffer.Length);
-            this.AddParam(new MotorParam((ushort)(0x670 + pnAddrBase), 0, 5, 4, buffer) { 
+            this.AddParam(new MotorParam((ushort)(0x668 + pnAddrBase), 0, 5, 4, buffer) { 
                 Enabled = true,
                 Visible = true,
                 WriteEnabled = true,
@@ -417,7 +417,7 @@ namespace IXRANEX.MotorLib
             Array.Clear(buffer, 0, buffer.Length);
             // CheckSum is defined but hidden and is absent from the ordered ID list, so it is
             // never part of the listed read and write sequence.
-            this.AddParam(new MotorParam((ushort)(0x67a + pnAddrBase), 0, 1, 2, buffer) { 
+            this.AddParam(new MotorParam((ushort)(0x672 + pnAddrBase), 0, 1, 2, buffer) { 
                 Enabled = true,
                 Visible = false,
                 WriteEnabled = true,
@@ -428,7 +428,7 @@ namespace IXRANEX.MotorLib
                 Note = ""
             });
             // The list sets the fixed order in which settings are read and written; it is not
-            // address order (Model at 0x660 comes second, CheckSum at 0x67a is left out). Each ID
+            // address order (Model at 0x660 comes second, CheckSum at 0x672 is left out). Each ID
             // is the register address times 100 plus the sub-index given as the second MotorParam
             // argument, e.g. with base 0 CarryFrequency is 0x641 * 100 + 1 = 160101 and Version is
             // 0x640 * 100 = 160000. An entry must match a defined param exactly, or GetParamByID
@@ -436,7 +436,7 @@ namespace IXRANEX.MotorLib
             this.theParamIDList.AddRange(new uint[] {
                 ((uint)(pnAddrBase + 0x640)) * 100, ((uint)(pnAddrBase + 0x660)) * 100, ((uint)(pnAddrBase + 0x644)) * 100, ((uint)(pnAddrBase + 0x65f)) * 100, ((uint)(pnAddrBase + 0x64d)) * 100, ((uint)(pnAddrBase + 0x64f)) * 100, ((uint)(pnAddrBase + 0x651)) * 100, ((uint)(pnAddrBase + 0x653)) * 100, ((uint)(pnAddrBase + 0x655)) * 100, ((uint)(pnAddrBase + 0x657)) * 100,
                 ((uint)(pnAddrBase + 0x659)) * 100, ((uint)(pnAddrBase + 0x65b)) * 100, ((uint)(pnAddrBase + 0x65c)) * 100, (((uint)(pnAddrBase + 0x645)) * 100) + 1, (((uint)(pnAddrBase + 0x645)) * 100) + 2, ((uint)(pnAddrBase + 0x647)) * 100, ((uint)(pnAddrBase + 0x65d)) * 100, (((uint)(pnAddrBase + 0x641)) * 100) + 1, (((uint)(pnAddrBase + 0x641)) * 100) + 2, ((uint)(pnAddrBase + 0x642)) * 100,
-                ((uint)(pnAddrBase + 0x643)) * 100, ((uint)(pnAddrBase + 0x670)) * 100, (((uint)(pnAddrBase + 0x649)) * 100) + 1, (((uint)(pnAddrBase + 0x649)) * 100) + 2, (((uint)(pnAddrBase + 0x64a)) * 100) + 1, (((uint)(pnAddrBase + 0x64b)) * 100) + 2
+                ((uint)(pnAddrBase + 0x643)) * 100, ((uint)(pnAddrBase + 0x668)) * 100, (((uint)(pnAddrBase + 0x649)) * 100) + 1, (((uint)(pnAddrBase + 0x649)) * 100) + 2, (((uint)(pnAddrBase + 0x64a)) * 100) + 1, (((uint)(pnAddrBase + 0x64b)) * 100) + 2
             });
         }
     }

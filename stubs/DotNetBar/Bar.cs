@@ -357,6 +357,11 @@ namespace DevComponents.DotNetBar
                 if (dockItem != null && dockItem.Control != null)
                 {
                     dockItem.Control.Visible = dockItem == selected && dockItem.Visible;
+                    if (dockItem == selected)
+                    {
+                        // fills the content area even while the caller holds the layout suspended
+                        dockItem.Control.Bounds = DisplayRectangle;
+                    }
                 }
             }
         }

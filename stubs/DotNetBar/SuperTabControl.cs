@@ -145,7 +145,7 @@ namespace DevComponents.DotNetBar
             }
         }
 
-        private void UpdatePanels()
+        internal void UpdatePanels()
         {
             SuperTabItem selected = SelectedTab;
             foreach (Control control in Controls)

@@ -5,6 +5,21 @@ namespace DevComponents.DotNetBar
 {
     public class SuperTabControlPanel : Panel
     {
-        public SuperTabItem TabItem { get; set; }
+        private SuperTabItem tabItem;
+
+        /// <summary>Set after the tabs in designer code: the owner shows the panel if its tab is selected.</summary>
+        public SuperTabItem TabItem
+        {
+            get { return tabItem; }
+            set
+            {
+                tabItem = value;
+                SuperTabControl owner = Parent as SuperTabControl;
+                if (owner != null)
+                {
+                    owner.UpdatePanels();
+                }
+            }
+        }
     }
 }

@@ -6,8 +6,14 @@
  *   ENQ -> ACK; read '0' -> data frame; write '1' -> ACK (NAK for the read-only identity
  *   Pn1325..1335 or addresses past the memory); baudrate '2' -> ACK, then the drive listens at the
  *   new rate; CAN bus frames -> NAK. Frames sent at another rate than the drive's are not heard.
- * The oscilloscope of each axis (Pn base 0 and 0x8000) runs the capture the scope workers drive
- * through Pn1417 (control) / Pn1418 (status), sampling computed signals into Pn16384..32767.
+ * The oscilloscope of each axis (Pn base 0, and 0x8000 on the two-axis LTS600) runs the capture the
+ * scope workers drive through Pn1417 (control) / Pn1418 (status), sampling computed signals into
+ * Pn16384..32767. Cam block commands in Pn901 save, load and format the cam table Pn32768..49151.
+ * The tuning runs started through Pn1500 step Pn1539 to their end code; Pn1500 = 11 leaves debug.
+ * A command word written to Pn1514 is echoed at once in Pn1518, the done flag the motor workers poll;
+ * a pole detection (Pn1500 = 8) is done at once (Pn1047 = 0, Pn1550 = 6, Pn1500 idle again).
+ * Servo on/off, emergency stop, alarm confirm, hot reboot and encoder reset commands change the
+ * status words the monitor reads (CommandControl).
  *
  * Usage: DriveSim [-l LINK] [-b BAUD] [-f KHZ] [PN=VALUE ...]
  *   -l  port name to create (symlink to the pty; default /dev/ttyUSB0)
@@ -80,6 +86,7 @@ typedef struct
 } Scope;
 
 static Scope theScopes[2] = { { 0 }, { AXIS2_BASE } };
+static int theAxes = 2; /* set at start: 1 unless the drive is the two-axis LTS600 */
 
 static uint16_t *Pn(const Scope *sc, unsigned addr) { return &theMem[(sc->base + addr) & 0xFFFF]; }
 
@@ -269,6 +276,104 @@ static void ScopeRun(Scope *sc, double now)
     }
 }
 
+/* ---------- tuning runs (Pn1500) ---------- */
+
+/* The runs the tuning workers start and poll: Pn1500 = 13 inertia identification, 14 auto tuning,
+ * 15 easy FFT advance the step Pn1539 every 200 ms up to the end code (4, 3, 2), then Pn1500 is
+ * idle (0) again. Pn1500 = 11 (leave debug) ends any run or debug mode (Pn1500 = Pn1539 = 0), as
+ * do Pn1527 = 1 during auto tuning and Pn1544 = 1 during an identification. In position debug
+ * (Pn1500 = 3) the mode word Pn1519 = 0x10 stops the jog, and 0x20 / 0x40 takes the position
+ * (Pn801) as the positive (Pn1543) / negative (Pn1545) limit; both leave position debug. */
+static double theRunSince[2];
+
+static void RunControl(int axis, unsigned addr, unsigned count)
+{
+    unsigned base = theScopes[axis].base, cmd = theMem[base + 1500];
+#define WRITTEN(pn) (addr <= base + (pn) && base + (pn) < addr + (count + 1) / 2)
+    if (WRITTEN(1500) && (cmd == 13 || cmd == 14 || cmd == 15))
+    {
+        theMem[base + 1539] = 0;
+        theRunSince[axis] = NowMs();
+    }
+    else if ((WRITTEN(1500) && cmd == 11) || (WRITTEN(1527) && cmd == 14 && theMem[base + 1527] == 1)
+        || (WRITTEN(1544) && cmd == 13 && theMem[base + 1544] == 1))
+    {
+        theMem[base + 1500] = 0;
+        theMem[base + 1539] = 0;
+    }
+    else if (WRITTEN(1500) && cmd == 3 && (theMem[base + 1519] & 0x60))
+    {
+        unsigned limit = base + ((theMem[base + 1519] & 0x20) ? 1543 : 1545);
+        theMem[limit] = theMem[base + 801];
+        theMem[limit + 1] = theMem[base + 802];
+        theMem[base + 1500] = 0;
+    }
+    else if (WRITTEN(1519) && cmd == 3 && (theMem[base + 1519] & 0x10))
+    {
+        theMem[base + 1500] = 0;
+    }
+#undef WRITTEN
+}
+
+static void RunStep(int axis, double now)
+{
+    unsigned base = theScopes[axis].base, cmd = theMem[base + 1500];
+    unsigned end = cmd == 13 ? 4 : cmd == 14 ? 3 : cmd == 15 ? 2 : 0;
+    if (end == 0 || now - theRunSince[axis] < 200) return;
+    theRunSince[axis] = now;
+    if (++theMem[base + 1539] >= end) theMem[base + 1500] = 0;
+}
+
+/* ---------- cam blocks (Pn900 / Pn901) ---------- */
+
+/* The cam table in RAM (Pn32768..49151) and the 16 blocks of the drive's flash. A command written
+ * to Pn901 is done at once, then Pn901 reads 0: 1 saves the table into block Pn900, 2 loads block
+ * Pn900 into the table, 3 formats (clears) block Pn900, 4 formats every block. */
+#define CAM_TABLE 32768u
+#define CAM_WORDS 16384u
+static uint16_t theCamBlocks[16][CAM_WORDS];
+
+static void CamBlockControl(unsigned addr, unsigned count)
+{
+    unsigned block = theMem[900] & 15, cmd = theMem[901];
+    if (!(addr <= 901 && 901 < addr + (count + 1) / 2) || cmd == 0) return;
+    if (cmd == 1) memcpy(theCamBlocks[block], &theMem[CAM_TABLE], sizeof theCamBlocks[0]);
+    if (cmd == 2) memcpy(&theMem[CAM_TABLE], theCamBlocks[block], sizeof theCamBlocks[0]);
+    if (cmd == 3) memset(theCamBlocks[block], 0, sizeof theCamBlocks[0]);
+    if (cmd == 4) memset(theCamBlocks, 0, sizeof theCamBlocks);
+    theMem[901] = 0;
+}
+
+/* ---------- drive commands ---------- */
+
+/* The state the drive shows after the control workers' command words: Pn1521 sets, Pn1522 clears
+ * bit 0 servo on (status Pn1046 bit 1) and bit 1 emergency stop (alarm 50 in Pn1200); Pn1521 bits
+ * 2/3 (reset multi-turn count / encoder alarms) are reported done in Pn1046 bits 2/3, bit 2 clears
+ * the turn count Pn1018-1019. Pn1294 = 1 confirms the alarm (not 50); Pn1517 = A501h after
+ * Pn1515 = A8A1h reboots, clearing the reboot-needed flag Pn1030. */
+static void CommandControl(int axis, unsigned addr, unsigned count)
+{
+    uint16_t *pn = &theMem[theScopes[axis].base];
+#define WRITTEN(p) (addr <= theScopes[axis].base + (p) && theScopes[axis].base + (p) < addr + (count + 1) / 2)
+    if (WRITTEN(1521))
+    {
+        if (pn[1521] & 1) pn[1046] |= 2;
+        if (pn[1521] & 2) pn[1200] = 50;
+        pn[1046] = (uint16_t)((pn[1046] & ~0xC) | (pn[1521] & 0xC));
+        if (pn[1521] & 4) pn[1018] = pn[1019] = 0;
+    }
+    if (WRITTEN(1522))
+    {
+        if (pn[1522] & 1) pn[1046] &= ~2;
+        if ((pn[1522] & 2) && pn[1200] == 50) pn[1200] = 0;
+    }
+    if (WRITTEN(1294) && pn[1294] == 1 && pn[1200] != 50) pn[1200] = 0;
+    if (WRITTEN(1517) && pn[1517] == 0xA501 && pn[1515] == 0xA8A1) pn[1030] = 0;
+    if (WRITTEN(4) && pn[4] == 1) memset(&pn[1201], 0, 75 * sizeof(uint16_t)); /* clear alarm history */
+    if (WRITTEN(1210) && pn[1210] == 1) pn[1200] = 0;                        /* 300 series alarm confirm */
+#undef WRITTEN
+}
+
 /* ---------- programming-port frames ---------- */
 
 static void Send(const uint8_t *data, size_t size)
@@ -374,10 +479,24 @@ static void Request(const uint8_t *body, int size, const uint8_t *sumDigits)
         SetMemByte((unsigned)(addr * 2 + i), (uint8_t)b);
     }
     SendByte(ACK);
-    for (i = 0; i < 2; i++)
+    CamBlockControl((unsigned)addr, (unsigned)count);
+    for (i = 0; i < theAxes; i++)
     {
         unsigned ctrl = theScopes[i].base + 1417;
         if ((unsigned)addr <= ctrl && ctrl * 2 < (unsigned)(addr * 2 + count)) ScopeControl(&theScopes[i], theMem[ctrl]);
+        RunControl(i, (unsigned)addr, (unsigned)count);
+        CommandControl(i, (unsigned)addr, (unsigned)count);
+        /* a command word in Pn1514 (motor data save / confirm) is reported done by its echo in Pn1518 */
+        ctrl = theScopes[i].base + 1514;
+        if ((unsigned)addr <= ctrl && ctrl * 2 < (unsigned)(addr * 2 + count)) theMem[ctrl + 4] = theMem[ctrl];
+        /* pole detection (Pn1500 = 8) ends at once: done in Pn1047 = 0 and Pn1550 = 6, Pn1500 idle */
+        ctrl = theScopes[i].base + 1500;
+        if ((unsigned)addr <= ctrl && ctrl * 2 < (unsigned)(addr * 2 + count) && theMem[ctrl] == 8)
+        {
+            theMem[ctrl - 1500 + 1047] = 0;
+            theMem[ctrl - 1500 + 1550] = 6;
+            theMem[ctrl] = 0;
+        }
     }
 }
 
@@ -441,6 +560,7 @@ int main(int argc, char **argv)
             return 2;
         }
     }
+    theAxes = theMem[1330] == 84 ? 2 : 1;
     freq = (float)theFreqKHz;
     for (i = 0; i < 2; i++)
     {
@@ -496,6 +616,8 @@ int main(int argc, char **argv)
             if (n > 0 && HostBaudrate() == theBaudrate) Receive(buf, (int)n);
         }
         ScopeRun(&theScopes[0], NowMs());
-        ScopeRun(&theScopes[1], NowMs());
+        if (theAxes > 1) ScopeRun(&theScopes[1], NowMs());
+        RunStep(0, NowMs());
+        if (theAxes > 1) RunStep(1, NowMs());
     }
 }

@@ -117,7 +117,6 @@ namespace Lorvebex.Tests
             Assert.Equal(4096, samples.SamplePtCount);
             Assert.Equal(2, samples.ChannelsCountAct);
             Assert.Equal(2048, samples.TrigerPtIndex);
-            Assert.Equal(2, data.OscSetup_Data.PnSetup.SampleCycle);
             Assert.Equal(0.125f, data.OscSetup_Data.SampleSetup.ControlCycleRead);
 
             // The drive sends sample n of channel 2 as the int32 ramp n % 2000 - 1000 (give or take

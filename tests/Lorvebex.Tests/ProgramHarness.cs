@@ -113,6 +113,21 @@ namespace Lorvebex.Tests
             PumpUntil(() => watch.ElapsedMilliseconds >= ms, ms + 1000);
         }
 
+        /// <summary>Words of DriveSim's memory, read through the program's active comm server.</summary>
+        public static ushort[] ReadPn(uint address, int count)
+        {
+            var server = DeviceComm.DriveCommService.GetActiveCommServer();
+            uint id = server.LogIn();
+            server.ReadPn(id, new uint[] { 1, address, (uint)(count * 2) });
+            Assert.True(PumpUntil(() => server.ReadStatus(id) == 20013u, 3000));
+            byte[] buffer = new byte[count * 2];
+            Assert.Equal(10000u, server.ReadBuffer(id, (uint)buffer.Length, buffer));
+            server.LogOut(id);
+            ushort[] words = new ushort[count];
+            Buffer.BlockCopy(buffer, 0, words, 0, buffer.Length);
+            return words;
+        }
+
         /// <summary>Calls a private member of an object (a form's click handler, a Show* method).</summary>
         public static object Call(object target, string method, params object[] args)
         {

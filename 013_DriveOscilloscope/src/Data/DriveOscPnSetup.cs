@@ -127,25 +127,5 @@ namespace DriveOscilloscope.Data
             get { return saveSampleDataToFlashIndex; }
             set { saveSampleDataToFlashIndex = value; }
         }
-
-        public void Copy(DriveOscPnSetup src)
-        {
-            System.Array.Copy(src.trigerChValue, trigerChValue, 4);
-            trigerNo = src.trigerNo;
-            trigerCondition = src.trigerCondition;
-            trigerDelay = src.trigerDelay;
-            trigerIndex = src.trigerIndex;
-            trigerType = src.trigerType;
-            sampleCycle = src.sampleCycle;
-            chCount = src.chCount;
-            System.Array.Copy(src.sampleChDataSourceItems, sampleChDataSourceItems, sampleChDataSourceItems.Length);
-            runCtrl = src.runCtrl;
-            runStatus = src.runStatus;
-            trigerPnDataType = src.trigerPnDataType;
-            System.Array.Copy(src.trigerPnValue, trigerPnValue, 4);
-            saveSampleDataToFlashEnable = src.saveSampleDataToFlashEnable;
-            saveSampleDataToFlashStatus = src.saveSampleDataToFlashStatus;
-            saveSampleDataToFlashIndex = src.saveSampleDataToFlashIndex;
-        }
     }
 }

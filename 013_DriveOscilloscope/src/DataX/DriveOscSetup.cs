@@ -20,6 +20,8 @@ namespace DriveOscilloscope.DataX
                 ch.ID = (ushort)(i + 1);
                 ch.Name = "CH" + (i + 1).ToString();
                 ch.ChColor = theChColors[i % theChColors.Length];
+                // the channels within the default count are sampled
+                ch.Enabled = i < sampleSetup.ChannelsCount;
                 channelsSetup.AddChannel(ch);
             }
         }
@@ -50,11 +52,11 @@ namespace DriveOscilloscope.DataX
 
         /// <summary>
         /// Channels copy only identity and data source (DriveOscChannelsSetup.Copy), so each setup
-        /// keeps its own display state.
+        /// keeps its own display state. The Pn block is not copied: the read workers parse the
+        /// drive's block into it and then copy the run setup in before they check that block.
         /// </summary>
         public void Copy(DriveOscSetup src)
         {
-            pnSetup.Copy(src.pnSetup);
             sampleSetup.Copy(src.sampleSetup);
             trigerSetup.Copy(src.trigerSetup);
             channelsSetup.Copy(src.channelsSetup);

@@ -110,7 +110,9 @@ namespace PortComm.Serial
                 // While the port is closed the loop only sleeps; queued clients keep waiting.
                 if ((clientCount > 0) && (theSerialPort.IsOpen))
                 {
-                    client = theClientMgr.GetClientByIdx(clientIdx);
+                    // Under the lock LogIn/LogOut take, so a client leaving cannot shrink the list
+                    // between the index check and the read.
+                    lock (theClientMgr) { client = theClientMgr.GetClientByIdx(clientIdx); }
                     if ((client != null) && (client.State == (uint)CommClient.COMMCLIENT_STATE.TRY_WRITE_READ_TX))
                     {
                         client.State = (uint)CommClient.COMMCLIENT_STATE.WRITE_READ;

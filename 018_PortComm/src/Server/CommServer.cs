@@ -121,11 +121,11 @@ namespace PortComm.Server
         private int RunService_RefCount = 0;
         private void RunService() {
             try {
-                RunService_RefCount++;
-                Console.WriteLine("CommServer.RunService() START: RefCount = " + RunService_RefCount.ToString());
-                // A second concurrent RunService returns at once and leaves its increment in
-                // place, so later runs keep returning here.
-                if (RunService_RefCount > 1) { return; }
+                // Counted atomically, so of two services started together exactly one goes on.
+                int refCount = Interlocked.Increment(ref RunService_RefCount);
+                Console.WriteLine("CommServer.RunService() START: RefCount = " + refCount.ToString());
+                // A second concurrent RunService returns at once, undoing its own counts.
+                if (refCount > 1) { Interlocked.Decrement(ref RunService_RefCount); Run_RefCount--; return; }
                 //
                 isRunning = true;
                 isWaitStop = false;

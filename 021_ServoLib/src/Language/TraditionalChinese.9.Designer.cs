@@ -686,7 +686,7 @@ namespace ServoLib.Language {
         }
         
         /// <summary>
-        ///   查詢類似 SRV文件（*.srv）|*.srv| 的當地語系化字串。
+        ///   查詢類似 工程檔案（*.sproj）|*.sproj 的當地語系化字串。
         /// </summary>
         internal static string SrvFileFilter {
             get {

@@ -2,6 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using ServoLib.Project;
+using ServoLib.Data;
+using ServoLib.Device;
 using ServoLib.Language;
 using ServoLib.UI.Utility;
 using DeviceComm;
@@ -11,9 +13,10 @@ using DriveInfo = IXRANEX.ProductInfo.Drive.DriveInfo;
 namespace ServoLib.UI
 {
     /// <summary>
-    /// Engineering-mode DI/DO monitor: IOMonitorWorker reads the drive mode and the DI, DO and AI
-    /// states and functions, and the pane shows them. Monitoring starts on the first show; the DO
-    /// force and I/O setting buttons are handed to the owner.
+    /// Engineering-mode DI/DO monitor for drives without the I/O-config feature: PortMonitorWorker
+    /// reads the drive mode, the port words at the classic addresses (IoPortsAddress, DI status
+    /// Pn724, DO status Pn726) and the AI voltages, and the pane shows them. Monitoring starts on
+    /// the first show; the DO force and I/O setting buttons are handed to the owner.
     /// </summary>
     public partial class DigitalIoMonitorForm : Form
     {
@@ -26,8 +29,11 @@ namespace ServoLib.UI
         private const int DoPortsCount = 8;
         private const int AinPortsCount = 2;
 
-        private IOMonitorData theMonitorData = new IOMonitorData();
-        private IOMonitorWorker theMonitorWorker = null;
+        private const uint DiStatusPnAddr = 724;
+        private const uint DoStatusPnAddr = 726;
+
+        private PortMonitorData theMonitorData = new PortMonitorData();
+        private PortMonitorWorker theMonitorWorker = null;
         private bool EnableAutoStartMonitor = true;
         private string theErrorMessage = "";
 
@@ -51,7 +57,6 @@ namespace ServoLib.UI
             {
                 srvProject = value;
                 theDrvInfo = value.DrvInfo;
-                theMonitorData.Initialize(theDrvInfo);
 
                 theMonitorPane.DI_SetPortNames(PortNames("DI", DiPortsCount));
                 theMonitorPane.DO_SetPortNames(PortNames("DO", DoPortsCount));
@@ -128,42 +133,42 @@ namespace ServoLib.UI
 
         /// <summary>
         /// Puts the monitored drive mode, port states and port functions of that mode into the
-        /// pane; ports the drive does not have stay off and unnamed.
+        /// pane; ports whose function parameter the drive does not have stay unnamed.
         /// </summary>
         void Monitor_Show()
         {
-            ushort mode = theMonitorData.DriveMode;
-            theMonitorPane.SetCurrentServoMode(mode == IOMonitorData.DriveMode_P ? "P" : mode == IOMonitorData.DriveMode_S ? "S" : mode == IOMonitorData.DriveMode_T ? "T" : "--");
+            ushort mode = theMonitorData.ActiveControlMode;
+            theMonitorPane.SetCurrentServoMode(mode == 0 ? "P" : mode == 1 ? "S" : mode == 2 ? "T" : "--");
 
+            ushort diState = PortWord(DiStatusPnAddr);
             bool[] diValues = new bool[DiPortsCount];
             string[] diFuncs = new string[DiPortsCount];
             for (int i = 0; i < DiPortsCount; i++)
             {
-                IOMonitorDataDIPort port = (i < theMonitorData.DiCount) ? theMonitorData.DIPort_GetData(i) : null;
-                diValues[i] = (port != null) && port.IsOn;
-                diFuncs[i] = (port == null) ? "" : port.PlcXIsEnabled ? "PLC_X" + Convert.ToString(port.PlcXIndex, 8)
-                    : FuncName(mode, port.PFuncCode, port.SFuncCode, port.TFuncCode, IOConfigHelper.DI_PFuncName, IOConfigHelper.DI_SFuncName, IOConfigHelper.DI_TFuncName);
+                diValues[i] = ((diState >> i) & 1) == 1;
+                diFuncs[i] = FuncName(mode, IoPortsAddress.P_DI[i], IoPortsAddress.S_DI[i], IoPortsAddress.T_DI[i],
+                    IOConfigHelper.DI_PFuncName, IOConfigHelper.DI_SFuncName, IOConfigHelper.DI_TFuncName);
             }
 
+            ushort doState = PortWord(DoStatusPnAddr);
             bool[] doValues = new bool[DoPortsCount];
             string[] doFuncs = new string[DoPortsCount];
             for (int i = 0; i < DoPortsCount; i++)
             {
-                IOMonitorDataDOPort port = (i < theMonitorData.DoCount) ? theMonitorData.DOPort_GetData(i) : null;
-                doValues[i] = (port != null) && port.IsOn;
-                doFuncs[i] = (port == null) ? "" : port.PlcYIsEnabled ? "PLC_Y" + Convert.ToString(port.PlcYIndex, 8)
-                    : FuncName(mode, port.PFuncCode, port.SFuncCode, port.TFuncCode, IOConfigHelper.DO_PFuncName, IOConfigHelper.DO_SFuncName, IOConfigHelper.DO_TFuncName);
+                doValues[i] = ((doState >> i) & 1) == 1;
+                doFuncs[i] = FuncName(mode, IoPortsAddress.P_DO[i], IoPortsAddress.S_DO[i], IoPortsAddress.T_DO[i],
+                    IOConfigHelper.DO_PFuncName, IOConfigHelper.DO_SFuncName, IOConfigHelper.DO_TFuncName);
             }
 
             string[] aiValues = new string[AinPortsCount];
             string[] aiFuncs = new string[AinPortsCount];
             for (int i = 0; i < AinPortsCount; i++)
             {
-                IOMonitorDataAIPort port = (i < theMonitorData.AiCount) ? theMonitorData.AIPort_GetData(i) : null;
-                // The input voltage is read in mV.
-                aiValues[i] = (port == null) ? "" : (port.InputVoltage / 1000.0).ToString("0.000") + "V";
-                aiFuncs[i] = (port == null) ? ""
-                    : FuncName(mode, port.PFuncCode, port.SFuncCode, port.TFuncCode, IOConfigHelper.AI_PFuncName, IOConfigHelper.AI_SFuncName, IOConfigHelper.AI_TFuncName);
+                uint funcAddr = IoPortsAddress.AIN_FUNC[i];
+                // The input voltage is read in mV; the pane adds the unit.
+                aiValues[i] = (BitConverter.ToInt16(theMonitorData.AiVoltageBuffer, i * 2) / 1000.0).ToString("0.000");
+                aiFuncs[i] = FuncName(mode, funcAddr, funcAddr, funcAddr,
+                    IOConfigHelper.AI_PFuncName, IOConfigHelper.AI_SFuncName, IOConfigHelper.AI_TFuncName);
             }
 
             theMonitorPane.DI_SetPortValue(diValues);
@@ -175,14 +180,27 @@ namespace ServoLib.UI
             theMonitorPane.RefreshPorts();
         }
 
-        private string FuncName(ushort mode, ushort pCode, ushort sCode, ushort tCode,
+        /// <summary>
+        /// The monitored word of a port parameter; PortMonitorWorker stores Pn600 onwards two bytes
+        /// each.
+        /// </summary>
+        private ushort PortWord(uint pnAddr)
+        {
+            return BitConverter.ToUInt16(theMonitorData.Data, (int)(pnAddr - 600) * 2);
+        }
+
+        private string FuncName(ushort mode, uint pAddr, uint sAddr, uint tAddr,
             Func<ushort, string> pName, Func<ushort, string> sName, Func<ushort, string> tName)
         {
+            if (theDrvInfo.PnInfoMgr.GetPnInfo((ushort)pAddr) == null)
+            {
+                return "";
+            }
             switch (mode)
             {
-                case IOMonitorData.DriveMode_P: return pName(pCode);
-                case IOMonitorData.DriveMode_S: return sName(sCode);
-                case IOMonitorData.DriveMode_T: return tName(tCode);
+                case 0: return pName(PortWord(pAddr));
+                case 1: return sName(PortWord(sAddr));
+                case 2: return tName(PortWord(tAddr));
                 default: return "--";
             }
         }
@@ -194,11 +212,13 @@ namespace ServoLib.UI
                 return;
             }
 
-            IOMonitorWorkerParameter param = new IOMonitorWorkerParameter();
+            PortMonitorWorkerParameter param = new PortMonitorWorkerParameter();
             param.DrvInfo = theDrvInfo;
             param.DeviceSn = srvProject.DataMgr.CommSetInfo.DeviceSn;
             param.TheCommServer = DriveCommService.GetActiveCommServer();
-            param.TheIOMonitorData = theMonitorData;
+            param.MonitorCycle = 100;
+            theMonitorData.AxisInfoObject = new AxisInfo();
+            param.Data = theMonitorData;
 
             theMonitorWorker.Run(param);
         }
@@ -213,7 +233,7 @@ namespace ServoLib.UI
 
         void LoadMonitorWorker()
         {
-            theMonitorWorker = new IOMonitorWorker();
+            theMonitorWorker = new PortMonitorWorker();
             theMonitorWorker.WorkStart += TheMonitorWorker_WorkStart;
             theMonitorWorker.WorkEnd += TheMonitorWorker_WorkEnd;
             theMonitorWorker.MatchDriveInfoEnd += TheMonitorWorker_MatchDriveInfoEnd;

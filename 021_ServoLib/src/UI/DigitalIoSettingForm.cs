@@ -2,14 +2,15 @@ using System;
 using System.Windows.Forms;
 using ServoLib.Project;
 using ServoLib.Data;
-using IXRANEX.ProductInfo.Drive.Feature;
+using ServoLib.Device;
 
 namespace ServoLib.UI
 {
     /// <summary>
-    /// Engineering-mode DI/DO function setting on the project's port data (DataMgr.DIoData): the
-    /// pane shows each port's P, S and T functions; a click on one offers the functions of that
-    /// mode, and a choice is stored in the project and reported by IoPortFuncSettingUpdated.
+    /// Engineering-mode DI/DO function setting for drives without the I/O-config feature, on the
+    /// project's parameter data (DataMgr.PEditorData) at the classic port addresses: the pane
+    /// shows each port's P, S and T functions; a click on one offers the functions of that mode,
+    /// and a choice becomes the parameter's current value, reported by IoPortFuncSettingUpdated.
     /// </summary>
     public partial class DigitalIoSettingForm : Form
     {
@@ -48,30 +49,23 @@ namespace ServoLib.UI
             }
         }
 
-        private PortConfigData PortsData
+        private ParamEditorData ParamsData
         {
-            get { return srvProject.DataMgr.DIoData; }
+            get { return srvProject.DataMgr.PEditorData; }
         }
 
         /// <summary>
-        /// Takes the port addresses from the drive's I/O configuration and shows the functions
-        /// the project holds for them.
+        /// Takes the classic port addresses (IoPortsAddress) the drive's parameters hold and shows
+        /// the functions the project holds for them.
         /// </summary>
         private void LoadPorts()
         {
-            DriveIOConfig ioCfg = srvProject.DrvInfo.DrvFeature.IoCfg;
-
-            int diCount = ioCfg.DiEnabled ? Math.Min(ioCfg.DiConfig.DiCount, DiPortsCount) : 0;
-            ioCfg.DiConfig.GetPFuncPnItems(diPAddrs);
-            ioCfg.DiConfig.GetSFuncPnItems(diSAddrs);
-            ioCfg.DiConfig.GetTFuncPnItems(diTAddrs);
-            ClearUnused(diCount, diPAddrs, diSAddrs, diTAddrs);
-
-            int doCount = ioCfg.DoEnabled ? Math.Min(ioCfg.DoConfig.DoCount, DoPortsCount) : 0;
-            ioCfg.DoConfig.GetPFuncPnItems(doPAddrs);
-            ioCfg.DoConfig.GetSFuncPnItems(doSAddrs);
-            ioCfg.DoConfig.GetTFuncPnItems(doTAddrs);
-            ClearUnused(doCount, doPAddrs, doSAddrs, doTAddrs);
+            HeldAddresses(IoPortsAddress.P_DI, diPAddrs);
+            HeldAddresses(IoPortsAddress.S_DI, diSAddrs);
+            HeldAddresses(IoPortsAddress.T_DI, diTAddrs);
+            HeldAddresses(IoPortsAddress.P_DO, doPAddrs);
+            HeldAddresses(IoPortsAddress.S_DO, doSAddrs);
+            HeldAddresses(IoPortsAddress.T_DO, doTAddrs);
 
             theSettingPane.DI_SetPortAddresses(diPAddrs, diSAddrs, diTAddrs);
             theSettingPane.DO_SetPortAddresses(doPAddrs, doSAddrs, doTAddrs);
@@ -81,14 +75,17 @@ namespace ServoLib.UI
             ShowPortFuncs();
         }
 
-        private void ClearUnused(int count, uint[] pAddrs, uint[] sAddrs, uint[] tAddrs)
+        private void HeldAddresses(uint[] portAddrs, uint[] addrs)
         {
-            for (int i = count; i < pAddrs.Length; i++)
+            for (int i = 0; i < addrs.Length; i++)
             {
-                pAddrs[i] = 0;
-                sAddrs[i] = 0;
-                tAddrs[i] = 0;
+                addrs[i] = (ParamsData.GetParamData(portAddrs[i]) != null) ? portAddrs[i] : 0;
             }
+        }
+
+        private ushort FuncCode(uint addr)
+        {
+            return BitConverter.ToUInt16(ParamsData.GetParamData(addr).ParamValue, 0);
         }
 
         private string[] PortNames(string prefix, int count)
@@ -117,7 +114,7 @@ namespace ServoLib.UI
             string[] names = new string[addrs.Length];
             for (int i = 0; i < addrs.Length; i++)
             {
-                names[i] = (addrs[i] == 0) ? "" : nameOf(BitConverter.ToUInt16(PortsData.GetPortFuncCode(addrs[i]), 0));
+                names[i] = (addrs[i] == 0) ? "" : nameOf(FuncCode(addrs[i]));
             }
             return names;
         }
@@ -184,7 +181,9 @@ namespace ServoLib.UI
         private void menuItem_PortFunc_Click(object sender, EventArgs e)
         {
             uint[] choice = (uint[])((ToolStripMenuItem)sender).Tag;
-            PortsData.SetPortFuncCode(choice[0], BitConverter.GetBytes((ushort)choice[1]));
+            ParamData param = ParamsData.GetParamData(choice[0]);
+            BitConverter.GetBytes((ushort)choice[1]).CopyTo(param.ParamValue, 0);
+            param.ParamValueValid = ParamData.IsValid;
 
             ShowPortFuncs();
 

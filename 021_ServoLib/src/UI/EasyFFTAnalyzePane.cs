@@ -6,11 +6,17 @@ namespace ServoLib.UI
     {
         EasyFFTData theEasyFFTData = null;
         /// <summary>
-        /// Keeps the reference only; nothing is copied and the graph is not redrawn.
+        /// The graph draws the spectrum read into this data.
         /// </summary>
         public void Attach(EasyFFTData data) 
         {
             this.theEasyFFTData = data;
+            theGraphPane.Attach(data);
+        }
+
+        public void RefreshGraph()
+        {
+            theGraphPane.Invalidate();
         }
 
         public EasyFFTAnalyzePane()

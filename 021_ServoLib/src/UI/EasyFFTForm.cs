@@ -77,7 +77,7 @@ namespace ServoLib.UI
             theRunWorker.EasyFFTRun += (s, e) => Post(e, x => ShowWarningMessage(GetCommonString("MecVibAna_RunningRunning")));
             theRunWorker.EasyFFTStop += (s, e) => Post(e, x => RunStop_Update());
             theRunWorker.EasyFFTReadData += (s, e) => Post(e, x => ShowWarningMessage(GetCommonString("Reading_MecVibAnaData") + "【" + (x.Progress + 1) + "/" + x.MaxProgress + "】..."));
-            theRunWorker.EasyFFTReadDataFinish += (s, e) => Post(e, x => ShowOKMessage(GetCommonString("Reading_MecVibAnaComplete")));
+            theRunWorker.EasyFFTReadDataFinish += (s, e) => Post(e, x => { theAnalyzePane.RefreshGraph(); ShowOKMessage(GetCommonString("Reading_MecVibAnaComplete")); });
 
             VisibleChanged += EasyFFTForm_VisibleChanged;
             FormClosing += EasyFFTForm_FormClosing;

@@ -1,6 +1,7 @@
 using DevComponents.DotNetBar.Controls;
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ServoLib.UI
@@ -11,6 +12,18 @@ namespace ServoLib.UI
         {
             InitializeComponent();
             Initialize();
+        }
+
+        private EasyFFTData theData = null;
+
+        /// <summary>
+        /// The spectrum of a whole read (ParamValueBuffer) is drawn; the X axis counts its values,
+        /// the Y axis spans their range.
+        /// </summary>
+        public void Attach(EasyFFTData data)
+        {
+            theData = data;
+            this.Invalidate();
         }
 
         private bool theLeftButtonDown = false;
@@ -112,6 +125,10 @@ namespace ServoLib.UI
             g.DrawRectangle(Pens.Gray, drawRect);
             g.DrawRectangle(Pens.Gray, curveRect);
 
+            float[] values = (theData != null && theData.ReadByteSize >= EasyFFTData.ReadBufferSize) ? theData.ParamValueBuffer : null;
+            float min = values != null ? values.Min() : 0f;
+            float max = values != null ? Math.Max(values.Max(), min + 1e-6f) : 1f;
+
             // 画坐标系
             Point axisZero = new Point(curveRect.Left, curveRect.Bottom);
             using (Pen pen = new Pen(Color.FromArgb(96, Color.White), 1.0f))
@@ -171,12 +188,12 @@ namespace ServoLib.UI
                     {
                         if (i % 2 == 0)
                         {
-                            g.DrawString("000000000", dataFont, Brushes.Gray, textRect, stringFormat);
+                            g.DrawString((i * (EasyFFTData.ParamValueCount - 1) / (theGridCount - 1)).ToString(), dataFont, Brushes.Gray, textRect, stringFormat);
                         }
                     }
                     else
                     {
-                        g.DrawString("000000000", dataFont, Brushes.Gray, textRect, stringFormat);
+                        g.DrawString((i * (EasyFFTData.ParamValueCount - 1) / (theGridCount - 1)).ToString(), dataFont, Brushes.Gray, textRect, stringFormat);
                     }
                     
                     
@@ -196,12 +213,23 @@ namespace ServoLib.UI
                 theGridCount = 11;
                 for (int i = 0; i < theGridCount; )
                 {
-                    g.DrawString("0.00000000", dataFont, Brushes.Gray, textRect, stringFormat);
+                    g.DrawString((min + i * (max - min) / (theGridCount - 1)).ToString("0.00000000"), dataFont, Brushes.Gray, textRect, stringFormat);
                     i++;
                     textRect.Y = axisZero.Y - (int)((float)i * curveRect.Height / (theGridCount - 1)) - 10;
                 }
 
                 stringFormat.Dispose();
+            }
+
+            if (values != null && curveRect.Width > 0)
+            {
+                PointF[] points = new PointF[values.Length];
+                for (int i = 0; i < values.Length; i++)
+                {
+                    points[i] = new PointF(curveRect.Left + (float)i * curveRect.Width / (values.Length - 1),
+                        curveRect.Bottom - (values[i] - min) * curveRect.Height / (max - min));
+                }
+                g.DrawLines(Pens.Lime, points);
             }
 
             // 左键按下时绘制选择框

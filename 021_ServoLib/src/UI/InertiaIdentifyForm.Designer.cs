@@ -105,7 +105,7 @@ namespace ServoLib.UI
             // button_Stop
             // 
             this.button_Stop.Enabled = false;
-            this.button_Stop.Location = new System.Drawing.Point(8, 598);
+            this.button_Stop.Location = new System.Drawing.Point(820, 80);
             this.button_Stop.Size = new System.Drawing.Size(140, 28);
             this.button_Stop.TabIndex = 8;
             this.button_Stop.Text = "";
@@ -113,7 +113,7 @@ namespace ServoLib.UI
             // 
             // button_WriteInit
             // 
-            this.button_WriteInit.Location = new System.Drawing.Point(158, 598);
+            this.button_WriteInit.Location = new System.Drawing.Point(820, 116);
             this.button_WriteInit.Size = new System.Drawing.Size(240, 28);
             this.button_WriteInit.TabIndex = 9;
             this.button_WriteInit.Text = "";
@@ -121,7 +121,7 @@ namespace ServoLib.UI
             // 
             // button_Exit
             // 
-            this.button_Exit.Location = new System.Drawing.Point(700, 598);
+            this.button_Exit.Location = new System.Drawing.Point(820, 152);
             this.button_Exit.Size = new System.Drawing.Size(112, 28);
             this.button_Exit.TabIndex = 10;
             this.button_Exit.Text = "";
@@ -131,7 +131,7 @@ namespace ServoLib.UI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(820, 636);
+            this.ClientSize = new System.Drawing.Size(1068, 598);
             this.Controls.Add(this.groupBox_SpeedLoop);
             this.Controls.Add(this.theRunPane);
             this.Controls.Add(this.button_Stop);

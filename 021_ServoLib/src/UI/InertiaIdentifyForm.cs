@@ -302,6 +302,8 @@ namespace ServoLib.UI
             else if (worker == theRunWorker && (e.Task.ID == 2 || e.Task.ID == 5))
             {
                 theRunPane.LoadParameters();
+                // The ratio read after the run replaced the run's end message: show it again.
+                if (e.Task.ID == 5) Finished_Update();
             }
         }
 

@@ -525,6 +525,7 @@ namespace ServoLib.UI
             {
                 return;
             }
+            createProjForm.FilePath = UserPreference_GetRecentPath();
         }
 
         private void NewPrjDlg_SetFilePath(object sender, EventArgs e)
@@ -534,6 +535,7 @@ namespace ServoLib.UI
             {
                 return;
             }
+            UpdateWorkpath(createProjForm.FilePath);
         }
 
         /// <summary>
@@ -999,6 +1001,8 @@ namespace ServoLib.UI
 
                 // 加载工程文件的数据
                 DriveProjectFileHelper.LoadProjectFileData(fileName, theDrvPrj);
+                // The file's comm settings replace the ones the new project took from the preferences.
+                CommServer_InitializeCommParams();
                 // The data now matches the file on disk, so the dirty flag set when the empty
                 // project was created is cleared.
                 theDrvPrj.ClearDirtyFlag();

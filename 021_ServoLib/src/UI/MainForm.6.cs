@@ -187,7 +187,6 @@ namespace ServoLib.UI
             {
                 ParametersForm theForm = new ParametersForm();
                 theForm.TopLevel = false;
-                theForm.MdiParent = this;
                 theForm.Icon = ServoLib.UI.Resource.ParamEditor_16x161;
                 theForm.Name = e.FormName;
                 theForm.Text = e.FormText;
@@ -208,7 +207,6 @@ namespace ServoLib.UI
             {
                 ParamEditorForm theForm3 = new ParamEditorForm();
                 theForm3.TopLevel = false;
-                theForm3.MdiParent = this;
                 theForm3.Icon = ServoLib.UI.Resource.ParamEditor_16x161;
                 theForm3.Name = e.FormName;
                 theForm3.Text = e.FormText;
@@ -282,7 +280,6 @@ namespace ServoLib.UI
 
             PSTLoopsWizardForm theForm = new PSTLoopsWizardForm();
             theForm.TopLevel = false;
-            theForm.MdiParent = this;
 
             theForm.Icon = ServoLib.UI.Resource.PSTLoopWizard_16x161;
             theForm.Name = formName;
@@ -350,7 +347,7 @@ namespace ServoLib.UI
         /// </summary>
         private void PSTLoopUpdated_RefreshParamEditorView()
         {
-            string formName = this.projectTree.TreeNodeNames.ParameterEditor;
+            string formName = this.GetNodeName(this.CreateDefaultAxisInfo(), this.projectTree.TreeNodeNames.ParameterEditor);
             if (!this.ClientFormIsRegistered(formName))
             {
                 return;
@@ -390,7 +387,6 @@ namespace ServoLib.UI
 
             ECamForm theForm = new ECamForm();
             theForm.TopLevel = false;
-            theForm.MdiParent = this;
 
             theForm.Icon = ServoLib.UI.Resource.ECam_16x161;
             theForm.Name = formName;
@@ -451,7 +447,7 @@ namespace ServoLib.UI
         /// </summary>
         private void ECamParamsUpdated_RefreshParamEditorView()
         {
-            string formName = this.projectTree.TreeNodeNames.ParameterEditor;
+            string formName = this.GetNodeName(this.CreateDefaultAxisInfo(), this.projectTree.TreeNodeNames.ParameterEditor);
             if (!this.ClientFormIsRegistered(formName))
             {
                 return;
@@ -510,7 +506,6 @@ namespace ServoLib.UI
             DriveOscilloscope.UI.Forms.TrigerOscForm theForm = 
                 new DriveOscilloscope.UI.Forms.TrigerOscForm();
             theForm.TopLevel = false;
-            theForm.MdiParent = this;
             theForm.Icon = ServoLib.UI.Resource.Scope_16x161;
             theForm.Name = e.FormName;
             theForm.Text = e.FormText;
@@ -613,7 +608,6 @@ namespace ServoLib.UI
             DriveOscilloscope.UI.FormsX.TrigerOscForm theForm =
                new DriveOscilloscope.UI.FormsX.TrigerOscForm();
             theForm.TopLevel = false;
-            theForm.MdiParent = this;
             theForm.Icon = ServoLib.UI.Resource.Scope_16x161;
             theForm.Name = e.FormName;
             theForm.Text = e.FormText;
@@ -699,7 +693,6 @@ namespace ServoLib.UI
 
             UI.Scope.OscDebugForm theForm = new UI.Scope.OscDebugForm();
             theForm.TopLevel = false;
-            theForm.MdiParent = this;
             theForm.Icon = ServoLib.UI.Resource.Scope_16x161;
             theForm.Name = e.FormName;
             theForm.Text = e.FormText;
@@ -761,7 +754,6 @@ namespace ServoLib.UI
 
             UI.Scope.OscDebugForm theForm = new UI.Scope.OscDebugForm();
             theForm.TopLevel = false;
-            theForm.MdiParent = this;
             theForm.Icon = ServoLib.UI.Resource.Scope_16x161;
             theForm.Name = e.FormName;
             theForm.Text = e.FormText;
@@ -848,7 +840,6 @@ namespace ServoLib.UI
 
             MotorLibForm theForm = new MotorLibForm();
             theForm.TopLevel = false;
-            theForm.MdiParent = this;
             theForm.Icon = ServoLib.UI.Resource.MotorWizard_16x161;
             theForm.Name = formName;
             theForm.Text = this.projectTree.TreeNodeTexts.MotorLib;
@@ -1056,7 +1047,6 @@ namespace ServoLib.UI
 
             MotorConfigForm theForm = new MotorConfigForm();
             theForm.TopLevel = false;
-            theForm.MdiParent = this;
             theForm.Icon = ServoLib.UI.Resource.MotorConfig_16x16;
             theForm.Name = e.FormName;
             theForm.Text = e.FormText;

@@ -53,7 +53,6 @@ namespace ServoLib.UI
                 {
                     PortConfigFormX newForm = new PortConfigFormX();
                     newForm.TopLevel = false;
-                    newForm.MdiParent = this;
 
                     newForm.Icon = Resource.DiDoSetting_16x161;
                     newForm.Name = e.FormName;
@@ -75,7 +74,6 @@ namespace ServoLib.UI
                 {
                     PortConfigForm newForm = new PortConfigForm();
                     newForm.TopLevel = false;
-                    newForm.MdiParent = this;
 
                     newForm.Icon = Resource.DiDoSetting_16x161;
                     newForm.Name = e.FormName;
@@ -95,7 +93,6 @@ namespace ServoLib.UI
                 //Drive 特性不支援新式，透過工程模式方式
                 DigitalIoSettingForm newForm = new DigitalIoSettingForm();
                 newForm.TopLevel = false;
-                newForm.MdiParent = this;
 
                 newForm.Icon = Resource.DiDoSetting_16x161;
                 newForm.Name = e.FormName;
@@ -191,9 +188,7 @@ namespace ServoLib.UI
         // PortsGroup_RefreshParamValueView
         private void IoDataUpdated_RefreshParamEditorView()
         {
-            // This uses the bare node name, not GetNodeName with an axis. Only a form registered
-            // under that exact name is refreshed.
-            string ParamEditorNodeName = this.projectTree.TreeNodeNames.ParameterEditor;
+            string ParamEditorNodeName = GetNodeName(CreateDefaultAxisInfo(), this.projectTree.TreeNodeNames.ParameterEditor);
             if (ClientFormIsRegistered(ParamEditorNodeName) == false) return;
 
             Form curForm = this.theClientFormMgr.GetForm(ParamEditorNodeName);
@@ -266,7 +261,6 @@ namespace ServoLib.UI
             if (ActivateRegisteredForm(e.FormName)) return;
             McTableForm newForm = new McTableForm();
             newForm.TopLevel = false;
-            newForm.MdiParent = this;
             newForm.Name = e.FormName;
             newForm.Text = e.FormText;
             newForm.LoadProject(this.theDrvPrj, e.AxisInfoObject);
@@ -318,7 +312,6 @@ namespace ServoLib.UI
             {
                 TuneFreeForm newForm = new TuneFreeForm();
                 newForm.TopLevel = false;
-                newForm.MdiParent = this;
                 newForm.Icon = (System.Drawing.Icon)(ServoLib.UI.Resource.TuneFree_16x161);
                 newForm.Name = e.FormName;
                 newForm.Text = e.FormText;
@@ -338,7 +331,6 @@ namespace ServoLib.UI
                 // 調諧無約束
                 ServoLib.UI.AdvanceV2.TuneFreeForm newForm = new ServoLib.UI.AdvanceV2.TuneFreeForm();
                 newForm.TopLevel = false;
-                newForm.MdiParent = this;
                 newForm.Icon = (System.Drawing.Icon)(ServoLib.UI.Resource.TuneFree_16x161);
                 newForm.Name = e.FormName;
                 newForm.Text = e.FormText;
@@ -407,7 +399,6 @@ namespace ServoLib.UI
             {
                 InertiaIdentifyForm newForm = new InertiaIdentifyForm();
                 newForm.TopLevel = false;
-                newForm.MdiParent = this;
                 newForm.Icon = Resource.InertiaIdentify_16x161;
                 newForm.Name = e.FormName;
                 newForm.Text = e.FormText;
@@ -425,7 +416,6 @@ namespace ServoLib.UI
             {
                 ServoLib.UI.AdvanceV2.InertiaIdForm newForm = new ServoLib.UI.AdvanceV2.InertiaIdForm();
                 newForm.TopLevel = false;
-                newForm.MdiParent = this;
                 newForm.Icon = Resource.InertiaIdentify_16x161;
                 newForm.Name = e.FormName;
                 newForm.Text = e.FormText;
@@ -484,7 +474,6 @@ namespace ServoLib.UI
             {
                 AutoTuneForm newForm = new AutoTuneForm();
                 newForm.TopLevel = false;
-                newForm.MdiParent = this;
                 newForm.Icon = Resource.MotorWizard_16x161;
                 newForm.Name = e.FormName;
                 newForm.Text = e.FormText;
@@ -502,7 +491,6 @@ namespace ServoLib.UI
             {
                 ServoLib.UI.AdvanceV2.AutoTuningForm newForm = new ServoLib.UI.AdvanceV2.AutoTuningForm();
                 newForm.TopLevel = false;
-                newForm.MdiParent = this;
                 newForm.Icon = Resource.MotorWizard_16x161;
                 newForm.Name = e.FormName;
                 newForm.Text = e.FormText;
@@ -549,7 +537,6 @@ namespace ServoLib.UI
 
             EasyFFTForm newForm = new EasyFFTForm();
             newForm.TopLevel = false;
-            newForm.MdiParent = this;
             newForm.Icon = Resource.EasyFFT_16x16;
             newForm.Name = e.FormName;
             newForm.Text = e.FormText;
@@ -586,7 +573,6 @@ namespace ServoLib.UI
 
             CANopenMonitorForm newForm = new CANopenMonitorForm();
             newForm.TopLevel = false;
-            newForm.MdiParent = this;
             newForm.Name = nodeName;
             newForm.Text = this.projectTree.TreeNodeTexts.CANopenMonitor;
             newForm.LoadProject(this.theDrvPrj);
@@ -625,7 +611,6 @@ namespace ServoLib.UI
 
             EcatMonitorForm newForm = new EcatMonitorForm();
             newForm.TopLevel = false;
-            newForm.MdiParent = this;
             newForm.Name = e.FormName;
             newForm.Text = e.FormText;
             newForm.LoadProject(this.theDrvPrj, e.AxisInfoObject);
@@ -674,7 +659,6 @@ namespace ServoLib.UI
                 {
                     PortMonitorFormX newForm = new PortMonitorFormX();
                     newForm.TopLevel = false;
-                    newForm.MdiParent = this;
 
                     newForm.Icon = Resource.DiDoMonitor_16x161;
                     newForm.Name = e.FormName;
@@ -692,7 +676,6 @@ namespace ServoLib.UI
                 {
                     PortMonitorForm newForm = new PortMonitorForm();
                     newForm.TopLevel = false;
-                    newForm.MdiParent = this;
 
                     newForm.Icon = Resource.DiDoMonitor_16x161;
                     newForm.Name = e.FormName;
@@ -711,7 +694,6 @@ namespace ServoLib.UI
                 //Drive 特性不支援新式，透過工程模式方式
                 DigitalIoMonitorForm newForm = new DigitalIoMonitorForm();
                 newForm.TopLevel = false;
-                newForm.MdiParent = this;
 
                 newForm.Icon = Resource.DiDoMonitor_16x161;
                 newForm.Name = e.FormName;
@@ -913,7 +895,6 @@ namespace ServoLib.UI
 
             ParamMonitorForm newForm = new ParamMonitorForm();
             newForm.TopLevel = false;
-            newForm.MdiParent = this;
             newForm.Icon = Resource.StatusMonitor_16x161;
             newForm.Name = e.FormName;
             newForm.Text = e.FormText;

@@ -40,7 +40,6 @@ namespace ServoLib.UI
                 {
                     var clientForm = new AlarmMonitorFormXX();
                     clientForm.TopLevel = false;
-                    clientForm.MdiParent = this;
                     clientForm.Icon = Resource.AlarmInfo_16x161;
                     clientForm.Name = e.FormName;
                     clientForm.Text = e.FormText;
@@ -58,7 +57,6 @@ namespace ServoLib.UI
                 {
                     var clientForm = new AlarmMonitorFormX();
                     clientForm.TopLevel = false;
-                    clientForm.MdiParent = this;
                     clientForm.Icon = Resource.AlarmInfo_16x161;
                     clientForm.Name = e.FormName;
                     clientForm.Text = e.FormText;
@@ -74,7 +72,6 @@ namespace ServoLib.UI
             {
                 var clientForm = new AlarmMonitorForm();
                 clientForm.TopLevel = false;
-                clientForm.MdiParent = this;
                 clientForm.Icon = Resource.AlarmInfo_16x161;
                 clientForm.Name = e.FormName;
                 clientForm.Text = e.FormText;
@@ -98,7 +95,6 @@ namespace ServoLib.UI
 
             var clientForm = new MotionDebugForm();
             clientForm.TopLevel = false;
-            clientForm.MdiParent = this;
             clientForm.Icon = Resource.MotionDebug_16x161;
             clientForm.Name = formName;
             clientForm.Text = GetCommonString("MotionControl") + projectTree.TreeNodeTexts.MotionDebug;
@@ -155,7 +151,7 @@ namespace ServoLib.UI
 
         private void MCDataUpdated_RefreshParamEditorView()
         {
-            var formName = projectTree.TreeNodeNames.ParameterEditor;
+            var formName = GetNodeName(CreateDefaultAxisInfo(), projectTree.TreeNodeNames.ParameterEditor);
             // The parameter editor view is refreshed only when it is open; otherwise the data
             // change waits until that view is opened.
             if (!ClientFormIsRegistered(formName))
@@ -198,7 +194,6 @@ namespace ServoLib.UI
 
             var clientForm = new PositionDebugForm();
             clientForm.TopLevel = false;
-            clientForm.MdiParent = this;
             clientForm.Icon = Resource.MotionDebug_16x161;
             clientForm.Name = e.FormName;
             clientForm.Text = e.FormText;
@@ -239,7 +234,6 @@ namespace ServoLib.UI
             // motion-control data before showing.
             var clientForm = new PositionDebugX.PositionDebugForm();
             clientForm.TopLevel = false;
-            clientForm.MdiParent = this;
             clientForm.Icon = Resource.MotionDebug_16x161;
             clientForm.Name = e.FormName;
             clientForm.Text = e.FormText;

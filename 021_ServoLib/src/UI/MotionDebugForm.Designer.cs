@@ -45,7 +45,7 @@ namespace ServoLib.UI
             // 
             // button_Online
             // 
-            this.button_Online.Location = new System.Drawing.Point(512, 8);
+            this.button_Online.Location = new System.Drawing.Point(600, 8);
             this.button_Online.Size = new System.Drawing.Size(180, 30);
             this.button_Online.TabIndex = 2;
             this.button_Online.Text = "";
@@ -53,7 +53,7 @@ namespace ServoLib.UI
             // 
             // button_ReadAll
             // 
-            this.button_ReadAll.Location = new System.Drawing.Point(512, 48);
+            this.button_ReadAll.Location = new System.Drawing.Point(600, 48);
             this.button_ReadAll.Size = new System.Drawing.Size(180, 30);
             this.button_ReadAll.TabIndex = 3;
             this.button_ReadAll.Text = "";
@@ -61,7 +61,7 @@ namespace ServoLib.UI
             // 
             // button_WriteAll
             // 
-            this.button_WriteAll.Location = new System.Drawing.Point(512, 88);
+            this.button_WriteAll.Location = new System.Drawing.Point(600, 88);
             this.button_WriteAll.Size = new System.Drawing.Size(180, 30);
             this.button_WriteAll.TabIndex = 4;
             this.button_WriteAll.Text = "";
@@ -69,7 +69,7 @@ namespace ServoLib.UI
             // 
             // button_SaveAll
             // 
-            this.button_SaveAll.Location = new System.Drawing.Point(512, 128);
+            this.button_SaveAll.Location = new System.Drawing.Point(600, 128);
             this.button_SaveAll.Size = new System.Drawing.Size(180, 30);
             this.button_SaveAll.TabIndex = 5;
             this.button_SaveAll.Text = "";
@@ -78,8 +78,8 @@ namespace ServoLib.UI
             // label_Message
             // 
             this.label_Message.BackColor = System.Drawing.Color.LightGray;
-            this.label_Message.Location = new System.Drawing.Point(8, 256);
-            this.label_Message.Size = new System.Drawing.Size(684, 28);
+            this.label_Message.Location = new System.Drawing.Point(8, 300);
+            this.label_Message.Size = new System.Drawing.Size(772, 28);
             this.label_Message.TabIndex = 6;
             this.label_Message.Text = "";
             this.label_Message.Name = "label_Message";
@@ -88,7 +88,7 @@ namespace ServoLib.UI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(700, 292);
+            this.ClientSize = new System.Drawing.Size(788, 336);
             this.Controls.Add(this.theMotionDebugPane);
             this.Controls.Add(this.button_Online);
             this.Controls.Add(this.button_ReadAll);

@@ -540,6 +540,14 @@ namespace ServoLib.UI
             dgvParams.Columns[COL_NOTE].HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleLeft;
             dgvParams.Columns[COL_NOTE].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
 
+            // Mono lets a read-only column lock all its cells; as .NET does when one cell is
+            // unlocked, the column is opened and its cells are locked one by one.
+            dgvParams.Columns[COL_SETVAL].ReadOnly = false;
+            foreach (DataGridViewRow row in dgvParams.Rows)
+            {
+                row.Cells[COL_SETVAL].ReadOnly = true;
+            }
+
             ParamView paramView;
             ParameterInfo info;
             // j counts only the rows that were actually shown. Rows skipped below do not use up a

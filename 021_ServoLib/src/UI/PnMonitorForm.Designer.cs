@@ -311,7 +311,7 @@ namespace ServoLib.UI
       dataGridViewCellStyle4.SelectionBackColor = System.Drawing.Color.Orange;
       dataGridViewCellStyle4.SelectionForeColor = System.Drawing.SystemColors.WindowText;
       this.dgvPnValue.RowsDefaultCellStyle = dataGridViewCellStyle4;
-      this.dgvPnValue.RowTemplate.Height = 18;
+      this.dgvPnValue.RowTemplate.Height = 22;
       this.dgvPnValue.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
       this.dgvPnValue.Size = new System.Drawing.Size(770, 361);
       this.dgvPnValue.TabIndex = 3;

@@ -284,6 +284,8 @@ namespace ServoLib.UI.AdvanceV2
                 {
                     textBox_OldInertiaRatio.Text = theData.OldInertiaRatio.ToString();
                     textBox_NewInertiaRatio.Text = theData.NewInertiaRatio.ToString();
+                    // The ratio read after the run replaced the run's end message: show it again.
+                    if (e.Task.ID == 5) Finished_Update();
                 }
                 else if (!ok)
                 {

@@ -912,10 +912,10 @@ namespace ServoLib.UI.ECam
 		private void XYUnit_Show()
 		{
             this.enSetUnit = false;
-            // The buffer's unit values are used as list indexes, so they must lie within the item
-            // lists loaded in ControlsText_Initialize.
+            // The X unit values are the list indexes of ControlsText_Initialize's items.
             cbXUnit.SelectedIndex = this.viewBuffer.XUnit;
-            cbYUnit.SelectedIndex = this.viewBuffer.YUnit;
+            // The Y list holds the pulse unit alone (value 1), so it is picked by its text.
+            cbYUnit.SelectedItem = ECamText.YUnitItemText(this.viewBuffer.YUnit);
             this.enSetUnit = true;
 		}
 
