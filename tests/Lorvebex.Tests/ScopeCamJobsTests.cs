@@ -173,6 +173,17 @@ namespace Lorvebex.Tests
                 Assert.Equal(Color.DarkGreen, Scope(scope, "Button_DirectlyReadSampleData_Click"));
                 Assert.Equal(added.U32ID, data.OscSetup_Data.ChannelsSetup.GetChannel(0).DataSourceId);
 
+                // the capture goes to the scope file and comes back
+                var samples = data.OscSampleData;
+                int atTrigger = samples.GetActiveGroup().GetChData(0).SamplePoints[samples.TrigerPtIndex].I32Value;
+                string file = Path.Combine(TestDirs.NewTemp(), "capture.csv");
+                Modal(() => H.Call(scope, "ExportAll"), FileName(file));
+                H.Call(scope, "graphPane_ClearAllCurves");
+                samples.Clear();
+                Modal(() => H.Call(scope, "ImportAll"), FileName(file));
+                Assert.Equal(Color.DarkGreen, (Color)H.Get(H.Get(scope, "theProgressBar"), "infoBackColor"));
+                Assert.Equal(atTrigger, samples.GetActiveGroup().GetChData(0).SamplePoints[samples.TrigerPtIndex].I32Value);
+
                 var stop = (Control)H.Get(scope, "button_Stop");
                 H.Call(scope, "Button_Run_Click", null, EventArgs.Empty);
                 Assert.True(H.PumpUntil(() => stop.Enabled, 10000));
