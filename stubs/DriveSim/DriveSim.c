@@ -286,10 +286,16 @@ static void ScopeRun(Scope *sc, double now)
  * (Pn801) as the positive (Pn1543) / negative (Pn1545) limit; both leave position debug. */
 static double theRunSince[2];
 
+/* Whether a write of count bytes from word addr covered word pn. */
+static int Written(unsigned addr, unsigned count, unsigned pn)
+{
+    return addr <= pn && pn < addr + (count + 1) / 2;
+}
+
 static void RunControl(int axis, unsigned addr, unsigned count)
 {
     unsigned base = theScopes[axis].base, cmd = theMem[base + 1500];
-#define WRITTEN(pn) (addr <= base + (pn) && base + (pn) < addr + (count + 1) / 2)
+#define WRITTEN(pn) Written(addr, count, base + (pn))
     if (WRITTEN(1500) && (cmd == 13 || cmd == 14 || cmd == 15))
     {
         theMem[base + 1539] = 0;
@@ -336,7 +342,7 @@ static uint16_t theCamBlocks[16][CAM_WORDS];
 static void CamBlockControl(unsigned addr, unsigned count)
 {
     unsigned block = theMem[900] & 15, cmd = theMem[901];
-    if (!(addr <= 901 && 901 < addr + (count + 1) / 2) || cmd == 0) return;
+    if (!Written(addr, count, 901) || cmd == 0) return;
     if (cmd == 1) memcpy(theCamBlocks[block], &theMem[CAM_TABLE], sizeof theCamBlocks[0]);
     if (cmd == 2) memcpy(&theMem[CAM_TABLE], theCamBlocks[block], sizeof theCamBlocks[0]);
     if (cmd == 3) memset(theCamBlocks[block], 0, sizeof theCamBlocks[0]);
@@ -354,7 +360,7 @@ static void CamBlockControl(unsigned addr, unsigned count)
 static void CommandControl(int axis, unsigned addr, unsigned count)
 {
     uint16_t *pn = &theMem[theScopes[axis].base];
-#define WRITTEN(p) (addr <= theScopes[axis].base + (p) && theScopes[axis].base + (p) < addr + (count + 1) / 2)
+#define WRITTEN(p) Written(addr, count, theScopes[axis].base + (p))
     if (WRITTEN(1521))
     {
         if (pn[1521] & 1) pn[1046] |= 2;
@@ -483,15 +489,15 @@ static void Request(const uint8_t *body, int size, const uint8_t *sumDigits)
     for (i = 0; i < theAxes; i++)
     {
         unsigned ctrl = theScopes[i].base + 1417;
-        if ((unsigned)addr <= ctrl && ctrl * 2 < (unsigned)(addr * 2 + count)) ScopeControl(&theScopes[i], theMem[ctrl]);
+        if (Written((unsigned)addr, (unsigned)count, ctrl)) ScopeControl(&theScopes[i], theMem[ctrl]);
         RunControl(i, (unsigned)addr, (unsigned)count);
         CommandControl(i, (unsigned)addr, (unsigned)count);
         /* a command word in Pn1514 (motor data save / confirm) is reported done by its echo in Pn1518 */
         ctrl = theScopes[i].base + 1514;
-        if ((unsigned)addr <= ctrl && ctrl * 2 < (unsigned)(addr * 2 + count)) theMem[ctrl + 4] = theMem[ctrl];
+        if (Written((unsigned)addr, (unsigned)count, ctrl)) theMem[ctrl + 4] = theMem[ctrl];
         /* pole detection (Pn1500 = 8) ends at once: done in Pn1047 = 0 and Pn1550 = 6, Pn1500 idle */
         ctrl = theScopes[i].base + 1500;
-        if ((unsigned)addr <= ctrl && ctrl * 2 < (unsigned)(addr * 2 + count) && theMem[ctrl] == 8)
+        if (Written((unsigned)addr, (unsigned)count, ctrl) && theMem[ctrl] == 8)
         {
             theMem[ctrl - 1500 + 1047] = 0;
             theMem[ctrl - 1500 + 1550] = 6;
