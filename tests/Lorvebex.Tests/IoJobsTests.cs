@@ -108,54 +108,6 @@ namespace Lorvebex.Tests
             Assert.True(H.PumpUntil(() => done, 10000));
         }
 
-        /// <summary>
-        /// Runs the handler while a timer works each modal window it opens with the next step, after
-        /// the tick returns (a step may open the next window); a window left open is cancelled.
-        /// </summary>
-        static void Modal(Action run, params Action<Form>[] steps)
-        {
-            int next = 0;
-            var watch = Stopwatch.StartNew();
-            var timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += (s, e) =>
-            {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (top != null && top.Tag == null && next < steps.Length)
-                {
-                    top.Tag = "worked";
-                    watch.Restart();
-                    Action<Form> step = steps[next++];
-                    top.BeginInvoke(new MethodInvoker(() => step(top)));
-                }
-                else if (top != null && watch.ElapsedMilliseconds > 10000)
-                {
-                    top.DialogResult = DialogResult.Cancel;
-                }
-            };
-            timer.Start();
-            try
-            {
-                run();
-                H.Pump(200);
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            Assert.Equal(steps.Length, next);
-        }
-
-        /// <summary>Answers Mono's file dialog with the path.</summary>
-        static Action<Form> FileName(string path)
-        {
-            return f =>
-            {
-                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
-                ((Button)f.AcceptButton).PerformClick();
-            };
-        }
-
         /// <summary>Picks the function in the DI port's P column as the grid's drop-down does.</summary>
         static void ChooseDiPFunc(PortConfigFormX form, string port, string func)
         {
@@ -211,26 +163,26 @@ namespace Lorvebex.Tests
                 Assert.True(H.PumpUntil(() => Idle(form, "theReadWorker") && Code(data, 612) == 3, 10000));
 
                 string file = Path.Combine(dir, "io.port");
-                Modal(() => Click(form, "button_Export_Click"), FileName(file));
+                H.Modal(() => Click(form, "button_Export_Click"), H.FileName(file));
                 Assert.True(File.Exists(file), Status(form));
 
                 data.SetPortFuncCode(612, BitConverter.GetBytes((ushort)1));
-                Modal(() => Click(form, "button_Import_Click"), FileName(file), f => Click(f, "button_ContinueToImport_Click"));
+                H.Modal(() => Click(form, "button_Import_Click"), H.FileName(file), f => Click(f, "button_ContinueToImport_Click"));
                 Assert.Equal(3, Code(data, 612));
 
                 // another extension, or a .port file that is not one, is refused and changes nothing
                 data.SetPortFuncCode(612, BitConverter.GetBytes((ushort)1));
                 string other = Path.Combine(dir, "other.txt");
                 File.WriteAllText(other, "not a port file");
-                Modal(() => Click(form, "button_Import_Click"), FileName(other));
+                H.Modal(() => Click(form, "button_Import_Click"), H.FileName(other));
                 Assert.StartsWith(Text("UnsupportedFile"), Status(form));
                 File.Move(other, Path.Combine(dir, "other.port"));
-                Modal(() => Click(form, "button_Import_Click"), FileName(Path.Combine(dir, "other.port")));
+                H.Modal(() => Click(form, "button_Import_Click"), H.FileName(Path.Combine(dir, "other.port")));
                 Assert.StartsWith(Text("PortCfg_ImportConfigFail"), Status(form));
                 Assert.Equal(1, Code(data, 612));
 
                 // to the parameter editor: its current value, and MainForm opens it on that page
-                Modal(() => Click(form, "button_SyncToParamEditor_Click"), f =>
+                H.Modal(() => Click(form, "button_SyncToParamEditor_Click"), f =>
                 {
                     Click(f, "button_SyncToParamEditor_Click");
                     Click(f, "button_Exit_Click");
@@ -414,7 +366,7 @@ namespace Lorvebex.Tests
                 Assert.Equal(Text(form, "OD_ODListIsNotExistParam"), Status(form));
 
                 string badIndex = null;
-                Modal(() => Click(form, "button_AddItem_Click"), f =>
+                H.Modal(() => Click(form, "button_AddItem_Click"), f =>
                 {
                     ((TextBox)H.Get(f, "textBox_Index")).Text = "zz";
                     ((TextBox)H.Get(f, "textBox_SubIndex")).Text = "0";
@@ -489,15 +441,15 @@ namespace Lorvebex.Tests
                 Assert.True(H.PumpUntil(() => Idle(form, "theMonitorWorker"), 10000));
 
                 string file = Path.Combine(dir, "table.emc");
-                Modal(() => Click(form, "button_Export_Click"), FileName(file));
+                H.Modal(() => Click(form, "button_Export_Click"), H.FileName(file));
                 Assert.True(File.Exists(file), Status(form));
                 table.GetIns(0).TargetPosition = 5;
-                Modal(() => Click(form, "button_Import_Click"), FileName(file));
+                H.Modal(() => Click(form, "button_Import_Click"), H.FileName(file));
                 Assert.Equal(1000, table.GetIns(0).TargetPosition);
 
                 // another kind of file is refused
                 File.WriteAllText(Path.Combine(dir, "other.txt"), "x");
-                Modal(() => Click(form, "button_Import_Click"), FileName(Path.Combine(dir, "other.txt")));
+                H.Modal(() => Click(form, "button_Import_Click"), H.FileName(Path.Combine(dir, "other.txt")));
                 Assert.StartsWith(Text("UnsupportedFile"), Status(form));
             });
         }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -161,6 +162,54 @@ namespace Lorvebex.Tests
             PumpUntil(() => form.IsDisposed || !form.Visible, 10000);
             timer.Dispose();
             DeviceComm.DriveCommService.StopAllCommServer();
+        }
+
+        /// <summary>
+        /// Runs the handler while a timer works each modal window it opens with the next step, after
+        /// the tick returns (a step may open the next window); a window left open is cancelled.
+        /// </summary>
+        public static void Modal(Action run, params Action<Form>[] steps)
+        {
+            int next = 0;
+            var watch = Stopwatch.StartNew();
+            var timer = new System.Windows.Forms.Timer();
+            timer.Interval = 100;
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (top != null && top.Tag == null && next < steps.Length)
+                {
+                    top.Tag = "worked";
+                    watch.Restart();
+                    Action<Form> step = steps[next++];
+                    top.BeginInvoke(new MethodInvoker(() => step(top)));
+                }
+                else if (top != null && watch.ElapsedMilliseconds > 10000)
+                {
+                    top.DialogResult = DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            try
+            {
+                run();
+                Pump(200);
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            Assert.Equal(steps.Length, next);
+        }
+
+        /// <summary>Answers Mono's file dialog with the path.</summary>
+        public static Action<Form> FileName(string path)
+        {
+            return f =>
+            {
+                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+                ((Button)f.AcceptButton).PerformClick();
+            };
         }
     }
 }

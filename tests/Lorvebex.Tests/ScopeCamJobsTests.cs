@@ -19,45 +19,6 @@ namespace Lorvebex.Tests
             return ((string[])H.Call(mgr, "GetFormNames")).Select(n => H.Call(mgr, "GetForm", n) as T).FirstOrDefault(f => f != null);
         }
 
-        /// <summary>Runs the action while a timer answers the modal windows it opens, one step each.</summary>
-        static void Modal(Action run, params Action<Form>[] steps)
-        {
-            int next = 0;
-            var timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += (s, e) =>
-            {
-                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (top != null && top.Tag == null && next < steps.Length)
-                {
-                    top.Tag = "answered";
-                    Action<Form> step = steps[next++];
-                    top.BeginInvoke(new MethodInvoker(() => step(top)));
-                }
-            };
-            timer.Start();
-            try
-            {
-                run();
-                H.Pump(200);
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            Assert.Equal(steps.Length, next);
-        }
-
-        /// <summary>Answers Mono's file dialog with the path.</summary>
-        static Action<Form> FileName(string path)
-        {
-            return f =>
-            {
-                f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
-                ((Button)f.AcceptButton).PerformClick();
-            };
-        }
-
         static void Commit(Form form, string combo, int index, string handler)
         {
             ((ComboBox)H.Get(form, combo)).SelectedIndex = index;
@@ -118,9 +79,9 @@ namespace Lorvebex.Tests
                 Assert.Equal(atTrigger, TriggerValue(data));
 
                 string file = Path.Combine(TestDirs.NewTemp(), "capture.csv");
-                Modal(() => H.Call(scope, "ExportAll"), FileName(file));
+                H.Modal(() => H.Call(scope, "ExportAll"), H.FileName(file));
                 H.Call(scope, "graphPane_ClearAllCurves");
-                Modal(() => H.Call(scope, "ImportAll"), FileName(file));
+                H.Modal(() => H.Call(scope, "ImportAll"), H.FileName(file));
                 Assert.Equal(Color.DarkGreen, (Color)H.Get(H.Get(scope, "theProgressBar"), "infoBackColor"));
                 Assert.Equal(atTrigger, TriggerValue(data), 3);
             }
@@ -150,7 +111,7 @@ namespace Lorvebex.Tests
                 var data = (DriveOscilloscope.DataX.DriveOscData)H.Get(scope, "theOscData_Active");
                 H.Pump(1000);
                 string refused = null;
-                Modal(() => H.Call(scope, "Button_AddDataSource_Click", null, EventArgs.Empty), list =>
+                H.Modal(() => H.Call(scope, "Button_AddDataSource_Click", null, EventArgs.Empty), list =>
                 {
                     ((CheckBox)H.Get(list, "checkBox_SetCh")).Checked = true;
                     ((TextBox)H.Get(list, "textBox_SubIndex")).Text = "0";
@@ -177,10 +138,10 @@ namespace Lorvebex.Tests
                 var samples = data.OscSampleData;
                 int atTrigger = samples.GetActiveGroup().GetChData(0).SamplePoints[samples.TrigerPtIndex].I32Value;
                 string file = Path.Combine(TestDirs.NewTemp(), "capture.csv");
-                Modal(() => H.Call(scope, "ExportAll"), FileName(file));
+                H.Modal(() => H.Call(scope, "ExportAll"), H.FileName(file));
                 H.Call(scope, "graphPane_ClearAllCurves");
                 samples.Clear();
-                Modal(() => H.Call(scope, "ImportAll"), FileName(file));
+                H.Modal(() => H.Call(scope, "ImportAll"), H.FileName(file));
                 Assert.Equal(Color.DarkGreen, (Color)H.Get(H.Get(scope, "theProgressBar"), "infoBackColor"));
                 Assert.Equal(atTrigger, samples.GetActiveGroup().GetChData(0).SamplePoints[samples.TrigerPtIndex].I32Value);
 
@@ -201,7 +162,7 @@ namespace Lorvebex.Tests
         {
             var prgs = (Control)H.Get(cam, "prgsBar");
             prgs.Text = "";
-            Modal(() => H.Call(cam, handler, null, EventArgs.Empty), dlg => ((Button)H.Get(dlg, "btnStart")).PerformClick());
+            H.Modal(() => H.Call(cam, handler, null, EventArgs.Empty), dlg => ((Button)H.Get(dlg, "btnStart")).PerformClick());
             Assert.True(H.PumpUntil(() => ((Control)H.Get(cam, "barTools")).Enabled && prgs.Text != "", 30000));
             return prgs.Text;
         }
@@ -273,7 +234,7 @@ namespace Lorvebex.Tests
                 EditSettingPoint(pane, 1, 2, ServoLib.UI.ECam.ECamText.ECamTypeItemText(8));
                 EditSettingPoint(pane, 3, 2, ServoLib.UI.ECam.ECamText.ECamTypeItemText(4));
                 var data = ((ServoLib.UI.ECam.ECamController)H.Get(cam, "eCamController")).GetECamData(0);
-                Modal(() => EditSettingPoint(pane, 2, 0, "50"), box => box.DialogResult = DialogResult.OK);
+                H.Modal(() => EditSettingPoint(pane, 2, 0, "50"), box => box.DialogResult = DialogResult.OK);
                 Assert.Equal(269.99, data.X[2], 2);
 
                 double[] designed = (double[])data.GetIY_S().Clone();
@@ -323,25 +284,25 @@ namespace Lorvebex.Tests
                 Assert.Equal(20, syncSlope(), 1);
                 sync.Text = "fast";
                 string refused = null;
-                Modal(() => H.Call(settings, "buttonRefreshECamTable_Click", null, EventArgs.Empty), box => { refused = Message(box); box.DialogResult = DialogResult.OK; });
+                H.Modal(() => H.Call(settings, "buttonRefreshECamTable_Click", null, EventArgs.Empty), box => { refused = Message(box); box.DialogResult = DialogResult.OK; });
                 Assert.Contains((string)H.Call(cam, "GetECamMessage", "ECam_SyncVelocitySetError"), refused);
                 Assert.Equal(20, syncSlope(), 1);
                 settings.Close();
 
                 string dir = TestDirs.NewTemp();
                 double[] table = (double[])data.GetIY_S().Clone();
-                Modal(() => H.Call(cam, "buttonItem_ExportECamTable_Click", null, EventArgs.Empty), CamFile(Path.Combine(dir, "camA.csv")), box => box.DialogResult = DialogResult.OK);
+                H.Modal(() => H.Call(cam, "buttonItem_ExportECamTable_Click", null, EventArgs.Empty), CamFile(Path.Combine(dir, "camA.csv")), box => box.DialogResult = DialogResult.OK);
                 string[] lines = File.ReadAllLines(Path.Combine(dir, "camA.csv"));
                 Assert.Equal(8192, lines.Length);
                 Assert.Equal(((int)Math.Round(table[4000])).ToString(), lines[4000]);
 
                 File.WriteAllLines(Path.Combine(dir, "short.csv"), lines.Take(100));
-                Modal(() => H.Call(cam, "buttonItem_ImportECamTable_Click", null, EventArgs.Empty), CamFile(Path.Combine(dir, "short.csv")), box => { refused = Message(box); box.DialogResult = DialogResult.OK; });
+                H.Modal(() => H.Call(cam, "buttonItem_ImportECamTable_Click", null, EventArgs.Empty), CamFile(Path.Combine(dir, "short.csv")), box => { refused = Message(box); box.DialogResult = DialogResult.OK; });
                 Assert.Contains((string)H.Call(cam, "GetCommonString", "ECam_ImportErrorA"), refused);
                 Assert.Equal(table[4000], data.GetIY_S()[4000]);
 
                 File.WriteAllLines(Path.Combine(dir, "ramp.csv"), Enumerable.Range(0, 8192).Select(i => i.ToString()));
-                Modal(() => H.Call(cam, "buttonItem_ImportECamTable_Click", null, EventArgs.Empty), CamFile(Path.Combine(dir, "ramp.csv")), box => box.DialogResult = DialogResult.OK);
+                H.Modal(() => H.Call(cam, "buttonItem_ImportECamTable_Click", null, EventArgs.Empty), CamFile(Path.Combine(dir, "ramp.csv")), box => box.DialogResult = DialogResult.OK);
                 Assert.Equal(4000, data.GetIY_S()[4000]);
             }
             finally
@@ -379,22 +340,22 @@ namespace Lorvebex.Tests
                 object pane = CamMode(cam, ServoLib.Data.ECamModel.ECamGenerateType.Sections);
                 EditSettingPoint(pane, 1, 1, "1000");
                 string dir = TestDirs.NewTemp();
-                Modal(() => H.Call(cam, "buttonItem_Export_Click", null, EventArgs.Empty), CamFile(Path.Combine(dir, "set.ecm")), box => box.DialogResult = DialogResult.OK);
+                H.Modal(() => H.Call(cam, "buttonItem_Export_Click", null, EventArgs.Empty), CamFile(Path.Combine(dir, "set.ecm")), box => box.DialogResult = DialogResult.OK);
                 pane = CamMode(cam, ServoLib.Data.ECamModel.ECamGenerateType.Monolithic);
                 EditSettingPoint(pane, 1, 1, "300");
                 var data = ((ServoLib.UI.ECam.ECamController)H.Get(cam, "eCamController")).GetECamData(0);
-                Modal(() => H.Call(cam, "buttonItem_Import_Click", null, EventArgs.Empty), CamFile(Path.Combine(dir, "set.ecm")), box => box.DialogResult = DialogResult.OK);
+                H.Modal(() => H.Call(cam, "buttonItem_Import_Click", null, EventArgs.Empty), CamFile(Path.Combine(dir, "set.ecm")), box => box.DialogResult = DialogResult.OK);
                 data = ((ServoLib.UI.ECam.ECamController)H.Get(cam, "eCamController")).GetECamData(0);
                 Assert.Equal(ServoLib.Data.ECamModel.ECamGenerateType.Sections, data.GenerateType);
                 Assert.Equal(1000, data.Y[1]);
 
                 File.WriteAllText(Path.Combine(dir, "not.ecm"), "no cam set");
                 string refused = null;
-                Modal(() => H.Call(cam, "buttonItem_Import_Click", null, EventArgs.Empty), CamFile(Path.Combine(dir, "not.ecm")), box => { refused = Message(box); box.DialogResult = DialogResult.OK; });
+                H.Modal(() => H.Call(cam, "buttonItem_Import_Click", null, EventArgs.Empty), CamFile(Path.Combine(dir, "not.ecm")), box => { refused = Message(box); box.DialogResult = DialogResult.OK; });
                 Assert.StartsWith((string)H.Call(cam, "GetCommonString", "ImportFail"), refused);
 
                 bool keptOpen = false;
-                Modal(() => H.Call(cam, "buttonItem_FormatCamBlock_Click", null, EventArgs.Empty), dlg =>
+                H.Modal(() => H.Call(cam, "buttonItem_FormatCamBlock_Click", null, EventArgs.Empty), dlg =>
                 {
                     ((RadioButton)H.Get(dlg, "rbCamBlock")).Checked = true;
                     ((ComboBox)H.Get(dlg, "cbTargetCamBlock")).SelectedIndex = -1;
@@ -426,7 +387,7 @@ namespace Lorvebex.Tests
             {
                 mf = H.Start("GSD700_ECAT", H.NewPort());
                 string saved = null;
-                Modal(() => H.Call(mf, "buttonItem_Option_Click", null, EventArgs.Empty), dlg =>
+                H.Modal(() => H.Call(mf, "buttonItem_Option_Click", null, EventArgs.Empty), dlg =>
                 {
                     ((ComboBox)H.Get(dlg, "comboBox_Language")).SelectedItem = "English";
                     ((Button)H.Get(dlg, "button_OK")).PerformClick();
@@ -437,7 +398,7 @@ namespace Lorvebex.Tests
 
                 File.WriteAllText(cfg, File.ReadAllText(cfg).Replace("en-us", "xx-yy"));
                 object shown = null;
-                Modal(() => H.Call(mf, "buttonItem_Option_Click", null, EventArgs.Empty), dlg =>
+                H.Modal(() => H.Call(mf, "buttonItem_Option_Click", null, EventArgs.Empty), dlg =>
                 {
                     shown = ((ComboBox)H.Get(dlg, "comboBox_Language")).SelectedItem;
                     dlg.DialogResult = DialogResult.Cancel;
@@ -476,7 +437,7 @@ namespace Lorvebex.Tests
 
                 string name = null, version = null;
                 bool image = false;
-                Modal(() => H.Call(mf, "buttonItemAbout_Click", null, EventArgs.Empty), about =>
+                H.Modal(() => H.Call(mf, "buttonItemAbout_Click", null, EventArgs.Empty), about =>
                 {
                     name = ((Control)H.Get(about, "labelName")).Text;
                     version = ((Control)H.Get(about, "labelVersion")).Text;
