@@ -58,6 +58,10 @@ namespace Lorvebex.Tests
             string file = Path.Combine(TestDirs.NewTemp(), "p.sproj");
             DriveProject saved = CreateProject(internalModel, "p");
             BitConverter.GetBytes((ushort)123).CopyTo(saved.DataMgr.PEditorData.GetParamData(200).ParamValue, 0);
+            // a pending setting value (as an editor cell keeps it) beside parameters that have none
+            ParamData setting = saved.DataMgr.PEditorData.GetParamData(201);
+            BitConverter.GetBytes((ushort)4321).CopyTo(setting.SettingValue, 0);
+            setting.SettingValueValid = ParamData.IsValid;
             saved.DataMgr.CommSetInfo.DeviceSn = 7;
             DriveProjectFileHelper.SaveProjectFileData(file, saved);
 
@@ -69,6 +73,11 @@ namespace Lorvebex.Tests
             DriveProjectFileHelper.LoadProjectFileData(file, opened);
 
             Assert.Equal(123, BitConverter.ToUInt16(opened.DataMgr.PEditorData.GetParamData(200).ParamValue, 0));
+            ParamData openedSetting = opened.DataMgr.PEditorData.GetParamData(201);
+            Assert.Equal(4321, BitConverter.ToUInt16(openedSetting.SettingValue, 0));
+            Assert.Equal(ParamData.IsValid, openedSetting.SettingValueValid);
+            Assert.Equal(40, BitConverter.ToUInt16(openedSetting.ParamValue, 0));
+            Assert.Equal(ParamData.IsInvalid, opened.DataMgr.PEditorData.GetParamData(200).SettingValueValid);
             Assert.Equal(7u, opened.DataMgr.CommSetInfo.DeviceSn);
         }
 

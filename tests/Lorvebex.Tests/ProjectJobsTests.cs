@@ -142,12 +142,19 @@ namespace Lorvebex.Tests
         }
 
         // File > New, offline: a bad name is refused in the dialog; a good one replaces the
-        // unsaved default project (answered No) with the chosen model, saved right away.
+        // unsaved default project (answered No) with the chosen model, saved right away, and the
+        // window docked for the old project closes with it.
         [Fact]
         public void NewProject_Offline_CreatesTheChosenModelAndSavesIt()
         {
             Run("GSD700_ECAT", (form, dir) =>
             {
+                object pages = Get(form, "theClientFormMgr");
+                Handler(form, "buttonItemParamEditor_Click");
+                Form editor = (Form)ProgramHarness.Call(pages, "GetForm", ((string[])ProgramHarness.Call(pages, "GetFormNames")).Single());
+                // a close that never ends is ended from outside, so that the test fails instead of hanging
+                bool hung = false;
+                var watchdog = new System.Threading.Timer(_ => { hung = true; editor.Dispose(); }, null, 30000, System.Threading.Timeout.Infinite);
                 Dialogs(() => Handler(form, "buttonItemNew_Click"),
                     On<CreateProjectForm>(f =>
                     {
@@ -169,7 +176,11 @@ namespace Lorvebex.Tests
                         Click(f, "button_Create");
                     }, f => Ctl(f, "label_Note").Text.Length > 0),
                     Box(DialogResult.No, "WhetherSaveProject"));
+                watchdog.Dispose();
 
+                Assert.False(hung);
+                Assert.True(editor.IsDisposed);
+                Assert.Empty((string[])ProgramHarness.Call(pages, "GetFormNames"));
                 Assert.Equal("GSD300_ECAM", Project(form).DrvInfo.InternalModel);
                 Assert.True(HasNode(form, "ECam"));
                 Assert.Equal(Path.Combine(dir, "axis.sproj"), Project(form).FileMgr.ProjectFileName);
@@ -211,6 +222,7 @@ namespace Lorvebex.Tests
                         Box(DialogResult.No, "WhetherSaveProject"));
 
                     Assert.Equal("GSD620_CAN", Project(form).DrvInfo.InternalModel);
+                    Assert.StartsWith("GSD620-CAN_", Project(form).Property.Text);
                     Assert.True(HasNode(form, "ScopeDebug"));
                     Assert.Equal(simPort, Project(form).DataMgr.CommSetInfo.GetSerialCommSettings().PortName);
                 });

@@ -228,12 +228,11 @@ namespace ServoLib.File
 
             paramData.Valid = paramItemData[index++];
             paramData.ParamValueValid = paramItemData[index++];
-            paramData.SettingValueValid = paramData.ParamValueValid;
-            index++;
+            paramData.SettingValueValid = paramItemData[index++];
 
             Array.Copy(paramItemData, index, paramData.ParamValue, 0, paramData.Length);
-            Array.Copy(paramItemData, index, paramData.SettingValue, 0, paramData.Length);
             index += sizeof(uint);
+            Array.Copy(paramItemData, index, paramData.SettingValue, 0, paramData.Length);
             index += sizeof(uint);
 
             index += 16;

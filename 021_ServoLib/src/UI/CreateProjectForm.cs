@@ -18,7 +18,8 @@ namespace ServoLib.UI
     /// New project dialog. Offline: pick a model of the drive info. Online: test the link set in
     /// the settings pane (CommTestWorker); the drive that answers is offered in
     /// SelectOnlineDeviceForm. Either way the owner builds the project on CreateProjectOffline /
-    /// CreateProjectOnline from GetOfflineSetup / GetOnlineSetup and GetOnlineDriveInfoManager.
+    /// CreateProjectOnline, raised when the dialog has closed, from GetOfflineSetup /
+    /// GetOnlineSetup and GetOnlineDriveInfoManager.
     /// </summary>
     public partial class CreateProjectForm : Form
     {
@@ -31,6 +32,8 @@ namespace ServoLib.UI
         private List<string> theSeriesItems = new List<string>();
         private List<DriveInfo> theModelItems = new List<DriveInfo>();
         private DriveInfo theSelectedDrvInfo = null;
+        private string theDefaultProjectName = "";
+        private EventHandler<EventArgs> theCreateProject = null;
 
         private UcOnlinePane ucOnlinePane = new UcOnlinePane();
         private CommSettings theOnlineSettings = new CommSettings();
@@ -68,6 +71,20 @@ namespace ServoLib.UI
         {
             get { return this.filePath; }
             set { this.filePath = value; }
+        }
+
+        /// <summary>
+        /// The owner builds the project only once the dialog has closed: closing the old project
+        /// closes the owner's docked windows, and Mono ignores a close while a modal dialog is up.
+        /// </summary>
+        public new DialogResult ShowDialog(IWin32Window owner)
+        {
+            DialogResult result = base.ShowDialog(owner);
+            if (this.theCreateProject != null)
+            {
+                this.theCreateProject(this, new EventArgs());
+            }
+            return result;
         }
 
         public OnlineDriveInfoManager GetOnlineDriveInfoManager()
@@ -200,7 +217,19 @@ namespace ServoLib.UI
             this.label_Description.Text = GetUiText("CreateProj_ProductSeries") + " " + this.theSelectedDrvInfo.Series + "\n"
                 + GetUiText("CreateProj_BusType") + " " + this.theSelectedDrvInfo.BusType + "\n"
                 + GetUiText("CreateProj_FirmwareVersion") + " " + this.theSelectedDrvInfo.FirmwareVersion;
-            this.textBox_ProjectName.Text = this.theSelectedDrvInfo.VisibleModel + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
+            this.SetDefaultProjectName(this.theSelectedDrvInfo);
+        }
+
+        /// <summary>
+        /// The project is named after the chosen or found model unless the user has typed a name.
+        /// </summary>
+        private void SetDefaultProjectName(DriveInfo drvInfo)
+        {
+            if (this.textBox_ProjectName.Text == this.theDefaultProjectName)
+            {
+                this.theDefaultProjectName = drvInfo.VisibleModel + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
+                this.textBox_ProjectName.Text = this.theDefaultProjectName;
+            }
         }
 
         #endregion
@@ -374,10 +403,8 @@ namespace ServoLib.UI
                 return;
             }
 
-            if (this.CreateProjectOnline != null)
-            {
-                this.CreateProjectOnline(this, new EventArgs());
-            }
+            this.SetDefaultProjectName(this.theScanData.DriveInfoRead);
+            this.theCreateProject = this.CreateProjectOnline;
             this.DialogResult = DialogResult.OK;
         }
 
@@ -461,10 +488,7 @@ namespace ServoLib.UI
                 return;
             }
 
-            if (this.CreateProjectOffline != null)
-            {
-                this.CreateProjectOffline(this, new EventArgs());
-            }
+            this.theCreateProject = this.CreateProjectOffline;
             this.DialogResult = DialogResult.OK;
         }
 
