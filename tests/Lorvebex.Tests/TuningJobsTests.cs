@@ -202,9 +202,10 @@ namespace Lorvebex.Tests
         }
 
         // Firmware below 700 opens the first identification form: a distance out of range is
-        // refused; a good move is written to the drive and runs until the drive's step 4.
+        // refused; a good move is written to the drive and runs until the drive's step 4; Stop
+        // during a run ends it on the drive (Pn1544 = 1) before its end.
         [Fact]
-        public void InertiaIdentification_RunsToTheDrivesEndStep()
+        public void InertiaIdentification_RunsToTheDrivesEndStepOrStops()
         {
             Run("GSD600_CAN", "1046=2 226=300", form =>
             {
@@ -226,13 +227,21 @@ namespace Lorvebex.Tests
                 // ramp 100 ms, constant speed 140 ms at 500 rpm; the drive is idle again
                 Assert.Equal(new ushort[] { 100, 140, 500 }, ReadPn(1531, 3));
                 Assert.Equal(0, ReadPn(1500, 1)[0]);
+
+                Click(page, "theRunPane.button_Run");
+                Assert.True(ProgramHarness.PumpUntil(() => ReadPn(1539, 1)[0] == 1, 5000));
+                Click(page, "button_Stop");
+                WaitIdle(page, "theStopWorker");
+                Assert.Equal(new ushort[] { 0, 0, 1 }, new[] { ReadPn(1500, 1)[0], ReadPn(1539, 1)[0], ReadPn(1544, 1)[0] });
+                Assert.Equal(Common("Success_WriteStopComm"), Text(page, "theRunPane.label_Message"));
             });
         }
 
         // Firmware 700 opens the AdvanceV2 identification: a move leaving under 30 ms at constant
-        // speed is refused before anything is sent; a good one runs until the drive's step 4.
+        // speed is refused before anything is sent; a good one runs until the drive's step 4;
+        // Stop during a run ends it on the drive (Pn1544 = 1) before its end.
         [Fact]
-        public void InertiaIdentificationV2_RunsToTheDrivesEndStep()
+        public void InertiaIdentificationV2_RunsToTheDrivesEndStepOrStops()
         {
             Run("GSD700_ECAT", "1046=2 226=300", form =>
             {
@@ -253,6 +262,13 @@ namespace Lorvebex.Tests
                 Assert.Equal(Common("InertiaIdentify_Completed"), Text(page, "label_Message"));
                 Assert.Equal("300", Text(page, "textBox_NewInertiaRatio"));
                 Assert.Equal(new ushort[] { 100, 140, 500, 0, 0, 100 }, ReadPn(1531, 6));
+
+                Click(page, "button_Run");
+                Assert.True(ProgramHarness.PumpUntil(() => ReadPn(1539, 1)[0] == 1, 5000));
+                Click(page, "button_Stop");
+                WaitIdle(page, "theStopWorker");
+                Assert.Equal(new ushort[] { 0, 0, 1 }, new[] { ReadPn(1500, 1)[0], ReadPn(1539, 1)[0], ReadPn(1544, 1)[0] });
+                Assert.Equal(Common("Success_WriteStopComm"), Text(page, "label_Message"));
             });
         }
 

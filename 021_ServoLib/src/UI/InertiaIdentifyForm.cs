@@ -36,6 +36,8 @@ namespace ServoLib.UI
         private DriveSonToggleWorker theSonToggleWorker = null;
 
         private bool readOnFirstShow = true;
+        // The run was ended by Stop: its reads break off then, which is no comm error.
+        private bool runStopped = false;
 
         private delegate void AsyncMethod(DrvCommWorkerEventArgs e);
 
@@ -140,29 +142,25 @@ namespace ServoLib.UI
         }
 
         /// <summary>
-        /// A running run worker sends the stop itself; otherwise the stop worker tells the drive
-        /// to end a run that is still going on it.
+        /// The run worker only ends its polling (its stop write is cut off with it); the stop
+        /// worker tells the drive to end the run.
         /// </summary>
         private void Identify_Stop()
         {
-            if (theRunWorker.IsRunning)
-            {
-                theRunWorker.Stop();
-            }
-            else
-            {
-                Start(theStopWorker);
-            }
+            runStopped = theRunWorker.IsRunning;
+            theRunWorker.Stop();
+            Start(theStopWorker);
         }
 
         /// <summary>
-        /// The workers share the data and the comm server, so only one runs at a time.
+        /// The workers share the data and the comm server, so only one runs at a time; the stop
+        /// worker alone starts beside the run worker it ends.
         /// </summary>
         private void Start(DrvCommWorker worker)
         {
             foreach (DrvCommWorker w in Workers())
             {
-                if (w.IsRunning) return;
+                if (w.IsRunning && (w != theRunWorker || worker != theStopWorker)) return;
             }
 
             DrvCommWorkerParam param;
@@ -183,6 +181,7 @@ namespace ServoLib.UI
             param.TheCommServer = DriveCommService.GetActiveCommServer();
             param.DrvInfo = theDrvPrj.DrvInfo;
             param.AxisInfoObject = theAxisInfo;
+            if (worker == theRunWorker) runStopped = false;
             worker.Run(param);
         }
 
@@ -282,6 +281,7 @@ namespace ServoLib.UI
             }
             if (!ok)
             {
+                if (worker == theRunWorker && runStopped) return;
                 string key = "CommError_WriteParam";
                 if (worker == theReadWorker) key = "CommError_ReadParam";
                 else if (worker == theStopWorker) key = "CommError_WriteStopComm";
@@ -293,6 +293,10 @@ namespace ServoLib.UI
                 }
                 theRunPane.Status_ShowErrorMessage(GetCommonString(key));
                 return;
+            }
+            if (worker == theStopWorker)
+            {
+                theRunPane.Status_ShowOKMessage(GetCommonString("Success_WriteStopComm"));
             }
             if (worker == theReadWorker || worker == theWriteSKpWorker)
             {

@@ -33,6 +33,8 @@ namespace ServoLib.UI.AdvanceV2
         private WriteVerticalLoadSwitchWorker theVerticalLoadWorker = null;
 
         private bool readOnFirstShow = true;
+        // The run was ended by Stop: its reads break off then, which is no comm error.
+        private bool runStopped = false;
 
         private delegate void AsyncMethod(DrvCommWorkerEventArgs e);
 
@@ -49,10 +51,11 @@ namespace ServoLib.UI.AdvanceV2
             button_Run.Click += delegate { Run_Start(); };
             button_Stop.Click += delegate
             {
-                // A running run worker sends the stop itself; otherwise the stop worker ends a run
-                // that is still going on the drive.
-                if (theRunWorker.IsRunning) theRunWorker.Stop();
-                else Start(theStopWorker);
+                // The run worker only ends its polling (its stop write is cut off with it); the
+                // stop worker tells the drive to end the run.
+                runStopped = theRunWorker.IsRunning;
+                theRunWorker.Stop();
+                Start(theStopWorker);
             };
             button_WriteVerticalLoad.Click += delegate { Start(theVerticalLoadWorker); };
             button_ReadBack.Click += delegate { Start(theReadWorker); };
@@ -168,13 +171,14 @@ namespace ServoLib.UI.AdvanceV2
         }
 
         /// <summary>
-        /// The workers share the data and the comm server, so only one runs at a time.
+        /// The workers share the data and the comm server, so only one runs at a time; the stop
+        /// worker alone starts beside the run worker it ends.
         /// </summary>
         private void Start(DrvCommWorker worker)
         {
             foreach (DrvCommWorker w in Workers())
             {
-                if (w.IsRunning) return;
+                if (w.IsRunning && (w != theRunWorker || worker != theStopWorker)) return;
             }
 
             InertiaIdWorkerParameter param = new InertiaIdWorkerParameter();
@@ -184,6 +188,7 @@ namespace ServoLib.UI.AdvanceV2
             param.AxisInfoObject = theAxisInfo;
             param.Data = theData;
             param.MotionData = theMotionData;
+            if (worker == theRunWorker) runStopped = false;
             worker.Run(param);
         }
 
@@ -287,7 +292,7 @@ namespace ServoLib.UI.AdvanceV2
                     // The ratio read after the run replaced the run's end message: show it again.
                     if (e.Task.ID == 5) Finished_Update();
                 }
-                else if (!ok)
+                else if (!ok && !runStopped)
                 {
                     ShowErrorMessage(GetCommonString(e.Task.ID == 1 ? "CommError_ReadStatus"
                         : e.Task.ID == 3 ? "CommError_WriteInertiaParam"
@@ -297,6 +302,10 @@ namespace ServoLib.UI.AdvanceV2
             else if (!ok)
             {
                 ShowErrorMessage(GetCommonString(worker == theStopWorker ? "CommError_WriteStopComm" : "CommError_WriteParam"));
+            }
+            else if (worker == theStopWorker)
+            {
+                ShowOKMessage(GetCommonString("Success_WriteStopComm"));
             }
         }
 
