@@ -84,6 +84,30 @@ namespace Lorvebex.Tests
             Assert.True(s600.DrvFeature.IoCfgEnabled && s600.DrvFeature.ParamEditorEnabled);
         }
 
+        // The PST loop wizard and motion debug work on the drive's parameters at the addresses of
+        // their own lists; one the drive info lacks is a box that refuses every value.
+        [Fact]
+        public void Gsd300HoldsWhatItsLoopWizardAndMotionDebugUse()
+        {
+            DriveInfo s300 = LoadShipped().DriveInfoMgr.GetDriveInfo("GSD300_ECAM");
+            var piManager = new ServoLib.Device.ParameterInfoManager(s300.PnInfoMgr);
+
+            var loop = new ServoLib.Data.PSTLoopData();
+            loop.Initialize(piManager);
+            Assert.Equal(ServoLib.Device.PLoopAddress.items.Concat(ServoLib.Device.SLoopAddress.items)
+                .Concat(ServoLib.Device.TLoopAddress.items).Distinct().OrderBy(a => a), loop.GetAddresses().OrderBy(a => a));
+            var mc = new ServoLib.Data.MotionControlData();
+            mc.Initialize(piManager);
+            Assert.Equal(ServoLib.Device.MCAddress.AllParams.OrderBy(a => a), mc.GetPortsAddress().OrderBy(a => a));
+            Assert.Equal(4, mc.GetParamData(ServoLib.Device.MCAddress.CurrentAddress).Length);
+
+            // the ranges the dialogs state: Pn202 1-20000, Pn215 1-50000
+            ushort value = 0;
+            Assert.True(ServoLib.UI.ParamWizard.ParamCheck.UInt16_Check(piManager, "20000", 202, ref value));
+            Assert.True(ServoLib.UI.ParamWizard.ParamCheck.UInt16_Check(piManager, "50000", 215, ref value));
+            Assert.False(ServoLib.UI.ParamWizard.ParamCheck.UInt16_Check(piManager, "0", 215, ref value));
+        }
+
         [Theory]
         [InlineData(200, false)] // a record byte, CRC left as it was
         [InlineData(16, true)]   // the file ID, CRC made to fit
