@@ -212,10 +212,10 @@ namespace Lorvebex.Tests
             });
         }
 
-        /// <summary>The private PortInfo of the monitor pane's DI port.</summary>
-        static object DiPort(DigitalIoMonitorForm form, int i)
+        /// <summary>The private PortInfo of the monitor (or another) pane's DI port.</summary>
+        static object DiPort(Form form, int i, string pane = "theMonitorPane")
         {
-            return ((Array)H.Get(H.Get(form, "theMonitorPane"), "diPortsInfo")).GetValue(i);
+            return ((Array)H.Get(H.Get(form, pane), "diPortsInfo")).GetValue(i);
         }
 
         static T Prop<T>(object o, string name)
@@ -241,8 +241,16 @@ namespace Lorvebex.Tests
                 var debug = Application.OpenForms.OfType<DebugRunForm>().Single();
                 Assert.Equal((int)DebugRunForm.TabPageNameIndex.DIO, ((DevComponents.DotNetBar.SuperTabControl)H.Get(debug, "superTabControl")).SelectedTabIndex);
                 debug.Close();
+            });
+        }
 
+        [Fact]
+        public void DigitalIoSettingChoiceIsWrittenFromTheParameterEditor()
+        {
+            Run("GSD300_ECAM", "610=1 611=2 612=3 624=1", (main, dir) =>
+            {
                 Node(main, "ParameterEditor");
+                var editor = Page<ParamEditorForm>(main);
                 Node(main, "DigitalIoSetting");
                 var setting = Page<DigitalIoSettingForm>(main);
                 var menu = (ContextMenuStrip)H.Get(setting, "theContextMenu_SelectPortFunction");
@@ -253,16 +261,30 @@ namespace Lorvebex.Tests
                 H.Call(setting, "theSettingPane_ActivatePortSetting", port, EventArgs.Empty);
                 menu.Items.Cast<ToolStripItem>().First(i => i.Text == "LSP").PerformClick();
                 menu.Close();
-
-                // the project's current value, shown by the open parameter editor's port group
                 var prj = (ServoLib.Project.DriveProject)H.Get(main, "theDrvPrj");
-                ParamData param = prj.DataMgr.PEditorData.GetParamData(611);
-                Assert.Equal(4, BitConverter.ToUInt16(param.ParamValue, 0));
                 Assert.True(prj.IsDirty());
-                var editor = Page<ParamEditorForm>(main);
-                int row = Array.IndexOf(prj.DataMgr.PEditorData.GetParamGroupData(ParamEditorData.PortParams).GetParamsAddress(), 611u);
+
+                // a pending setting value in the editor, the only one its write-all sends
+                Node(main, "ParameterEditor");
+                ParamEditorData data = prj.DataMgr.PEditorData;
+                int row = Array.IndexOf(data.GetParamGroupData(ParamEditorData.PortParams).GetParamsAddress(), 611u);
                 object view = H.Call(H.Call(H.Get(editor, "paramsView"), "GetGroup", 3), "GetParamView", row);
-                Assert.Equal("4", Prop<string[]>(view, "Items")[2]);
+                Assert.Equal("4", Prop<string[]>(view, "Items")[3]);
+                bool answered = false;
+                H.Modal(() =>
+                {
+                    Click(editor, "buttonItemWriteAllParameters_Click");
+                    Assert.True(H.PumpUntil(() => answered, 20000));
+                }, f => { f.DialogResult = DialogResult.OK; answered = true; });
+                Assert.True(H.PumpUntil(() => BitConverter.ToUInt16(data.GetParamData(611).ParamValue, 0) == 4, 10000));
+                Assert.Equal(new ushort[] { 1, 4, 3 }, H.ReadPn(610, 3));
+                Assert.Equal(1, H.ReadPn(624, 1)[0]);
+
+                // after the editor reads, the window shows the drive's functions when it comes forward
+                Click(editor, "buttonItemReadAllParameters_Click");
+                Assert.True(H.PumpUntil(() => BitConverter.ToUInt16(data.GetParamData(612).ParamValue, 0) == 3, 10000));
+                Node(main, "DigitalIoSetting");
+                Assert.Equal(new[] { "SON", "LSP", "EMG" }, Enumerable.Range(0, 3).Select(i => Prop<string>(DiPort(setting, i, "theSettingPane"), "PFunc")));
 
                 // a port the drive has no parameter for offers nothing
                 menu.Items.Clear();

@@ -9,8 +9,10 @@ namespace ServoLib.UI
     /// <summary>
     /// Engineering-mode DI/DO function setting for drives without the I/O-config feature, on the
     /// project's parameter data (DataMgr.PEditorData) at the classic port addresses: the pane
-    /// shows each port's P, S and T functions; a click on one offers the functions of that mode,
-    /// and a choice becomes the parameter's current value, reported by IoPortFuncSettingUpdated.
+    /// shows each port's P, S and T functions (the pending setting value where there is one, else
+    /// the current value, shown again whenever the window comes forward); a click on one offers
+    /// the functions of that mode, and a choice becomes the parameter's setting value, as an edit
+    /// in the parameter editor does, reported by IoPortFuncSettingUpdated.
     /// </summary>
     public partial class DigitalIoSettingForm : Form
     {
@@ -38,6 +40,15 @@ namespace ServoLib.UI
             InitializeComponent();
 
             theSettingPane.ActivatePortSetting += new EventHandler(theSettingPane_ActivatePortSetting);
+            VisibleChanged += new EventHandler(DigitalIoSettingForm_VisibleChanged);
+        }
+
+        private void DigitalIoSettingForm_VisibleChanged(object sender, EventArgs e)
+        {
+            if (Visible && srvProject != null)
+            {
+                ShowPortFuncs();
+            }
         }
 
         public DriveProject SrvProject
@@ -85,7 +96,8 @@ namespace ServoLib.UI
 
         private ushort FuncCode(uint addr)
         {
-            return BitConverter.ToUInt16(ParamsData.GetParamData(addr).ParamValue, 0);
+            ParamData param = ParamsData.GetParamData(addr);
+            return BitConverter.ToUInt16(param.SettingValueValid == ParamData.IsValid ? param.SettingValue : param.ParamValue, 0);
         }
 
         private string[] PortNames(string prefix, int count)
@@ -182,8 +194,8 @@ namespace ServoLib.UI
         {
             uint[] choice = (uint[])((ToolStripMenuItem)sender).Tag;
             ParamData param = ParamsData.GetParamData(choice[0]);
-            BitConverter.GetBytes((ushort)choice[1]).CopyTo(param.ParamValue, 0);
-            param.ParamValueValid = ParamData.IsValid;
+            BitConverter.GetBytes((ushort)choice[1]).CopyTo(param.SettingValue, 0);
+            param.SettingValueValid = ParamData.IsValid;
 
             ShowPortFuncs();
 

@@ -162,7 +162,7 @@ namespace ServoLib.UI
         // 取出 DIO 數位輸出輸入相關的參數數值
         private void DIOSetting_GetPortsConfigData()
         {
-            Synchronizer.FromPortsData(this.theDrvPrj.DataMgr.PEditorData, this.theDrvPrj.DataMgr.DIoData);
+            Synchronizer.ToPortsData(this.theDrvPrj.DataMgr.PEditorData, this.theDrvPrj.DataMgr.DIoData);
         }
 
         // 數位輸出輸入設定表單的資料被更新時
@@ -175,12 +175,10 @@ namespace ServoLib.UI
             IoDataUpdated_RefreshParamEditorView();
         }
 
-        // 由 PortsData 取得數位輸出輸入設定，然後將資料同步到 driveDataMgr
+        // 表單已把選擇寫成 ParamEditor 的設定值
         private void IoDataUpdated_UpdateParamEditorData()
         {
-            Synchronizer.FromPortsData(this.theDrvPrj.DataMgr.PEditorData, this.theDrvPrj.DataMgr.DIoData);
-
-            // Syncing changes project data, so the project is marked unsaved.
+            // The choice changed project data, so the project is marked unsaved.
             this.SetDirtyFlag();
         }
 
