@@ -6,7 +6,8 @@ namespace ServoLib.Data
 {
     /// <summary>
     /// Copies the data of the tool forms to and from the parameter editor data: the setting value
-    /// of each address the tool data holds.
+    /// of each address the tool data holds. The ports data is not copied: the DI/DO setting window
+    /// works on the parameter editor data itself.
     /// </summary>
     public static class Synchronizer
     {
@@ -17,12 +18,7 @@ namespace ServoLib.Data
 
         public static void FromPortsData(ParamEditorData data, PortConfigData ioData)
         {
-            uint[] items = new uint[ioData.GetPnCnt()];
-            ioData.GetPnItems(items);
-            foreach (uint address in items)
-            {
-                SetSettingValue(data, address, ioData.GetPortFuncCode(address));
-            }
+            return;
         }
 
         public static void ToMCData(ParamEditorData data, MotionControlData mcData)
