@@ -226,7 +226,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void EngineeringIoFormsServeDrivesWithoutTheIoConfigFeature()
         {
-            Run("GSD300_ECAM", "610=1 724=5", (main, dir) =>
+            Run("GSD300_ECAM", "610=1 616=3 724=5", (main, dir) =>
             {
                 Node(main, "DigitalIoMonitor");
                 var monitor = Page<DigitalIoMonitorForm>(main);
@@ -234,7 +234,7 @@ namespace Lorvebex.Tests
                 Assert.True(Prop<bool>(DiPort(monitor, 0), "On"));
                 Assert.False(Prop<bool>(DiPort(monitor, 1), "On"));
                 Assert.Equal("SON", Prop<string>(DiPort(monitor, 0), "Func"));
-                Assert.Equal("", Prop<string>(DiPort(monitor, 6), "Func"));
+                Assert.Equal("EMG", Prop<string>(DiPort(monitor, 6), "Func"));   // virtual DI7
 
                 // DO force opens the debug window on its DIO page
                 Click(monitor, "button_DoForce_Click");
