@@ -77,6 +77,9 @@ namespace Lorvebex
 
                 CloseSplashForm();
 
+                // Without a window manager (Xvfb) Maximized alone leaves the window at its design size.
+                theMainForm.StartPosition = FormStartPosition.Manual;
+                theMainForm.Bounds = Screen.PrimaryScreen.WorkingArea;
                 theMainForm.WindowState = FormWindowState.Maximized;
                 Application.Run(theMainForm);
 

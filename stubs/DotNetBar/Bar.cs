@@ -122,6 +122,8 @@ namespace DevComponents.DotNetBar
                 if (tabStrip != null)
                 {
                     tabStrip.SelectedTab = value;
+                    // selecting the shown tab again lays its content out anew
+                    UpdateDockContent();
                 }
             }
         }
@@ -235,6 +237,16 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        /// <summary>The items are drawn in the bar's font (its own or its form's), not a ToolStrip's default.</summary>
+        protected override void OnFontChanged(EventArgs e)
+        {
+            base.OnFontChanged(e);
+            if (toolStrip != null)
+            {
+                toolStrip.Font = Font;
+            }
+        }
+
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
@@ -317,6 +329,7 @@ namespace DevComponents.DotNetBar
                     toolStrip = MenuBar ? new MenuStrip() : BarType == eBarType.StatusBar ? new StatusStrip() : new ToolStrip();
                     toolStrip.GripStyle = ToolStripGripStyle.Hidden;
                     toolStrip.Dock = DockStyle.Fill;
+                    toolStrip.Font = Font;
                     Controls.Add(toolStrip);
                 }
                 toolStrip.SuspendLayout();
@@ -361,6 +374,7 @@ namespace DevComponents.DotNetBar
                     {
                         // fills the content area even while the caller holds the layout suspended
                         dockItem.Control.Bounds = DisplayRectangle;
+                        dockItem.Control.PerformLayout();
                     }
                 }
             }

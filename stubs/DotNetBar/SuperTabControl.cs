@@ -127,6 +127,13 @@ namespace DevComponents.DotNetBar
             strip.Bounds = HeaderBounds;
         }
 
+        /// <summary>The strip follows the size even while the form holds the layout suspended.</summary>
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            strip.Bounds = HeaderBounds;
+        }
+
         protected override void OnControlAdded(ControlEventArgs e)
         {
             base.OnControlAdded(e);

@@ -144,6 +144,7 @@ namespace DriveOscilloscope.UI.FormsX
             label_Index.Text = GetUiText("OD_IndexHex");
             label_SubIndex.Text = GetUiText("OD_SubIndexHex");
             button_IndexAdd.Text = GetUiText("OD_Add");
+            checkBox_SetCh.Text = GetUiText("OD_AlsoSetChannel");
             label_Message.Text = GetUiText("OD_DoubleClickQuicklyAdd");
         }
 

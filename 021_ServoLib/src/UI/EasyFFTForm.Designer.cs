@@ -437,11 +437,11 @@ namespace ServoLib.UI
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(996, 710);
+            this.Controls.Add(this.label_Message);
+            this.Controls.Add(this.button_Exit);
             this.Controls.Add(this.theAnalyzePane);
             this.Controls.Add(this.groupBox_Filter);
             this.Controls.Add(this.groupBox_Run);
-            this.Controls.Add(this.label_Message);
-            this.Controls.Add(this.button_Exit);
             this.Font = new System.Drawing.Font("微软雅黑", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.Name = "EasyFFTForm";
             this.groupBox_Filter.ResumeLayout(false);

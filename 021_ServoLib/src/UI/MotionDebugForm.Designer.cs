@@ -39,7 +39,7 @@ namespace ServoLib.UI
             // theMotionDebugPane
             // 
             this.theMotionDebugPane.Location = new System.Drawing.Point(8, 8);
-            this.theMotionDebugPane.Size = new System.Drawing.Size(494, 240);
+            this.theMotionDebugPane.Size = new System.Drawing.Size(580, 280);
             this.theMotionDebugPane.TabIndex = 1;
             this.theMotionDebugPane.Name = "theMotionDebugPane";
             // 

@@ -125,7 +125,7 @@ namespace ServoLib.UI
             // MotionDebugPane
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.buttonRE);
             this.Controls.Add(this.buttonRZ);
             this.Controls.Add(this.buttonNJog);
@@ -135,7 +135,7 @@ namespace ServoLib.UI
             this.Name = "MotionDebugPane";
             this.Size = new System.Drawing.Size(494, 240);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.MotionDebugPane_Paint);
-            this.SizeChanged += new System.EventHandler(this.MotionDebugPane_SizeChanged);
+            this.Layout += new System.Windows.Forms.LayoutEventHandler(this.MotionDebugPane_SizeChanged);
             this.ResumeLayout(false);
 
         }

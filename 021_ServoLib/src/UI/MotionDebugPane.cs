@@ -35,7 +35,7 @@ namespace ServoLib.UI
 
             initialized = true;
 
-            // The designer sets Size before it wires SizeChanged, so no SizeChanged call has
+            // The designer sets Size before it wires Layout, so no Layout call has
             // computed the layout yet. This explicit call must come after initialized is set and
             // after InitializeText has set the button texts.
             DrawParams_Update();
@@ -257,7 +257,8 @@ namespace ServoLib.UI
         #region Draw
         private void MotionDebugPane_SizeChanged(object sender, EventArgs e)
         {
-            // SizeChanged can fire before the data, images and texts exist, so the layout is
+            // Wired to Layout, which also comes after a form's scaling has moved the buttons.
+            // Layout can fire before the data, images and texts exist, so the layout is
             // skipped until the constructor has finished.
             if (!initialized) return;
 
