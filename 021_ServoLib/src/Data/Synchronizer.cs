@@ -83,14 +83,14 @@ namespace ServoLib.Data
         /// The setting value where the editor has one, else the parameter value; null for an
         /// address the editor data lacks.
         /// </summary>
-        private static byte[] EditorValue(ParamEditorData data, uint address)
+        internal static byte[] EditorValue(ParamEditorData data, uint address)
         {
             ParamData paramData = data.GetParamData(address);
             if (paramData == null) return null;
             return paramData.SettingValueValid == ParamData.IsValid ? paramData.SettingValue : paramData.ParamValue;
         }
 
-        private static void SetSettingValue(ParamEditorData data, uint address, byte[] value)
+        internal static void SetSettingValue(ParamEditorData data, uint address, byte[] value)
         {
             ParamData paramData = data.GetParamData(address);
             if (paramData == null || value == null) return;

@@ -96,8 +96,7 @@ namespace ServoLib.UI
 
         private ushort FuncCode(uint addr)
         {
-            ParamData param = ParamsData.GetParamData(addr);
-            return BitConverter.ToUInt16(param.SettingValueValid == ParamData.IsValid ? param.SettingValue : param.ParamValue, 0);
+            return BitConverter.ToUInt16(Synchronizer.EditorValue(ParamsData, addr), 0);
         }
 
         private string[] PortNames(string prefix, int count)
@@ -193,9 +192,7 @@ namespace ServoLib.UI
         private void menuItem_PortFunc_Click(object sender, EventArgs e)
         {
             uint[] choice = (uint[])((ToolStripMenuItem)sender).Tag;
-            ParamData param = ParamsData.GetParamData(choice[0]);
-            BitConverter.GetBytes((ushort)choice[1]).CopyTo(param.SettingValue, 0);
-            param.SettingValueValid = ParamData.IsValid;
+            Synchronizer.SetSettingValue(ParamsData, choice[0], BitConverter.GetBytes((ushort)choice[1]));
 
             ShowPortFuncs();
 
