@@ -21,27 +21,6 @@ namespace Lorvebex.Tests
             return ServoLib.Language.LanguageManager.GetCommonString(name);
         }
 
-        static void Run(string model, string presets, Action<MainForm> job)
-        {
-            string port = ProgramHarness.NewPort();
-            Process sim = ProgramHarness.StartDriveSim(model, port, presets);
-            MainForm form = null;
-            try
-            {
-                form = ProgramHarness.Start(model, port);
-                job(form);
-            }
-            finally
-            {
-                if (form != null)
-                {
-                    ProgramHarness.Close(form);
-                }
-                sim.Kill();
-                sim.WaitForExit();
-            }
-        }
-
         static string Item(MainForm form, string item)
         {
             return ((BaseItem)ProgramHarness.Get(form, item)).Text;
@@ -65,24 +44,6 @@ namespace Lorvebex.Tests
         {
             ProgramHarness.Call(form, "toolbarItem_Online_Click", null, EventArgs.Empty);
             Assert.True(ProgramHarness.PumpUntil(() => Item(form, alarmItem).StartsWith("【 AL"), 10000));
-        }
-
-        /// <summary>Writes a word the way the read/write Pn tool does (PnWriteWorker).</summary>
-        static void WritePn(ushort pn, ushort value)
-        {
-            var data = new PnWriteData();
-            data.WritePnAddr = pn;
-            data.WritePnCount = 1;
-            BitConverter.GetBytes(value).CopyTo(data.WriteBuffer, 0);
-            data.WriteSize = 2;
-            var param = new PnWriteWorkerParam();
-            param.TheCommServer = DeviceComm.DriveCommService.GetActiveCommServer();
-            param.Data = data;
-            var worker = new PnWriteWorker();
-            bool done = false;
-            worker.WorkEnd += (s, e) => done = true;
-            worker.Run(param);
-            Assert.True(ProgramHarness.PumpUntil(() => done, 10000));
         }
 
         /// <summary>
@@ -248,15 +209,15 @@ namespace Lorvebex.Tests
         [Fact]
         public void Connect_MonitorShowsTheDriveAndFollowsIt()
         {
-            Run("GSD700_ECAT", "1000=12345 1002=1500 1015=35 1024=1", form =>
+            ProgramHarness.Run("GSD700_ECAT", "1000=12345 1002=1500 1015=35 1024=1", form =>
             {
                 Connect(form);
                 Assert.Equal("【 " + T("Main_SpeedMode") + "，P= 12345 PLS，V= 1500 RPM，T= 35% 】", Item(form, "toolbarItem_DriveInfo"));
                 Assert.Equal("【 AL00 】", Item(form, "toolbarItem_AlarmInfo"));
 
-                WritePn(1015, 40);
-                WritePn(1024, 2);
-                WritePn(1200, 12);
+                ProgramHarness.WritePn(1015, 40);
+                ProgramHarness.WritePn(1024, 2);
+                ProgramHarness.WritePn(1200, 12);
                 Assert.True(ProgramHarness.PumpUntil(() => Item(form, "toolbarItem_AlarmInfo") == "【 AL12 】", 10000));
                 Assert.Equal("【 " + T("Main_TorqueMode") + "，P= 12345 PLS，V= 1500 RPM，T= 40% 】", Item(form, "toolbarItem_DriveInfo"));
 
@@ -299,7 +260,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void ServoOnOff_MonitorShowsTheDrivesState()
         {
-            Run("GSD700_ECAT", "", form =>
+            ProgramHarness.Run("GSD700_ECAT", "", form =>
             {
                 Connect(form);
                 ClickUntil(form, "toolbarItem_DriveSonOn_Click", "toolbarItem_SonInfo", "【SON = ON】");
@@ -310,7 +271,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void ConfirmAlarm_ClearsTheAlarm()
         {
-            Run("GSD700_ECAT", "1200=12", form =>
+            ProgramHarness.Run("GSD700_ECAT", "1200=12", form =>
             {
                 Connect(form);
                 Assert.Equal("【 AL12 】", Item(form, "toolbarItem_AlarmInfo"));
@@ -322,7 +283,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void EmergencyStop_StopsAndResets()
         {
-            Run("GSD700_ECAT", "", form =>
+            ProgramHarness.Run("GSD700_ECAT", "", form =>
             {
                 Connect(form);
                 ClickUntil(form, "toolbarItem_DriveEmg_Click", "toolbarItem_AlarmInfo", "【 AL50 】");
@@ -336,7 +297,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void Lts600_Axis2Controls()
         {
-            Run("LTS600_ECAT", "33968=7", form =>
+            ProgramHarness.Run("LTS600_ECAT", "33968=7", form =>
             {
                 Connect(form, "labelItem_Axis2_AlarmCode");
                 Assert.Equal("【 AL07 】", Item(form, "labelItem_Axis2_AlarmCode"));
@@ -365,7 +326,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void HotReboot_RefusedWhileTurning_ElseRebootsTheDrive()
         {
-            Run("GSD700_ECAT", "1002=1500 1030=1", form =>
+            ProgramHarness.Run("GSD700_ECAT", "1002=1500 1030=1", form =>
             {
                 Connect(form);
                 Assert.StartsWith(T("Main_OnlineRebootNote"), Item(form, "toolbarItem_OperationNote"));
@@ -373,7 +334,7 @@ namespace Lorvebex.Tests
                     Step(f => f is DriveHotRebootForm, f => Click(f, "button_Reboot_Click")),
                     Step(f => Message(f) == T("Error_MotorRunCantReboot"), f =>
                     {
-                        WritePn(1002, 0);
+                        ProgramHarness.WritePn(1002, 0);
                         Click(f, "button_Reboot_Click");
                     }),
                     Step(f => Message(f) == T("DrvReboot_WriteRebootCmdAck"), f => f.Close()));
@@ -397,7 +358,7 @@ namespace Lorvebex.Tests
         public void EncoderReset_ReadsResetsErrorAndTurns()
         {
             // type 5 with 16 turn bits, 131072 per turn, at 5000 after 7 turns
-            Run("GSD700_ECAT", "1605=4101 1607=0 1608=2 1016=5000 1018=7", form =>
+            ProgramHarness.Run("GSD700_ECAT", "1605=4101 1607=0 1608=2 1016=5000 1018=7", form =>
             {
                 var refused = new List<string>();
                 Modal(() => ProgramHarness.Call(form, "menuItem_EncoderReset_Click", null, EventArgs.Empty),
@@ -411,20 +372,20 @@ namespace Lorvebex.Tests
                     Step(f => EncoderIdle(f) && Message(f) == T("EncoderReset_WriteResetCmdOK"), f =>
                     {
                         Assert.Equal("7", Box(f, "textBox_TurnsNumber"));
-                        WritePn(1002, 100);
+                        ProgramHarness.WritePn(1002, 100);
                         Click(f, "button_ResetErrorAndTurns_Click");
                     }),
                     Step(f => EncoderIdle(f) && Message(f) != T("EncoderReset_WriteResetCmdOK"), f =>
                     {
                         refused.Add(Message(f));
-                        WritePn(1002, 0);
-                        WritePn(1605, 1);
+                        ProgramHarness.WritePn(1002, 0);
+                        ProgramHarness.WritePn(1605, 1);
                         Click(f, "button_ResetErrorAndTurns_Click");
                     }),
                     Step(f => EncoderIdle(f) && Message(f) != refused[0], f =>
                     {
                         refused.Add(Message(f));
-                        WritePn(1605, 4101);
+                        ProgramHarness.WritePn(1605, 4101);
                         Click(f, "button_ResetErrorAndTurns_Click");
                     }),
                     Step(f => EncoderIdle(f) && Box(f, "textBox_TurnsNumber") == "0", f => f.Close()));

@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -18,19 +17,7 @@ namespace Lorvebex.Tests
     {
         static void Run(string model, string presets, Action<MainForm, string> job)
         {
-            string port = H.NewPort();
-            Process sim = H.StartDriveSim(model, port, presets);
-            MainForm main = H.Start(model, port);
-            try
-            {
-                job(main, TestDirs.NewTemp());
-            }
-            finally
-            {
-                H.Close(main);
-                sim.Kill();
-                sim.WaitForExit();
-            }
+            H.Run(model, presets, main => job(main, TestDirs.NewTemp()));
         }
 
         /// <summary>Double-click on the project tree node.</summary>
@@ -38,12 +25,6 @@ namespace Lorvebex.Tests
         {
             ((ProjectTree)H.Get(main, "projectTree")).ExecuteNodeDBClickCommand(name);
             H.Pump(100);
-        }
-
-        static T Page<T>(MainForm main) where T : Form
-        {
-            object mgr = H.Get(main, "theClientFormMgr");
-            return ((string[])H.Call(mgr, "GetFormNames")).Select(n => H.Call(mgr, "GetForm", n)).OfType<T>().FirstOrDefault();
         }
 
         static void Click(object form, string handler)
@@ -90,24 +71,6 @@ namespace Lorvebex.Tests
             return BitConverter.ToUInt16(data.GetPortFuncCode(pn), 0);
         }
 
-        /// <summary>Writes a word the way the read/write Pn tool does.</summary>
-        static void WritePn(ushort pn, ushort value)
-        {
-            var data = new PnWriteData();
-            data.WritePnAddr = pn;
-            data.WritePnCount = 1;
-            BitConverter.GetBytes(value).CopyTo(data.WriteBuffer, 0);
-            data.WriteSize = 2;
-            var param = new PnWriteWorkerParam();
-            param.TheCommServer = DeviceComm.DriveCommService.GetActiveCommServer();
-            param.Data = data;
-            var worker = new PnWriteWorker();
-            bool done = false;
-            worker.WorkEnd += (s, e) => done = true;
-            worker.Run(param);
-            Assert.True(H.PumpUntil(() => done, 10000));
-        }
-
         /// <summary>Picks the function in the DI port's P column as the grid's drop-down does.</summary>
         static void ChooseDiPFunc(PortConfigFormX form, string port, string func)
         {
@@ -125,7 +88,7 @@ namespace Lorvebex.Tests
             Run("GSD700_ECAT", "612=3 624=1", (main, dir) =>
             {
                 Node(main, "DigitalIoSetting");
-                var form = Page<PortConfigFormX>(main);
+                var form = H.Page<PortConfigFormX>(main);
                 var data = (PortConfigData)H.Get(form, "thePortsData");
                 Assert.True(H.PumpUntil(() => Idle(form, "theReadWorker") && Code(data, 612) == 3, 10000));
                 Assert.Equal(1, Code(data, 624));
@@ -158,7 +121,7 @@ namespace Lorvebex.Tests
             Run("GSD700_ECAT", "612=3", (main, dir) =>
             {
                 Node(main, "DigitalIoSetting");
-                var form = Page<PortConfigFormX>(main);
+                var form = H.Page<PortConfigFormX>(main);
                 var data = (PortConfigData)H.Get(form, "thePortsData");
                 Assert.True(H.PumpUntil(() => Idle(form, "theReadWorker") && Code(data, 612) == 3, 10000));
 
@@ -189,7 +152,7 @@ namespace Lorvebex.Tests
                 });
                 var prj = (ServoLib.Project.DriveProject)H.Get(main, "theDrvPrj");
                 Assert.Equal(1, BitConverter.ToUInt16(prj.DataMgr.GetAxisData(0).ParamsData.GetParam(612).NowBuffer, 0));
-                Assert.NotNull(Page<ParametersForm>(main));
+                Assert.NotNull(H.Page<ParametersForm>(main));
             });
         }
 
@@ -199,12 +162,12 @@ namespace Lorvebex.Tests
             Run("GSD700_ECAT", "612=3 724=4", (main, dir) =>
             {
                 Node(main, "DigitalIoMonitor");
-                var form = Page<PortMonitorFormX>(main);
+                var form = H.Page<PortMonitorFormX>(main);
                 var grid = (SourceGrid.Grid)H.Get(form, "grid_Port");
                 Assert.True(H.PumpUntil(() => Cell(grid, 1, "DI2", 0) == "ON", 10000));
                 Assert.Equal("OFF", Cell(grid, 1, "DI0", 0));
 
-                WritePn(724, 1);
+                H.WritePn(724, 1);
                 Assert.True(H.PumpUntil(() => Cell(grid, 1, "DI0", 0) == "ON" && Cell(grid, 1, "DI2", 0) == "OFF", 10000));
 
                 Click(form, "button_StopMonitor_Click");
@@ -229,7 +192,7 @@ namespace Lorvebex.Tests
             Run("GSD300_ECAM", "610=1 616=3 724=5", (main, dir) =>
             {
                 Node(main, "DigitalIoMonitor");
-                var monitor = Page<DigitalIoMonitorForm>(main);
+                var monitor = H.Page<DigitalIoMonitorForm>(main);
                 Assert.True(H.PumpUntil(() => Prop<bool>(DiPort(monitor, 2), "On"), 10000));
                 Assert.True(Prop<bool>(DiPort(monitor, 0), "On"));
                 Assert.False(Prop<bool>(DiPort(monitor, 1), "On"));
@@ -250,9 +213,9 @@ namespace Lorvebex.Tests
             Run("GSD300_ECAM", "610=1 611=2 612=3 624=1", (main, dir) =>
             {
                 Node(main, "ParameterEditor");
-                var editor = Page<ParamEditorForm>(main);
+                var editor = H.Page<ParamEditorForm>(main);
                 Node(main, "DigitalIoSetting");
-                var setting = Page<DigitalIoSettingForm>(main);
+                var setting = H.Page<DigitalIoSettingForm>(main);
                 var menu = (ContextMenuStrip)H.Get(setting, "theContextMenu_SelectPortFunction");
                 var port = new DigitalIoSettingPane.PortInfo();
                 port.Type = DigitalIoSettingPane.PortInfo.IPort;
@@ -308,7 +271,7 @@ namespace Lorvebex.Tests
             Run(model, AlarmRing, (main, dir) =>
             {
                 Node(main, "AlarmInfo");
-                Form form = Page<Form>(main);
+                Form form = H.Page<Form>(main);
                 Assert.IsType(formType, form);
                 var grid = (SourceGrid.Grid)H.Get(form, "grid_Monitor");
                 Assert.True(H.PumpUntil(() => Convert.ToString(grid[1, 2].Value) == "AL.12", 10000));
@@ -332,7 +295,7 @@ namespace Lorvebex.Tests
             Run("GSD300_ECAM", "1200=5 1201=3 1202=9", (main, dir) =>
             {
                 Node(main, "AlarmInfo");
-                var form = Page<AlarmMonitorForm>(main);
+                var form = H.Page<AlarmMonitorForm>(main);
                 var grid = (SourceGrid.Grid)H.Get(form, "grid_Monitor");
                 Assert.True(H.PumpUntil(() => Cell(grid, 0, "Pn1200", 2) == "AL.05", 10000));
                 Assert.Equal("AL.03", Cell(grid, 0, "Pn1201", 2));
@@ -350,7 +313,7 @@ namespace Lorvebex.Tests
             Run(model, "1050=5", (main, dir) =>
             {
                 Node(main, node);
-                var form = Page<T>(main);
+                var form = H.Page<T>(main);
                 var grid = (SourceGrid.Grid)H.Get(form, "grid_Monitor");
                 Assert.True(H.PumpUntil(() => Cell(grid, 2, "Pn0035", 3) == "0", 10000));
                 Assert.Contains("5", Cell(grid, 2, "Pn1050", 3));
@@ -383,7 +346,7 @@ namespace Lorvebex.Tests
             Run("GSD620_CAN", "15002=567", (main, dir) =>
             {
                 Node(main, "ObjectDictionaryMonitor");
-                var form = Page<ObjectDictionaryMonitorForm>(main);
+                var form = H.Page<ObjectDictionaryMonitorForm>(main);
                 Click(form, "button_StartMonitor_Click");
                 Assert.Equal(Text(form, "OD_ODListIsNotExistParam"), Status(form));
 
@@ -419,7 +382,7 @@ namespace Lorvebex.Tests
         static McTableForm McTable(MainForm main)
         {
             Node(main, "McTable");
-            var form = Page<McTableForm>(main);
+            var form = H.Page<McTableForm>(main);
             var table = (ServoLib.DataX.McTableData)H.Get(form, "theMcTable");
             Click(form, "button_Read_Click");
             Assert.True(H.PumpUntil(() => Idle(form, "theReadWorker") && table.GetIns(1).TargetPosition == 2000, 10000));

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -18,27 +17,6 @@ namespace Lorvebex.Tests
         // Pn29 = 1 (motor data from the nameplate), the nameplate Pn1600..1649 with Kp 300 / Ki 40
         // in Pn1602/1603 and encoder type 1 in Pn1605, and its check word Pn1650 (XOR of the 50 words).
         const string Nameplate = "29=1 1600=1 1602=300 1603=40 1605=1 1650=260";
-
-        static void Run(string model, string presets, Action<ServoLib.UI.MainForm> job)
-        {
-            string port = H.NewPort();
-            Process sim = H.StartDriveSim(model, port, presets);
-            ServoLib.UI.MainForm form = null;
-            try
-            {
-                form = H.Start(model, port);
-                job(form);
-            }
-            finally
-            {
-                if (form != null)
-                {
-                    H.Close(form);
-                }
-                sim.Kill();
-                sim.WaitForExit();
-            }
-        }
 
         static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
         {
@@ -193,7 +171,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void MotorConfig_ReadChangeWriteExportImport()
         {
-            Run("GSD700_ECAT", Nameplate, form =>
+            H.Run("GSD700_ECAT", Nameplate, form =>
             {
                 Form page = Open(form, "MotorConfig");
                 Assert.IsType<ServoLib.UI.MotorConfigForm>(page);
@@ -228,7 +206,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void MotorConfig_RefusesWhatItChecks()
         {
-            Run("GSD700_ECAT", "29=0 1602=300 1650=7", form =>
+            H.Run("GSD700_ECAT", "29=0 1602=300 1650=7", form =>
             {
                 Form page = Open(form, "MotorConfig");
                 Assert.Equal(Common("Error_VerifyMotorConfigData"), Text(page, "theCfgPane.label_Status"));
@@ -262,7 +240,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void MotorConfig_SecondAxisOfTheV3Tree()
         {
-            Run("LTS600_ECAT", "32797=1 34368=1 34370=300 34418=301", form =>
+            H.Run("LTS600_ECAT", "32797=1 34368=1 34370=300 34418=301", form =>
             {
                 Form page = Open(form, "MotorConfig", 1);
                 Assert.Equal(Common("Success_ReadMotorConfigDataVerify"), Text(page, "theCfgPane.label_Status"));
@@ -297,7 +275,7 @@ namespace Lorvebex.Tests
         public void MotorWizard_EveryPageInTurn()
         {
             // no-load result 1.5f in Pn1534-1535
-            Run("GSD700_ECAT", Nameplate + " 1534=0 1535=16320", form =>
+            H.Run("GSD700_ECAT", Nameplate + " 1534=0 1535=16320", form =>
             {
                 Form page = Open(form, "MotorWizard");
                 Click(page, "theBasicPane.button_ReadFromDrive");
@@ -371,7 +349,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void MotorWizard_RefusesWhatItChecks()
         {
-            Run("GSD700_ECAT", Nameplate, form =>
+            H.Run("GSD700_ECAT", Nameplate, form =>
             {
                 Form page = Open(form, "MotorWizard");
                 Click(page, "theBasicPane.button_ReadFromDrive");
@@ -416,7 +394,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void MotorForm_ReadWriteAlignTuneSaveMonitor()
         {
-            Run("GSD620_CAN", Nameplate + " 1016=1234 1018=5", form =>
+            H.Run("GSD620_CAN", Nameplate + " 1016=1234 1018=5", form =>
             {
                 Form page = Open(form, "MotorWizard");
                 Assert.IsType<ServoLib.UI.MotorX.MotorForm>(page);
@@ -472,7 +450,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void MotorForm_WritesHiddenParametersAndRefusesWhatItChecks()
         {
-            Run("GSD620_CAN", "29=1 1046=2 1650=7", form =>
+            H.Run("GSD620_CAN", "29=1 1046=2 1650=7", form =>
             {
                 Form page = Open(form, "MotorWizard");
                 Assert.Equal(CommonX("Motor_Comm_VerifyMotorConfigDataError"), Text(page, "label_Message"));

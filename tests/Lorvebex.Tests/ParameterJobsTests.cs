@@ -20,21 +20,6 @@ namespace Lorvebex.Tests
             return ServoLib.Language.LanguageManager.GetCommonString(name);
         }
 
-        /// <summary>The docked page of the given form type that MainForm registered.</summary>
-        static T ClientForm<T>(MainForm main) where T : Form
-        {
-            object mgr = ProgramHarness.Get(main, "theClientFormMgr");
-            foreach (string name in (string[])ProgramHarness.Call(mgr, "GetFormNames"))
-            {
-                T form = ProgramHarness.Call(mgr, "GetForm", name) as T;
-                if (form != null)
-                {
-                    return form;
-                }
-            }
-            return null;
-        }
-
         static T OpenForm<T>() where T : Form
         {
             foreach (Form open in Application.OpenForms)
@@ -155,7 +140,7 @@ namespace Lorvebex.Tests
         static ParametersForm OpenParametersForm(MainForm main)
         {
             ProgramHarness.Call(main, "buttonItemParamEditor_Click", null, EventArgs.Empty);
-            ParametersForm form = ClientForm<ParametersForm>(main);
+            ParametersForm form = ProgramHarness.Page<ParametersForm>(main);
             Assert.True(WaitForStatus(form, "ParamsForm_ReadAllParametersOK"), Status(form));
             return form;
         }
@@ -462,7 +447,7 @@ namespace Lorvebex.Tests
             try
             {
                 ProgramHarness.Call(main, "buttonItemParamEditor_Click", null, EventArgs.Empty);
-                ParamEditorForm form = ClientForm<ParamEditorForm>(main);
+                ParamEditorForm form = ProgramHarness.Page<ParamEditorForm>(main);
                 var data = (ServoLib.Data.ParamEditorData)ProgramHarness.Get(form, "peData");
                 RunCommand(form, "buttonItemReadAllParameters_Click");
                 Assert.Equal(55, Value(data, 200));
@@ -539,7 +524,7 @@ namespace Lorvebex.Tests
             try
             {
                 ProgramHarness.Call(main, "buttonItemParamEditor_Click", null, EventArgs.Empty);
-                ParamEditorForm form = ClientForm<ParamEditorForm>(main);
+                ParamEditorForm form = ProgramHarness.Page<ParamEditorForm>(main);
                 var data = (ServoLib.Data.ParamEditorData)ProgramHarness.Get(form, "peData");
                 ushort before = Value(data, 200);
                 Assert.Equal(1, RunCommand(form, "buttonItemReadAllParameters_Click", DialogResult.OK));
@@ -612,7 +597,7 @@ namespace Lorvebex.Tests
             try
             {
                 ProgramHarness.Call(main, "buttonItemStatusMonitor_Click", null, EventArgs.Empty);
-                ParamMonitorForm form = ClientForm<ParamMonitorForm>(main);
+                ParamMonitorForm form = ProgramHarness.Page<ParamMonitorForm>(main);
                 var grid = (SourceGrid.Grid)ProgramHarness.Get(form, "grid_Monitor");
                 Func<string, object> value = pn =>
                 {

@@ -92,6 +92,46 @@ namespace Lorvebex.Tests
             return sim;
         }
 
+        /// <summary>The program with a project of the model on a DriveSim answering with the presets.</summary>
+        public static void Run(string model, string presets, Action<ServoLib.UI.MainForm> job)
+        {
+            string port = NewPort();
+            Process sim = StartDriveSim(model, port, presets);
+            ServoLib.UI.MainForm form = null;
+            try
+            {
+                form = Start(model, port);
+                job(form);
+            }
+            finally
+            {
+                if (form != null)
+                {
+                    Close(form);
+                }
+                sim.Kill();
+                sim.WaitForExit();
+            }
+        }
+
+        /// <summary>Writes a word the way the read/write Pn tool does (PnWriteWorker).</summary>
+        public static void WritePn(ushort pn, ushort value)
+        {
+            var data = new ServoLib.UI.PnWriteData();
+            data.WritePnAddr = pn;
+            data.WritePnCount = 1;
+            BitConverter.GetBytes(value).CopyTo(data.WriteBuffer, 0);
+            data.WriteSize = 2;
+            var param = new ServoLib.UI.PnWriteWorkerParam();
+            param.TheCommServer = DeviceComm.DriveCommService.GetActiveCommServer();
+            param.Data = data;
+            var worker = new ServoLib.UI.PnWriteWorker();
+            bool done = false;
+            worker.WorkEnd += (s, e) => done = true;
+            worker.Run(param);
+            Assert.True(PumpUntil(() => done, 10000));
+        }
+
         /// <summary>Runs the message loop until the condition holds; false on timeout.</summary>
         public static bool PumpUntil(Func<bool> done, int timeoutMs = 30000)
         {
@@ -134,6 +174,13 @@ namespace Lorvebex.Tests
         {
             MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
             return m.Invoke(target, args);
+        }
+
+        /// <summary>The docked page of the given form type that MainForm registered.</summary>
+        public static T Page<T>(ServoLib.UI.MainForm main) where T : Form
+        {
+            object mgr = Get(main, "theClientFormMgr");
+            return ((string[])Call(mgr, "GetFormNames")).Select(n => Call(mgr, "GetForm", n)).OfType<T>().FirstOrDefault();
         }
 
         public static object Get(object target, string field)

@@ -149,9 +149,8 @@ namespace Lorvebex.Tests
         {
             Run("GSD700_ECAT", (form, dir) =>
             {
-                object pages = Get(form, "theClientFormMgr");
                 Handler(form, "buttonItemParamEditor_Click");
-                Form editor = (Form)ProgramHarness.Call(pages, "GetForm", ((string[])ProgramHarness.Call(pages, "GetFormNames")).Single());
+                Form editor = ProgramHarness.Page<Form>(form);
                 // a close that never ends is ended from outside, so that the test fails instead of hanging
                 bool hung = false;
                 var watchdog = new System.Threading.Timer(_ => { hung = true; editor.Dispose(); }, null, 30000, System.Threading.Timeout.Infinite);
@@ -180,7 +179,7 @@ namespace Lorvebex.Tests
 
                 Assert.False(hung);
                 Assert.True(editor.IsDisposed);
-                Assert.Empty((string[])ProgramHarness.Call(pages, "GetFormNames"));
+                Assert.Null(ProgramHarness.Page<Form>(form));
                 Assert.Equal("GSD300_ECAM", Project(form).DrvInfo.InternalModel);
                 Assert.True(HasNode(form, "ECam"));
                 Assert.Equal(Path.Combine(dir, "axis.sproj"), Project(form).FileMgr.ProjectFileName);

@@ -13,12 +13,6 @@ namespace Lorvebex.Tests
     /// <summary>Jobs of the main window: oscilloscope, electronic cam, options, help and about.</summary>
     public class ScopeCamJobsTests
     {
-        static T ClientForm<T>(ServoLib.UI.MainForm mf) where T : Form
-        {
-            object mgr = H.Get(mf, "theClientFormMgr");
-            return ((string[])H.Call(mgr, "GetFormNames")).Select(n => H.Call(mgr, "GetForm", n) as T).FirstOrDefault(f => f != null);
-        }
-
         static void Commit(Form form, string combo, int index, string handler)
         {
             ((ComboBox)H.Get(form, combo)).SelectedIndex = index;
@@ -56,7 +50,7 @@ namespace Lorvebex.Tests
             {
                 mf = H.Start("GSD700_ECAT", port);
                 H.Call(mf, "buttonItemScope_Click", null, EventArgs.Empty);
-                var scope = ClientForm<DriveOscilloscope.UI.Forms.TrigerOscForm>(mf);
+                var scope = H.Page<DriveOscilloscope.UI.Forms.TrigerOscForm>(mf);
                 var data = (DriveOscData)H.Get(scope, "theOscData_Active");
                 H.Pump(1000);
                 Commit(scope, "comboBox_TrigerType", 0, "ComboBox_TrigerType_SelectionChangeCommitted");
@@ -107,7 +101,7 @@ namespace Lorvebex.Tests
             {
                 mf = H.Start("GSD620_CAN", port);
                 H.Call(mf, "buttonItemScope_Click", null, EventArgs.Empty);
-                var scope = ClientForm<DriveOscilloscope.UI.FormsX.TrigerOscForm>(mf);
+                var scope = H.Page<DriveOscilloscope.UI.FormsX.TrigerOscForm>(mf);
                 var data = (DriveOscilloscope.DataX.DriveOscData)H.Get(scope, "theOscData_Active");
                 H.Pump(1000);
                 string refused = null;
@@ -170,7 +164,7 @@ namespace Lorvebex.Tests
         static ServoLib.UI.ECam.ECamForm OpenCam(ServoLib.UI.MainForm mf)
         {
             H.Call(mf, "buttonItemECam_Click", null, EventArgs.Empty);
-            var cam = ClientForm<ServoLib.UI.ECam.ECamForm>(mf);
+            var cam = H.Page<ServoLib.UI.ECam.ECamForm>(mf);
             // the window reads the cam parameters from the drive when it is shown
             Assert.True(H.PumpUntil(() => ((Control)H.Get(cam, "barTools")).Enabled && ((Control)H.Get(cam, "prgsBar")).Text != "", 30000));
             return cam;

@@ -11,28 +11,6 @@ namespace Lorvebex.Tests
     /// </summary>
     public class TuningJobsTests
     {
-        /// <summary>The program with a project of the model on a DriveSim answering with the presets.</summary>
-        static void Run(string model, string presets, Action<ServoLib.UI.MainForm> job)
-        {
-            string port = ProgramHarness.NewPort();
-            Process sim = ProgramHarness.StartDriveSim(model, port, presets);
-            ServoLib.UI.MainForm form = null;
-            try
-            {
-                form = ProgramHarness.Start(model, port);
-                job(form);
-            }
-            finally
-            {
-                if (form != null)
-                {
-                    ProgramHarness.Close(form);
-                }
-                sim.Kill();
-                sim.WaitForExit();
-            }
-        }
-
         /// <summary>Double-clicks the tree node and waits for the page (or tool window) it opens.</summary>
         static Form Open(ServoLib.UI.MainForm form, string node, string manager = "theClientFormMgr")
         {
@@ -174,7 +152,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void PstLoopWizard_GainDialogChangesTheProject()
         {
-            Run("GSD300_ECAM", "", form =>
+            ProgramHarness.Run("GSD300_ECAM", "", form =>
             {
                 var project = (ServoLib.Project.DriveProject)ProgramHarness.Get(form, "theDrvPrj");
                 var editor = project.DataMgr.PEditorData;
@@ -207,7 +185,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void InertiaIdentification_RunsToTheDrivesEndStepOrStops()
         {
-            Run("GSD600_CAN", "1046=2 226=300", form =>
+            ProgramHarness.Run("GSD600_CAN", "1046=2 226=300", form =>
             {
                 Form page = Open(form, "InertiaIdentify");
                 Assert.IsType<ServoLib.UI.InertiaIdentifyForm>(page);
@@ -243,7 +221,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void InertiaIdentificationV2_RunsToTheDrivesEndStepOrStops()
         {
-            Run("GSD700_ECAT", "1046=2 226=300", form =>
+            ProgramHarness.Run("GSD700_ECAT", "1046=2 226=300", form =>
             {
                 Form page = Open(form, "InertiaIdentify");
                 Assert.IsType<ServoLib.UI.AdvanceV2.InertiaIdForm>(page);
@@ -277,7 +255,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void TuneFree_WritesAndReadsTheRigidityLevel()
         {
-            Run("GSD700_ECAT", "226=250", form =>
+            ProgramHarness.Run("GSD700_ECAT", "226=250", form =>
             {
                 Form page = Open(form, "TuneFree");
                 Assert.IsType<ServoLib.UI.TuneFreeForm>(page);
@@ -305,7 +283,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void TuneFreeV2_WritesTheRigidityLevel()
         {
-            Run("GSD700_ECAT", "1325=800 283=12", form =>
+            ProgramHarness.Run("GSD700_ECAT", "1325=800 283=12", form =>
             {
                 Form page = Open(form, "TuneFree");
                 Assert.IsType<ServoLib.UI.AdvanceV2.TuneFreeForm>(page);
@@ -330,7 +308,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void AutoTune_RunsAndIsCancelled()
         {
-            Run("GSD600_CAN", "", form =>
+            ProgramHarness.Run("GSD600_CAN", "", form =>
             {
                 Form page = Open(form, "AutoTuning");
                 Assert.IsType<ServoLib.UI.AutoTuneForm>(page);
@@ -358,7 +336,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void AutoTuningV2_RunsToTheDrivesEndStep()
         {
-            Run("GSD700_ECAT", "1046=2 1339=16", form =>
+            ProgramHarness.Run("GSD700_ECAT", "1046=2 1339=16", form =>
             {
                 Form page = Open(form, "AutoTuning");
                 Assert.IsType<ServoLib.UI.AdvanceV2.AutoTuningForm>(page);
@@ -383,7 +361,7 @@ namespace Lorvebex.Tests
         public void EasyFFT_RunsReadsAndSetsTheNotchFilter()
         {
             // the drive's spectrum: 1.0 (3F800000h) at value 350
-            Run("GSD700_ECAT", "1046=2 1540=350 33469=16256", form =>
+            ProgramHarness.Run("GSD700_ECAT", "1046=2 1540=350 33469=16256", form =>
             {
                 Form page = Open(form, "EasyFFT");
                 WaitIdle(page, "theReadWorker");
@@ -417,7 +395,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void DebugRun_DoForceAndPoleAlignment()
         {
-            Run("GSD700_ECAT", "1046=2", form =>
+            ProgramHarness.Run("GSD700_ECAT", "1046=2", form =>
             {
                 var page = (ServoLib.UI.DebugRunForm)Open(form, "DebugRun", "singletonToolForms");
                 // the start and stop buttons take clicks as the monitor enables them
@@ -477,7 +455,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void MotionDebug_RunCommandsAndMonitor()
         {
-            Run("GSD300_ECAM", "831=1", form =>
+            ProgramHarness.Run("GSD300_ECAM", "831=1", form =>
             {
                 Form page = Open(form, "MotionDebug");
                 Click(page, "button_Online");
@@ -501,7 +479,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void PositionDebug_RunAndStop()
         {
-            Run("GSD600_CAN", "1046=2", form =>
+            ProgramHarness.Run("GSD600_CAN", "1046=2", form =>
             {
                 Form page = Open(form, "PositionDebug");
                 Assert.IsType<ServoLib.UI.PositionDebugForm>(page);
@@ -529,7 +507,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void PositionDebugX_JogLimitsAndSingleRun()
         {
-            Run("GSD700_ECAT", "1046=2 801=1234", form =>
+            ProgramHarness.Run("GSD700_ECAT", "1046=2 801=1234", form =>
             {
                 Form page = Open(form, "PositionDebug");
                 Assert.IsType<ServoLib.UI.PositionDebugX.PositionDebugForm>(page);
@@ -573,7 +551,7 @@ namespace Lorvebex.Tests
         [Fact]
         public void ScopeDebug_CaptureDebugGainsCsvAndDataSource()
         {
-            Run("GSD620_CAN", "1046=2", form =>
+            ProgramHarness.Run("GSD620_CAN", "1046=2", form =>
             {
                 Form page = Open(form, "ScopeDebug");
                 Click(page, "button_Run");
