@@ -267,15 +267,16 @@ namespace Lorvebex.Tests
             WaitAll(wizard);
         }
 
-        // Every page in turn: the nameplate is read, each page's data is written when leaving it,
-        // the servo is switched on, the poles are aligned, the current loop is tuned, the motor is
-        // test-run and stopped, the no-load result is read and written, all is saved by the drive;
-        // the data exported to a .mtr file is imported again.
+        // Every page in turn: the nameplate is read, each page's data is written when leaving it
+        // (the pole offset read with it goes back unchanged), the servo is switched on, the poles
+        // are aligned, a typed pole offset is written and shown in the overview, the current loop
+        // is tuned, the motor is test-run and stopped, the no-load result is read and written, all
+        // is saved by the drive; the data exported to a .mtr file is imported again.
         [Fact]
         public void MotorWizard_EveryPageInTurn()
         {
-            // no-load result 1.5f in Pn1534-1535
-            H.Run("GSD700_ECAT", Nameplate + " 1534=0 1535=16320", form =>
+            // no-load result 1.5f in Pn1534-1535, pole offset 2222 in Pn1629-1630 (check word 260 ^ 2222)
+            H.Run("GSD700_ECAT", Nameplate + " 1534=0 1535=16320 1629=2222 1650=2474", form =>
             {
                 Form page = Open(form, "MotorWizard");
                 Click(page, "theBasicPane.button_ReadFromDrive");
@@ -286,6 +287,11 @@ namespace Lorvebex.Tests
                 Next(page);
                 Assert.Equal(1, Page(page));
                 Assert.Equal(4, H.ReadPn(1631, 1)[0]);
+                Assert.Equal("2222", Text(page, "theEncoderPane.textBox_MagneticPoleOffset"));
+                Next(page);
+                Assert.Equal(new ushort[] { 2222, 0 }, H.ReadPn(1629, 2));
+                H.Call(page, "theWizard_BackButtonClick", null, new System.ComponentModel.CancelEventArgs());
+                Assert.Equal(1, Page(page));
 
                 Click(page, "theEncoderPane.button_SonControl");
                 WaitAll(page);
@@ -294,9 +300,11 @@ namespace Lorvebex.Tests
                 WaitAll(page);
                 Assert.Equal(Common("Success_GetEncodeOffset"), Text(page, "theEncoderPane.label_Message"));
                 SetText(page, "theEncoderPane.textBox_EncoderResolution", "131072");
+                SetText(page, "theEncoderPane.textBox_MagneticPoleOffset", "70000");
                 Next(page);
                 Assert.Equal(2, Page(page));
                 Assert.Equal(new ushort[] { 0, 2 }, H.ReadPn(1607, 2));
+                Assert.Equal(new ushort[] { 70000 & 0xFFFF, 70000 >> 16 }, H.ReadPn(1629, 2));
 
                 SetText(page, "theDrivePane.textBox_CarryFrequency", "2");
                 Next(page);
@@ -327,6 +335,9 @@ namespace Lorvebex.Tests
                 Next(page);
                 Assert.Equal(6, Page(page));
                 Assert.Equal(new ushort[] { 0, 16320 }, H.ReadPn(1640, 2));
+                string poleOffset = IXRANEX.MotorLib.Language.LanguageManager.GetString("Name_PoleOffset");
+                Assert.Equal("70000", ((DataGridView)Field(page, "theFinishPane.dgv_MotorInfo")).Rows.Cast<DataGridViewRow>()
+                    .Single(r => (string)r.Cells[0].Value == poleOffset).Cells[1].Value);
 
                 Click(page, "theFinishPane.button_SaveToDrive");
                 WaitAll(page);
@@ -341,6 +352,7 @@ namespace Lorvebex.Tests
                 Answer(() => H.Call(page, "ImportMotorParamtersFromFile"), file);
                 Assert.StartsWith(Common("Success_ImportMotorData"), Text(page, "theBasicPane.label_OperationNote"));
                 Assert.Equal("4", Text(page, "theBasicPane.textBox_PolePairNumber"));
+                Assert.Equal("70000", Text(page, "theEncoderPane.textBox_MagneticPoleOffset"));
             });
         }
 

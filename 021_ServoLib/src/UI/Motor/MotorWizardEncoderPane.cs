@@ -10,7 +10,7 @@ namespace ServoLib.UI.Motor
     /// <summary>
     /// Wizard page 2: encoder type, multi-turn bits, resolution, drive UVW sequence and the
     /// encoder offset, with servo-on and pole alignment. "Next" checks the fields into the wizard
-    /// buffers (Pn1605.1, Pn1605.2, Pn1607, Pn1601.2) and the offset into the wizard data.
+    /// buffers (Pn1605.1, Pn1605.2, Pn1607, Pn1601.2) and the offset into the wizard data and Pn1629.
     /// </summary>
     public partial class MotorWizardEncoderPane : UserControl
     {
@@ -70,6 +70,13 @@ namespace ServoLib.UI.Motor
             textBox_MultiturnDigits.Text = GetParamText(1605u, 2);
             textBox_EncoderResolution.Text = GetParamText(1607u, 0);
             textBox_DrvUVW.Text = GetParamText(1601u, 2);
+            // The motor data read (or an import) puts Pn1629 then Pn1630 in this buffer: the low
+            // word first, the order in which the writer sends EncoderOffset back.
+            uint offset;
+            if (UInt32.TryParse(GetParamText(1629u, 0), out offset))
+            {
+                theWizardData.EncoderOffset = offset;
+            }
             EncoderOffset_Show();
         }
 
@@ -104,6 +111,7 @@ namespace ServoLib.UI.Motor
             if (ok)
             {
                 theWizardData.EncoderOffset = offset;
+                SetParamText(1629u, 0, offset.ToString());
             }
             else
             {
