@@ -15,6 +15,7 @@ namespace DevComponents.DotNetBar
         private bool expanded = true;
         private Size expandedSize;
         private bool resizing;
+        private bool autoScroll;
         private eCollapseDirection collapseDirection;
 
         public ExpandablePanel()
@@ -100,6 +101,16 @@ namespace DevComponents.DotNetBar
             }
         }
 
+        public override bool AutoScroll
+        {
+            get { return autoScroll; }
+            set
+            {
+                autoScroll = value;
+                base.AutoScroll = value && (expanded || !CollapsesSideways);
+            }
+        }
+
         public bool ExpandOnTitleClick { get; set; }
 
         public eTitleButtonAlignment ExpandButtonAlignment { get; set; }
@@ -128,6 +139,10 @@ namespace DevComponents.DotNetBar
                 if (CollapsesSideways)
                 {
                     Width = expanded ? expandedSize.Width : titleHeight;
+                    // Collapsed sideways only the title strip is left: the children get no width
+                    // and the panel no scroll bar, else they show in the strip over the expand button.
+                    Padding = new Padding(expanded ? 0 : titleHeight, titleHeight, 0, 0);
+                    base.AutoScroll = autoScroll && expanded;
                 }
                 else
                 {
