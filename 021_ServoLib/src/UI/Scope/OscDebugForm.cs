@@ -268,10 +268,8 @@ namespace ServoLib.UI.Scope
                 this.expandablePanel_Debug_Load();
                 this.bar_Status_Load();
                 this.group_Load();
-                // The panels are collapsed after their contents are loaded, so the form always
-                // opens with the channel, control and debug panels folded.
-                this.expandablePanel_OscChannels.Expanded = false;
-                this.expandablePanel_OscControl.Expanded = false;
+                // The debug panel is collapsed after its contents are loaded, so the form opens
+                // with the channel and control panels at their width and the debug panel folded.
                 this.expandablePanel_Debug.Expanded = false;
                 // This subscription is made on every Initialize that gets past the guard, so
                 // attaching debug data more than once adds the click handler again and the dialog
