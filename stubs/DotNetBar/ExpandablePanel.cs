@@ -142,7 +142,7 @@ namespace DevComponents.DotNetBar
                     // Collapsed sideways only the title strip is left: the children get no width
                     // and the panel no scroll bar, else they show in the strip over the expand button.
                     Padding = new Padding(expanded ? 0 : titleHeight, titleHeight, 0, 0);
-                    base.AutoScroll = autoScroll && expanded;
+                    AutoScroll = autoScroll;
                 }
                 else
                 {
