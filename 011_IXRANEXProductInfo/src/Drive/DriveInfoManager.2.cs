@@ -155,9 +155,7 @@ namespace IXRANEX.ProductInfo.Drive
             doCfg.DoPolarityPnAddr = 785;
             doCfg.DoCtrlEnabled = false;       //数字输出的控制
             doCfg.DoStatusPnAddr = 726;
-            // Several flags are set here in sequence, and only the last value written to a
-            // property is the one that stays.
-            doCfg.DoCtrlEnabled = true;        //数字输出的强制开闭
+            doCfg.DoForceEnabled = true;       //数字输出的强制开闭
             doCfg.DoForceOnPnAddr = 728;
             doCfg.DoForceOffPnAddr = 729;
             #endregion
@@ -906,7 +904,7 @@ namespace IXRANEX.ProductInfo.Drive
             ProgPortConfig cfg = new ProgPortConfig();
             cfg.Enabled = true;
             drvFeature.ProgPortEnabled = true;
-            drvFeature.ProgPortCfg = new ProgPortConfig();
+            drvFeature.ProgPortCfg = cfg;
             drvFeature.RegisterConfig(cfg);
         }
 
