@@ -734,9 +734,9 @@ namespace IXRANEX.ProductInfo.Drive
             progPortCfg.Enabled = true;
 
             drvFeature.ProgPortEnabled = true;
-            // The object stored on DriveFeature is a separate new instance, not the progPortCfg
-            // that is registered on the next line.
-            drvFeature.ProgPortCfg = new IXRANEX.ProductInfo.Drive.Feature.ProgPortConfig();
+            // The object stored on DriveFeature is the same progPortCfg that is registered on
+            // the next line.
+            drvFeature.ProgPortCfg = progPortCfg;
             drvFeature.RegisterConfig(progPortCfg);
 
         }
