@@ -758,7 +758,7 @@ namespace IXRANEX.ProductInfo.Drive {
             ProgPortConfig cfg = new ProgPortConfig();
             cfg.Enabled = true;
             drvFeature.ProgPortEnabled = true;            
-            drvFeature.ProgPortCfg = new ProgPortConfig();
+            drvFeature.ProgPortCfg = cfg;
             drvFeature.RegisterConfig(cfg);
         }
 
