@@ -503,7 +503,7 @@ namespace IXRANEX.ProductInfo.Drive
             progPortCfg.Enabled = true;
 
             drvFeature.ProgPortEnabled = true;
-            drvFeature.ProgPortCfg = new ProgPortConfig();
+            drvFeature.ProgPortCfg = progPortCfg;
 
             drvFeature.RegisterConfig(progPortCfg);
         }
