@@ -901,8 +901,9 @@ namespace IXRANEX.ProductInfo.Drive
             // <!-- EtherCAT/S500-26/76 -->
             LowVoltage_EtherCAT_ParamEditorConfig_Load(drvInfo.DrvFeature);
             S500_IOConfig_Load(drvInfo);
-            // Unlike the S400 and S601 EtherCAT loaders, this set loads no motor custom config,
-            // only the wizard.
+            // Like the S400 and S601 EtherCAT loaders, this set loads the motor custom config
+            // and the wizard.
+            LowVoltage_MotorCustomConfig_Load(drvInfo.DrvFeature);
             LowVoltage_MotorCustomWizardConfig_Load(drvInfo.DrvFeature);
             S500_IOMonitorConfig_Load(drvInfo.DrvFeature);
             DBUS_ParamMonitorConfig_Load(drvInfo.DrvFeature);
