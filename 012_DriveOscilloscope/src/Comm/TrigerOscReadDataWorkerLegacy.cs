@@ -651,7 +651,7 @@ namespace DriveOscilloscope.Comm
                             samplePts[dstPt].X = dstPt + 1;
                             // Samples are stored interleaved by row. Point p of channel c begins
                             // at byte (p times the channel count, plus c) times 4.
-                            Array.Copy(theSampleData, (srcPt * chsCountSet + chIdx) * 4, data, 0, 4);
+                            Array.Copy(theSampleData, (srcPt * chsCountAct + chIdx) * 4, data, 0, 4);
                             Array.Copy(data, 0, samplePts[dstPt].Buffer, 0, 4); // 保存原始数据
                             if (chParam.DataType == DriveOscChParam.DATATYPE_S32)
                             {
@@ -755,7 +755,7 @@ namespace DriveOscilloscope.Comm
                         {
                             samplePts[dstPt].SamplePtIdx = dstPt;
                             samplePts[dstPt].X = dstPt + 1;
-                            Array.Copy(theSampleData, (srcPt * chsCountSet + chIdx) * 4, data, 0, 4);
+                            Array.Copy(theSampleData, (srcPt * chsCountAct + chIdx) * 4, data, 0, 4);
                             Array.Copy(data, 0, samplePts[dstPt].Buffer, 0, 4); // 保存原始数据
                             if (chParam.DataType == DriveOscChParam.DATATYPE_S32)
                             {
