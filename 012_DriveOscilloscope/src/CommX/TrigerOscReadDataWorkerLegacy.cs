@@ -1176,8 +1176,8 @@ namespace DriveOscilloscope.CommX
                             }
                             else if (chParam.DataType == (Int32)DriveOscChDataType.Int8)
                             {
-                                // The value is masked to the low byte after the 16-bit read.
-                                Int32 tmpIntValue = (Int32)((BitConverter.ToInt16(buffer, 0)) & 0xff);
+                                // The value is the low byte of the 16-bit read, taken as signed.
+                                Int32 tmpIntValue = (Int32)unchecked((sbyte)((BitConverter.ToInt16(buffer, 0)) & 0xff));
                                 tmpSPs[icount].I32Value = tmpIntValue;
                                 if (icount == 0)
                                 {
@@ -1344,7 +1344,7 @@ namespace DriveOscilloscope.CommX
                             }
                             else if (chParam.DataType == (Int32)DriveOscChDataType.Int8)
                             {
-                                Int32 tmpIntValue = (Int32)((BitConverter.ToInt16(buffer, 0)) & 0xff);
+                                Int32 tmpIntValue = (Int32)unchecked((sbyte)((BitConverter.ToInt16(buffer, 0)) & 0xff));
                                 tmpSPs[icount].I32Value = tmpIntValue;
                                 if (tmpIntValue < minYValueI32)
                                 {
