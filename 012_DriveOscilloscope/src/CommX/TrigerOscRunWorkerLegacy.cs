@@ -911,14 +911,17 @@ namespace DriveOscilloscope.CommX
             UInt32 sampleDataTempUInt32 = 0;
 
             int chIdx = 0;
+            int chSlotIdx = -1;
             for (; chIdx < chCount; chIdx++)
             {
                 channel = chsSetup.GetChannel(chIdx);
                 chData = chDataGroup.GetChData(chIdx);
-                if (channel == null || chData == null) continue;
+                if (channel == null) continue;
 
                 chP = oscChParamManager.GetChParamByU32Id(channel.DataSourceId);
                 if (chP == null) continue;
+                chSlotIdx++;
+                if (chData == null) continue;
 
                 chSampleDataIdx = 0;
 
@@ -945,7 +948,7 @@ namespace DriveOscilloscope.CommX
                     // Samples are interleaved point by point, with actChCount 4-byte slots per
                     // point. Example: point 10, channel 2, 4 active channels gives byte offset (40
                     // + 2) * 4 = 168.
-                    Array.Copy(theSampleData, ((startSampleDataIdx * actChCount) + chIdx) * 4, sampleBuf, 0, 4);
+                    Array.Copy(theSampleData, ((startSampleDataIdx * actChCount) + chSlotIdx) * 4, sampleBuf, 0, 4);
                     Array.Copy(sampleBuf, 0, samplePoints[chSampleDataIdx].Buffer, 0, 4);
                     if (chP.DataType == 1)
                     {
@@ -1184,7 +1187,7 @@ namespace DriveOscilloscope.CommX
                 {
                     samplePoints[chSampleDataIdx].SamplePtIdx = chSampleDataIdx;
                     samplePoints[chSampleDataIdx].X = chSampleDataIdx + 1;
-                    Array.Copy(theSampleData, ((startSampleDataIdx * actChCount) + chIdx) * 4, sampleBuf, 0, 4);
+                    Array.Copy(theSampleData, ((startSampleDataIdx * actChCount) + chSlotIdx) * 4, sampleBuf, 0, 4);
                     Array.Copy(sampleBuf, 0, samplePoints[chSampleDataIdx].Buffer, 0, 4);
                     if (chP.DataType == 1)
                     {
