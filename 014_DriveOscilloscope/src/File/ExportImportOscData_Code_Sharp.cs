@@ -262,7 +262,7 @@ namespace DriveOscilloscope.File
 
                     // A channel without captured points still gets an empty cell in every row, so
                     // later columns stay aligned.
-                    if (oscChData.SamplePtCount == 0)
+                    if ((oscChData.SamplePtCount == 0) || (oscChParam == null))
                     {
                         // 通道数据
                         for (int j = 0; j < ptCount; j++)
@@ -1233,10 +1233,10 @@ namespace DriveOscilloscope.File
             DriveOscilloscope.Data.DriveOscChannelsSetup chsSetup = oscData.OscSetup_Data.ChannelsSetup;
 
             int chIndex = (int)(trigerSetup.TrigerChannelNo - 1);
-            // The parameter is looked up by the trigger channel's index in the manager, not by
-            // that channel's DataSourceId as in export, so the data type used here can differ from
-            // the one used when the file was written.
-            DriveOscilloscope.Data.DriveOscChParam chParam = chParamManager.GetChParamByIdx(chIndex);
+            // The parameter is looked up by the trigger channel's DataSourceId, as in export, so
+            // the data type used here matches the one used when the file was written.
+            DriveOscilloscope.Data.DriveOscChannel chSetup = chsSetup.GetChannel(chIndex);
+            DriveOscilloscope.Data.DriveOscChParam chParam = (chSetup != null) ? chParamManager.GetChParamByU32Id(chSetup.DataSourceId) : null;
             if (chParam == null)
             {
                 return false;
