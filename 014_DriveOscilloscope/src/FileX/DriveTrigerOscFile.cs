@@ -104,7 +104,7 @@ namespace DriveOscilloscope.FileX
                     }
 
                     // 通道数据
-                    if (chData.SamplePtCount == 0)  // 通道的数据点数为0的情况
+                    if (chData.SamplePtCount == 0 || chParam == null)  // 通道的数据点数为0或无通道参数的情况
                     {
                         for (samplePtNo = 0; samplePtNo < samplePtCount; samplePtNo++)
                         {
