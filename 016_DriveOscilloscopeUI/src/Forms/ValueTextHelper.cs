@@ -111,6 +111,7 @@ namespace DriveOscilloscope.UI.Forms
                 catch (Exception e)
                 {
                     theExceptionMessage = e.Message;
+                    return false;
                 }
             }
             return true;
@@ -168,6 +169,7 @@ namespace DriveOscilloscope.UI.Forms
                 catch (Exception e)
                 {
                     theExceptionMessage = e.Message;
+                    return false;
                 }
             }
             return true;
@@ -223,6 +225,7 @@ namespace DriveOscilloscope.UI.Forms
                 catch (Exception e)
                 {
                     theExceptionMessage = e.Message;
+                    return false;
                 }
             }
             return true;
@@ -277,6 +280,7 @@ namespace DriveOscilloscope.UI.Forms
                 catch (Exception e)
                 {
                     theExceptionMessage = e.Message;
+                    return false;
                 }
             }
             return true;
