@@ -475,6 +475,7 @@ namespace DriveOscilloscope.UI.FormsX
             int col = 0;
             string strShow = "";
             int row = 0;
+            grid.RowsCount = 0;
             grid.Rows.Insert(row);
             //define header for this row
             grid.Rows[row].AutoSizeMode = SourceGrid.AutoSizeMode.None;

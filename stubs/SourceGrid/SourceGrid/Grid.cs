@@ -110,6 +110,7 @@ namespace SourceGrid
         public int RowsCount
         {
             get { return this.rows.Count; }
+            set { this.rows.SetCount(value); }
         }
 
         public int ColumnsCount

@@ -34,5 +34,19 @@ namespace SourceGrid
         {
             return this.rows.IndexOf(row);
         }
+
+        /// <summary>Adds empty rows of the grid's DefaultHeight or drops rows from the end.</summary>
+        internal void SetCount(int count)
+        {
+            while (this.rows.Count < count)
+            {
+                this.rows.Add(new RowInfo(this.grid, this.grid.DefaultHeight));
+            }
+            if (count >= 0 && this.rows.Count > count)
+            {
+                this.rows.RemoveRange(count, this.rows.Count - count);
+            }
+            this.grid.InvalidateLayout();
+        }
     }
 }
