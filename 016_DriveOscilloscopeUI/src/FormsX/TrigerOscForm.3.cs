@@ -155,6 +155,7 @@ namespace DriveOscilloscope.UI.FormsX
                 // TextChanged is detached while Text is set, so loading the stored value does not
                 // write it back or recompute the total.
                 comboBox_SampleCycle.TextChanged -= ComboBox_SampleCycle_TextChanged;
+                comboBox_SampleCycle.SelectionChangeCommitted -= ComboBox_SampleCycle_SelectionChangeCommitted;
                 string[] items = DriveOscHelper.GetSampleCycleItems();
                 comboBox_SampleCycle.DropDownStyle = ComboBoxStyle.DropDown;
                 comboBox_SampleCycle.Items.Clear();
