@@ -725,7 +725,7 @@ namespace DriveOscilloscope.UI.FormsX
                 }
                 oscSetup_Run_Smp.SampleCycle = value;
             }
-            else if (oscSetup_Run_Smp.SampleTimeSetMode == 0)
+            else if (oscSetup_Run_Smp.SampleTimeSetMode != 0)
             {
                 var value = (float)0;
                 if (!float.TryParse(valueText, out value))
