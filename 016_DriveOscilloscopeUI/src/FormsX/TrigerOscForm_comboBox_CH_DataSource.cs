@@ -215,6 +215,9 @@ namespace DriveOscilloscope.UI.FormsX
             // the text is valid.
             comboBox_CH1_Offset.BackColor = System.Drawing.Color.White;
 
+            if (theOscData_Active == null)
+                return;
+
             int chIdx = 0;
             // The offset goes to OscSetup_Data, the same setup that Load reads it from. The chart
             // redraws only when the channel exists.
@@ -271,6 +274,9 @@ namespace DriveOscilloscope.UI.FormsX
             }
 
             comboBox_CH1_Scale.BackColor = System.Drawing.Color.White;
+
+            if (theOscData_Active == null)
+                return;
 
             int chIdx = 0;
             // The scale is stored in OscSetup_Data and the chart is redrawn with it.
