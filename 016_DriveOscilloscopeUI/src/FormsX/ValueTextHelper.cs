@@ -102,6 +102,7 @@ namespace DriveOscilloscope.UI.FormsX
                 catch (Exception ex)
                 {
                     theExceptionMessage = ex.Message;
+                    return false;
                 }
             }
             return true;
@@ -155,6 +156,7 @@ namespace DriveOscilloscope.UI.FormsX
                 catch (Exception ex)
                 {
                     theExceptionMessage = ex.Message;
+                    return false;
                 }
             }
             return true;
@@ -206,6 +208,7 @@ namespace DriveOscilloscope.UI.FormsX
                 catch (Exception ex)
                 {
                     theExceptionMessage = ex.Message;
+                    return false;
                 }
             }
             return true;
@@ -259,6 +262,7 @@ namespace DriveOscilloscope.UI.FormsX
                 catch (Exception ex)
                 {
                     theExceptionMessage = ex.Message;
+                    return false;
                 }
             }
             return true;
