@@ -77,7 +77,7 @@ namespace DriveOscilloscope.UI.Panes
             CurveLayer theCurveLayer = null;
             
             // The loop runs up to MaxChannelsCount, so layers exist even for channels currently
-            // disabled. The hit-test methods rely on this when they index the list directly.
+            // disabled. The hit-test methods look layers up by their channel index.
             for(int i = 0, count = theSampleSetup.MaxChannelsCount; i < count; i++)
             {
                 theChannel = theChannelsSetup.GetChannel(i);
@@ -117,9 +117,8 @@ namespace DriveOscilloscope.UI.Panes
             for(; i < count; i++)
             {
                 theChannel = theChannelsSetup.GetChannel(i);
-                // The list is indexed by channel number with no bounds check. This needs
-                // ChannelsCount to be no more than the number of layers loaded.
-                theCurveLayer = theCurveLayerItems[i];
+                // The layer is looked up by channel number; a skipped channel has no layer.
+                theCurveLayer = GetCurveLayer(i);
 
                 if(theChannel == null || theCurveLayer == null)
                 {
@@ -173,7 +172,7 @@ namespace DriveOscilloscope.UI.Panes
             for(; i < count; i++)
             {
                 theChannel = theChannelsSetup.GetChannel(i);
-                theCurveLayer = theCurveLayerItems[i];
+                theCurveLayer = GetCurveLayer(i);
 
                 if(theChannel == null || theCurveLayer == null)
                 {
@@ -215,7 +214,7 @@ namespace DriveOscilloscope.UI.Panes
             }
         }
         /// <summary>
-        /// The first layer that reports a hit claims the tooltip, and its list position is stored
+        /// The first layer that reports a hit claims the tooltip, and its channel index is stored
         /// as the channel. When there is no hit, ChIdx is -1.
         /// </summary>
         public bool CurveDataTipUpdate(CurveDataTip dataTip)
@@ -226,7 +225,7 @@ namespace DriveOscilloscope.UI.Panes
             {
                 if(theCurveLayerItems[i].CurveDataTipUpdate(dataTip) == true)
                 {
-                    dataTip.ChIdx = i;
+                    dataTip.ChIdx = theCurveLayerItems[i].Index;
                     tracked = true;
 
                     break;
@@ -257,6 +256,18 @@ namespace DriveOscilloscope.UI.Panes
         {
             // do nothing
             return true;
+        }
+
+        private CurveLayer GetCurveLayer(int chIdx)
+        {
+            foreach(CurveLayer layer in theCurveLayerItems)
+            {
+                if(layer.Index == chIdx)
+                {
+                    return layer;
+                }
+            }
+            return null;
         }
 
         public void ClearAllCurves()
