@@ -380,12 +380,12 @@ namespace DriveOscilloscope.UI.Panes
             Int32 steps = 0;
             Int32 tgtX = 0;
             Int32 samplePtIdx = -1;
-            // Dragging right scans back from origX + xOffset toward origX, so the cursor lands on
+            // Dragging right scans back from origX toward the drag start, so the cursor lands on
             // the farthest sample column reached within the drag.
             if (xOffset > 0)
             {
                 steps = xOffset;
-                tgtX = origX + xOffset;
+                tgtX = origX;
                 for (Int32 i = 0; i < steps; i++,tgtX--)
                 {
                     if (SearchSamplePtIdx_ByDrawX(tgtX, ref samplePtIdx))
