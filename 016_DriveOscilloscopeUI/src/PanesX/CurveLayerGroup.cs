@@ -113,9 +113,9 @@ namespace DriveOscilloscope.UI.PanesX
             for (i = 0; i < chCount; i++)
             {
                 oscCh = oscChsSetup.GetChannel(i);
-                // Indexes the layer list by channel number, which assumes a layer exists for every
-                // channel up to ChannelsCount.
-                curveLayer = theCurveLayerItems[i];
+                // Looks up the layer by its channel index; a slot skipped during loading has no
+                // layer and yields null.
+                curveLayer = GetCurveLayer(i);
 
                 if (oscCh != null && curveLayer != null)
                 {
@@ -162,7 +162,7 @@ namespace DriveOscilloscope.UI.PanesX
             for (i = 0; i < chCount; i++)
             {
                 oscCh = oscChsSetup.GetChannel(i);
-                curveLayer = theCurveLayerItems[i];
+                curveLayer = GetCurveLayer(i);
 
                 if (oscCh != null && curveLayer != null)
                 {
@@ -211,9 +211,8 @@ namespace DriveOscilloscope.UI.PanesX
             {
                 if (theCurveLayerItems[i].CurveDataTipUpdate(dataTip))
                 {
-                    // ChIdx is the position in the layer list, which equals the channel index only
-                    // when no slot was skipped during loading.
-                    dataTip.ChIdx = i;
+                    // ChIdx is the channel index of the layer, not its position in the layer list.
+                    dataTip.ChIdx = theCurveLayerItems[i].Index;
                     foundOne = true;
                     break;
                 }
@@ -272,6 +271,15 @@ namespace DriveOscilloscope.UI.PanesX
             {
                 theCurveLayerItems[i].Draw(g);
             }
+        }
+
+        private CurveLayer GetCurveLayer(int chIdx)
+        {
+            foreach (CurveLayer layer in theCurveLayerItems)
+            {
+                if (layer.Index == chIdx) return layer;
+            }
+            return null;
         }
 
         private Rectangle           backRect       = new Rectangle();
