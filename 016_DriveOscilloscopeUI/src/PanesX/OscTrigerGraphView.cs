@@ -189,6 +189,11 @@ namespace DriveOscilloscope.UI.PanesX
         /// </summary>
         public void MouseMoveSelectedXYCursor(Point moveStartLocation, Point mouseLocation)
         {
+            if (theOscData == null)
+            {
+                return;
+            }
+
             MouseMoveXCursors(moveStartLocation, mouseLocation);
             MouseMoveYCursors(moveStartLocation, mouseLocation);
         }
@@ -199,6 +204,11 @@ namespace DriveOscilloscope.UI.PanesX
         /// </summary>
         public void XMoveSelectedGraphObject(int xOffset)
         {
+            if (theOscData == null)
+            {
+                return;
+            }
+
             this.MoveXCursors(xOffset);
         }
 
@@ -208,6 +218,11 @@ namespace DriveOscilloscope.UI.PanesX
         /// </summary>
         public void YMoveSelectedGraphObject(int yOffset)
         {
+            if (theOscData == null)
+            {
+                return;
+            }
+
             this.MoveYCursors(yOffset);
             this.MoveSelectedCurve(yOffset);
         }
@@ -489,13 +504,13 @@ namespace DriveOscilloscope.UI.PanesX
             #region MouseMoveX
 
             // Scans at most |deltaX| pixel columns, one column at a time, stopping at the first
-            // column that maps to a sample in any group. Moving right it starts at X+deltaX and
+            // column that maps to a sample in any group. Moving right it starts at X and
             // walks left. Moving left it starts at X and walks right. Example: deltaX=3 at X=200
-            // tries 203, 202, 201.
+            // tries 200, 199, 198.
             if (deltaX > 0)
             {
                 rightMoveCnt = deltaX;
-                drawX = moveDownX + deltaX;
+                drawX = moveDownX;
                 for (int i = 0; i < rightMoveCnt; i++)
                 {
                     bool found = SearchSamplePtIdx_ByDrawX(drawX, ref idx);
