@@ -117,7 +117,7 @@ namespace DriveOscilloscope.UI.PanesX {
 				}
 				// A zero or negative maximum, or a progress outside 0..maximum, draws no bar. This
 				// also avoids dividing by zero.
-				if((maxProgress > 0) && (progress > 0) && (progress < maxProgress)) {
+				if((maxProgress > 0) && (progress > 0) && (progress <= maxProgress)) {
 					// For example, with a client width of 744 the span is 741, and 50 of 100 gives
 					// 0.5*741-0.5, which truncates to 370.
 					progressBarRect.Width = (int)((float)progress / maxProgress * (backRect.Width - 2) - 0.5f);
