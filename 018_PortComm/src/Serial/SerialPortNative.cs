@@ -101,8 +101,8 @@ namespace PortComm.Serial {
         /// </summary>
         void Initialize() {
             //
-            if (System.Environment.Is64BitOperatingSystem) {
-                // Selection uses the operating system bitness, not the process bitness.
+            if (System.Environment.Is64BitProcess) {
+                // Selection uses the process bitness, not the operating system bitness.
                 theOpenMethod = new OpenMethodType(SerialPortNative64.SerialPort_Open);
                 theWriteMethod = new WriteMethodType(SerialPortNative64.SerialPort_Write);
                 theReadMethod = new ReadMethodType(SerialPortNative64.SerialPort_ReadWithTimeout);
