@@ -133,7 +133,11 @@ namespace PortComm.Wifi
                     {
                         // The WRITE_READ state tells the owning client its request is in progress.
                         client.State = (uint)CommClient.COMMCLIENT_STATE.WRITE_READ;
+                        bool txDone = false;
+                        try
+                        {
                         client.TxSizeAct = (uint)theUdpClient.Send(client.TxBuffer, (int)client.TxSize);
+                        txDone = true;
                         // A short send counts as failure; TxStatus keeps any value from an earlier
                         // request until it is set here.
                         if (client.TxSizeAct >= client.TxSize) { client.TxStatus = (uint)ERROR.E_SUCCESS; }
@@ -186,6 +190,13 @@ namespace PortComm.Wifi
                                 client.RxStatus = (uint)ERROR.E_RX_READ_ERROR;
                                 Console.WriteLine("Rx Error: " + client.RxStatus.ToString());
                             }
+                        }
+                        }
+                        catch (SocketException ex)
+                        {
+                            if (txDone) { client.RxStatus = (uint)ERROR.E_RX_READ_ERROR; }
+                            else { client.TxStatus = (uint)ERROR.E_TX_WRITE_ERROR; }
+                            Console.WriteLine("Socket Error : " + ex.Message);
                         }
                         // Completion is set even after a Tx or Rx error; the client reads the
                         // statuses to tell.
