@@ -47,6 +47,7 @@ namespace PortComm.Worker
             // A second Run while the worker is active is ignored, and the param passed to it is
             // dropped.
             if (isRunning) { return; }
+            isRunning = true;
             //
             theWorkerParam = param;
             // Thread creation failures are reported through HasException rather than thrown to the
@@ -56,6 +57,7 @@ namespace PortComm.Worker
                 theWorkThread = new Thread(theThreadFunction);
                 theWorkThread.Start();
             } catch (Exception exp) {
+                isRunning = false;
                 string msg = exp.Message;
                 CommWorkerRunException cmwexp = null;
                 CommExceptionBase cexp = exp as CommExceptionBase;
@@ -77,8 +79,8 @@ namespace PortComm.Worker
         }
         //
         private void RunService() {
-            // isRunning is set inside the new thread, so IsRunning can still read false just after
-            // Run returns.
+            // isRunning is already set by Run before the thread starts, so IsRunning reads true
+            // once Run returns.
             try {
                 isRunning = true;
                 isWaitToStop = false;
