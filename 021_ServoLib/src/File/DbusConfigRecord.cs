@@ -276,7 +276,7 @@ namespace ServoLib.File
             float fileVersionValue = 0;
             // If the version string cannot be parsed, the value stays 0, so the file is treated as
             // the oldest layout and the Pn1327-based lookup is used.
-            float.TryParse(fileVersion, out fileVersionValue);
+            float.TryParse(fileVersion, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out fileVersionValue);
 
             if (fileVersionValue >= 1.6f)
             {
