@@ -299,7 +299,7 @@ namespace ServoLib.File
             dataIndex += 24;
 
             int cnt = sheetData.RowCnt;
-            if (cnt < rowCnt)
+            if (cnt > rowCnt)
             {
                 cnt = rowCnt;
             }
