@@ -2280,7 +2280,7 @@ namespace ServoLib.FileX
                 dataIdx += 4;
 
                 // set value buffer   4 Bytes
-                System.Array.Copy(buffer, dataIdx, data.SetBuffer, 0, data.ByteSize);
+                System.Array.Copy(buffer, dataIdx, data.SetBuffer, 0, Math.Min(data.ByteSize, 4));
                 dataIdx += 4;
                 data.SetValueIsValid = true;
                 dataIdx += 4;
