@@ -7,6 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
+using System.Globalization;
 
 
 using ServoLib.Language;
@@ -853,9 +854,9 @@ namespace ServoLib.UI
                 case CustomParamHelper.UDINT_DATATYPE:
                 case CustomParamHelper.FLOAT_DATATYPE:
                     {
-                        // The upper limit for the second register here is the fixed 1599, not a
-                        // bound derived from the axis base.
-                        if (pnAddress + 1 > (1599))
+                        // The second register must stay within the upper range derived from the
+                        // axis base.
+                        if (pnAddress + 1 > (1199 + theAxisInfo.PnAddrBase))
                         {
                             if (showOperationNote)
                             {
@@ -1752,9 +1753,8 @@ namespace ServoLib.UI
                 if (Regex.IsMatch(valueText, regex_float_pattern))
                 {
                     Single parsedValue = 0;
-                    // Single.TryParse without a culture argument uses the current culture's number
-                    // format.
-                    if (!Single.TryParse(valueText, out parsedValue))
+                    // Parsed with the invariant culture, so '.' is always the decimal separator.
+                    if (!Single.TryParse(valueText, NumberStyles.Float, CultureInfo.InvariantCulture, out parsedValue))
                     {
                         textBox.BackColor = warnColor;
                         if (showOperationNote)
