@@ -71,6 +71,7 @@ namespace ServoLib.UI
         {
             InitializeComponent();
             InitializeStyle();
+            DrawParams_Update();
             initialized = true;
         }
 
