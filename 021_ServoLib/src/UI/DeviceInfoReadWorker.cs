@@ -405,6 +405,11 @@ namespace ServoLib.UI
             }
             //==============================
 
+            if (motor == null)
+            {
+                return;
+            }
+
             UInt32 pnAddrBase = featureOfAxis.PnAddrBase;
 
             //N*100+n, n为参数参数编号1-20
