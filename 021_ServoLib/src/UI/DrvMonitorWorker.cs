@@ -342,9 +342,9 @@ namespace ServoLib.UI
                     // PnCount counts 2-byte words, so an item of 3 Pn gives a BufferSize of 6
                     // bytes.
                     item.BufferSize = item.PnCount * 2;
-                    // Every item is copied to offset 0 of data.Buffer, so each copy overwrites the
-                    // one before and only the last item's bytes remain.
-                    Array.Copy(commIns.Buffer, 0, data.Buffer, 0, item.BufferSize);
+                    // Every item is copied to offset 0 of its own Buffer, so items do not overwrite
+                    // one another or the built-in values.
+                    Array.Copy(commIns.Buffer, 0, item.Buffer, 0, item.BufferSize);
                 }
 
                 index++;
