@@ -2424,7 +2424,7 @@ namespace ServoLib.UI.ECam
                     this.InterpData_Update(eCamIndex, data, funcPam.CamData.Count, funcPam.CamData.X, funcPam.CamData.SY, funcPam.CamData.VY, funcPam.CamData.AY);
                 }
 
-                return true;
+                return funcPam.Result;
             }
         }
 
