@@ -85,13 +85,15 @@ namespace ServoLib.UI.ECam
                 ProgressUpdated_RaiseEvent();
             }
 
-            // Runs even when the loop stopped early or was cancelled, and its result replaces the
-            // loop status.
+            // Runs even when the loop stopped early or was cancelled; its result replaces the
+            // loop status only when every command was sent.
             if (eventArgs.CommParams.TargetCamTable == 2)
             {
                 ushort actionType = (ushort)1;
-                result = AccessCamBlock(session,
+                uint camResult = AccessCamBlock(session,
                     sDevice, actionType, (ushort)eventArgs.CommParams.TargetCamBlockIndex);
+                if (index == cmdCnt)
+                    result = camResult;
             }
 
             cs.LogOut(session);
