@@ -2549,6 +2549,7 @@ namespace ServoLib.UI.ECam
             {
                 minText = minSrcPhase.ToString("F2");
                 maxText = maxSrcPhase.ToString("F2");
+                valueText = minText + " ~ " + maxText;
             }
 
             eCamSettingViewBuffer.IdleZoneRange = valueText;
@@ -2578,6 +2579,7 @@ namespace ServoLib.UI.ECam
             {
                 valueMinText = minVelocity.ToString("F2");
                 valueMaxText = maxVelocity.ToString("F2");
+                valueText = valueMinText + " ~ " + valueMaxText;
             }
 
             eCamSettingViewBuffer.ReturnVelocityRange = valueText;
