@@ -16,6 +16,7 @@ namespace ServoLib.UI.ECam
             InitializeData();
             InitializeStyle();
             InitializeEventHandlers();
+            ECamParamInfoPane_SizeChanged(this, EventArgs.Empty);
         }
 
         private string[] contentBuffer;          // 参数名、参数说明
@@ -77,7 +78,7 @@ namespace ServoLib.UI.ECam
         #region 事件处理
         private void ECamParamInfoPane_SizeChanged(object sender, EventArgs e)
         {
-            // The rectangles are only computed here, on a size change.
+            // The rectangles are only computed here, on construction and on a size change.
             backRect = this.ClientRectangle;
             // One pixel less, since DrawRectangle's outline spans Width+1 pixels; a 300x150 client
             // gives backRect (0,0,299,149) and textRect (10,10,279,129).
