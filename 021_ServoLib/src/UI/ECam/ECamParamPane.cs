@@ -32,6 +32,7 @@ namespace ServoLib.UI.ECam
             // Handlers are attached last, so the size change raised while InitializeComponent sets
             // Size never reaches the resize handler before plotController exists.
             InitializeEventHandlers();
+            ECamParamPane_SizeChanged(this, EventArgs.Empty);
         }
 
         public event EventHandler ActiveParamSetting;
