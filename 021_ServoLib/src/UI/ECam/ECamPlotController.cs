@@ -747,7 +747,7 @@ namespace ServoLib.UI.ECam
                 points[2] = btmPoints[i + 1];
                 points[3] = btmPoints[i];
 
-                interpIndex = indice[i];
+                interpIndex = i;
                 // The section holding the current interpolation index gets colors[2]. The lower
                 // bound is exclusive, so an index exactly on a boundary belongs to the section
                 // that ends there.
