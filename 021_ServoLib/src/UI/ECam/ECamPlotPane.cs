@@ -163,6 +163,8 @@ namespace ServoLib.UI.ECam
             SizeChanged += new EventHandler(DataPlotPane_SizeChanged);
             // 注册重绘通知事件处理器。
             Paint += new PaintEventHandler(DataPlotPane_Paint);
+            // 按当前尺寸计算初始布局。
+            DataPlotPane_SizeChanged(this, EventArgs.Empty);
         }
 
         /// <summary>
