@@ -98,10 +98,16 @@ namespace ServoLib.UI.ECam
                     iLineSpeed = BitConverter.ToUInt16(b, 0);
                     iAcc = BitConverter.ToUInt16(b, 6);
                     // The bytes at 12, 14 and 16 are taken as year, month and day; an invalid date
-                    // throws here.
-                    dt = new DateTime(BitConverter.ToUInt16(b, 12),
-                    BitConverter.ToUInt16(b, 14),
-                    BitConverter.ToUInt16(b, 16));
+                    // leaves dt at its default.
+                    try
+                    {
+                        dt = new DateTime(BitConverter.ToUInt16(b, 12),
+                        BitConverter.ToUInt16(b, 14),
+                        BitConverter.ToUInt16(b, 16));
+                    }
+                    catch (ArgumentOutOfRangeException)
+                    {
+                    }
                 }
                 else
                 {
@@ -267,8 +273,8 @@ namespace ServoLib.UI.ECam
             {
                 commServer.LogOut(commID);
                 eventArgs.CommStatus = retStatus;
-                Completed_RaiseEvent();
                 isRunning = false;
+                Completed_RaiseEvent();
                 return;
             }
 
@@ -285,8 +291,8 @@ namespace ServoLib.UI.ECam
                 {
                     commServer.LogOut(commID);
                     eventArgs.CommStatus = retStatus;
-                    Completed_RaiseEvent();
                     isRunning = false;
+                    Completed_RaiseEvent();
                     return;
                 }
             }
@@ -333,8 +339,8 @@ namespace ServoLib.UI.ECam
             // On an error or cancel, DataLength is the number of bytes copied so far.
             eventArgs.CommParams.DataLength = pos;
             eventArgs.CommStatus = retStatus;
-            Completed_RaiseEvent();
             isRunning = false;
+            Completed_RaiseEvent();
         }
     }
 }
