@@ -172,10 +172,18 @@ namespace ServoLib.UI
             {
                 return;
             }
+            if (df.EcatMonitorEnabled == false)
+            {
+                return;
+            }
 
 
             // 显示报警号和报警状态
-            if (theDrvInfo.IsRxPlatformSeries())
+            if (cfg.GetMonitorItem(0) == null)
+            {
+                // Row 1 has no value cell when config item 0 is missing.
+            }
+            else if (theDrvInfo.IsRxPlatformSeries())
             {
                 // Rx platform drives report the alarm number in Pn35, others in Pn38. It goes into
                 // the value column of row 1, the row built for config item 0.
