@@ -57,6 +57,7 @@ namespace ServoLib.UI
         {
             InitializeComponent();
             Initialize();
+            DrawParameters_Update();
         }
 
         private void Initialize()
