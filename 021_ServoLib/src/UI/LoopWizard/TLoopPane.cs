@@ -513,11 +513,15 @@ namespace ServoLib.UI.LoopWizard
             if (font != null)
             {
                 font.Dispose();
+                font = null;
             }
             // The font is 1.2 times the cell height. For example, a cell height of 1.817 gives
             // about 2.18 px, so the text scales with the pane height.
             Single fontSize = baseHeight + baseHeight / 5;
-            font = new Font("Arial", fontSize, FontStyle.Regular, GraphicsUnit.Pixel);
+            if (fontSize > 0)
+            {
+                font = new Font("Arial", fontSize, FontStyle.Regular, GraphicsUnit.Pixel);
+            }
 
 
             tLoopParams.PlcTorqreSet.Location    = GLocation(baseX, baseY, baseWidth, baseHeight, 0, 0);
