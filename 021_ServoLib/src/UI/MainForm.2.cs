@@ -420,7 +420,7 @@ namespace ServoLib.UI
             this.menuItem_MotorConfig.Visible = hasActiveProject && isRxSeries && isLTSeries;
             this.menuItem_DiDoSetting.Visible = hasActiveProject && isLTSeries;
             this.menuItem_Online.Visible = hasActiveProject && isLTSeries;
-            this.menuItem_CommSetup.Visible = hasActiveProject;
+            this.menuItem_CommSetup.Visible = hasActiveProject && runMode != ComponentMode;
             this.menuItem_MCDebug.Visible = hasActiveProject && isLTSeries2;
             this.menuItem_Tool.Visible = true;
 
