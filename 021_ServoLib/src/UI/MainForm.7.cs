@@ -356,14 +356,14 @@ namespace ServoLib.UI
             }
         }
         /// <summary>
-        /// The form name and text are set on the event, but the wizard then opens for the default
-        /// axis through the parameterless overload.
+        /// The form name and text are set on the event, and the wizard then opens for the
+        /// requesting axis.
         /// </summary>
         void theTuneFreeForm_OpenInertiaIdentifyWizard(object sender, ActivateFormEventArgs e)
         {
             e.FormName = GetNodeName(e.AxisInfoObject, this.projectTree.TreeNodeNames.InertiaIdentify);
             e.FormText = GetFormText(e.AxisInfoObject, this.projectTree.TreeNodeTexts.InertiaIdentify);
-            ShowInertiaIdentifyForm();
+            ShowInertiaIdentifyForm(e);
         }
 
         #endregion
