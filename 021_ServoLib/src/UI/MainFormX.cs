@@ -490,13 +490,12 @@ namespace ServoLib.UI
                 if (clientForm != null)
                 {
                     clientForm.Close();
-                    // Close() is asked for and then the loop spins until the form is disposed, so
-                    // the tab is removed only after the client form has finished tearing down.
-                    // This busy-waits on the UI thread in 5 ms steps; if Close is cancelled or
-                    // disposal never happens, the loop does not end.
-                    while (!clientForm.IsDisposed)
+                    // Close() is asked for and the tab is removed only if the client form has
+                    // finished tearing down; if Close is cancelled, the tab stays open.
+                    if (!clientForm.IsDisposed)
                     {
-                        System.Threading.Thread.Sleep(5);
+                        e.Cancel = true;
+                        return;
                     }
                 }
             }
