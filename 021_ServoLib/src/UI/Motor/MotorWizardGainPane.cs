@@ -396,7 +396,7 @@ namespace ServoLib.UI.Motor
 				else
 				{
 					ushort targetTorque = 0;
-					if (ushort.TryParse(targetTorqueString, out targetTorque))
+					if (ushort.TryParse(targetTorqueString, out targetTorque) && targetTorque <= 300)
 					{
 						textBox_TargetTorque.BackColor = okColor;
 						theWizardData.TargetTorque = targetTorque;
