@@ -447,7 +447,7 @@ namespace ServoLib.UI
             // CheckWordRead is computed from the words read back, so the caller can compare it
             // with CheckWordWrite.
             data.CheckWordRead = checkWord;
-            if (driveCheckWord != data.CheckWordRead || driveCheckWord != data.CheckWordRead
+            if (driveCheckWord != data.CheckWordRead || driveCheckWord != data.CheckWordWrite
                 || driveCheckWord == 0)
             {
                 task.Result = 5;
