@@ -224,6 +224,10 @@ namespace ServoLib.UI
 				MagneticPoleAlignCancelled_RaiseEvent();
 				return;
 			}
+			// After a value error, already reported, the encoder offset is not read or written.
+			if ((data.Pn1047 & 0xFF) == 8 && (data.Pn1047 & 0xFF00) != 0x0000) {
+				return;
+			}
 
 			// Read Encoder Offset
 			DrvCommTask task5 = ReadEncoderOffset_CreateCommTask(5, axisInfo);
@@ -448,8 +452,8 @@ namespace ServoLib.UI
 
 			ins = CreateDrvCommIns_ReadPn(1047u + pnBase, 1);
 			
-			// The loop has no count limit. It ends when the low byte leaves 8, when a read fails,
-			// or when a stop is requested.
+			// The loop has no count limit. It ends when the low byte leaves 8, when the high byte
+			// leaves 0, when a read fails, or when a stop is requested.
 			do {
 				base.Delay(50);
 				ins.Reset();
@@ -466,7 +470,8 @@ namespace ServoLib.UI
 					}
 				}
 			} while (isWaitToStop == false && theStopTestCtrl == false
-				&& result == 2 && (data.Pn1047 & 0xFF) == val);
+				&& result == 2 && (data.Pn1047 & 0xFF) == val
+				&& (data.Pn1047 & 0xFF00) == 0x0000);
 			
 			if (isWaitToStop == true) {
 				task.Result = 7;
@@ -479,12 +484,14 @@ namespace ServoLib.UI
 			}
 
 			task.Result = 1;
-			// Any exit other than 00 00, or a user stop, still returns 1. A user stop is handled
-			// by the check after this routine.
+			// Any exit other than 00 00 still returns 1. A user stop and a value error (low byte 8,
+			// high byte not 0) end the detection with 11 and are handled by the checks after this
+			// routine.
 			if ((data.Pn1047 & 0xFF) == 0x00 && ((data.Pn1047 & 0xFF00) == 0x0000)) {	// 完成
 				MagneticPoleAlignFinish_RaiseEvent();
 			}
-			else if (theStopTestCtrl == true) {
+			else if (theStopTestCtrl == true
+				|| ((data.Pn1047 & 0xFF) == val && (data.Pn1047 & 0xFF00) != 0x0000)) {
 				// 停止执行极性检测
 				val = 11;
 				buf = BitConverter.GetBytes(val);
