@@ -295,7 +295,6 @@ namespace ServoLib.UI
             {
                 task.Result = 7;
             }
-            task.Result = 1;
             return task.Result;
         }
 
