@@ -68,7 +68,7 @@ namespace ServoLib.UI.MotorX
         private float mult = 1.0f;
         private Pen p_black_2 = new Pen(Color.Black, 2);
         /// <summary>
-        /// Also the origin the wheel zoom measures the cursor from.
+        /// Left edge of the outer frame.
         /// </summary>
         private int border_X = 13;
         private int border_Y = 10;
@@ -952,10 +952,10 @@ namespace ServoLib.UI.MotorX
             if (mult > 2.0f) mult = 2.0f;
             else if (mult < 0.2) mult = 0.2f;
             // Shifts the pan by the zoom change around the cursor. For example, going from mult 1
-            // to 1.05 with the cursor at x=213 and moveX 0 gives (200 - 0) * (-0.05) * 1.05 =
-            // -10.5, truncated to -10.
-            moveX += (int)((double)((x - border_X) - moveX / mult) * (double)(oldMult - mult) * mult);
-            moveY += (int)((double)((y - border_Y) - moveY / mult) * (double)(oldMult - mult) * mult);
+            // to 1.05 with the cursor at x=213 and moveX 0 gives (213 - 0) * (-0.05) / 1 =
+            // -10.65, truncated to -10.
+            moveX += (int)((double)(x - moveX) * (double)(oldMult - mult) / oldMult);
+            moveY += (int)((double)(y - moveY - 30) * (double)(oldMult - mult) / oldMult);
             pictureBox1.Invalidate();
         }
         /// <summary>
