@@ -120,21 +120,21 @@ namespace ServoLib.UI.MotorX
             {
                 if (checkBox_MultiSingleWatch.Checked)
                 {
-                    label_EncoderSingleTurnBitNumber.Visible = true;
+                    label_EncoderSingleTurnBitNumber2.Visible = true;
                     label_EncoderTurnBitNumber2.Visible = true;
-                    textBox_EncoderSingleTurnBitNumber.Visible = true;
+                    comboBox_EncoderSingleTurnBitNumber2.Visible = true;
                     textBox_EncoderTurnBitNumber2.Visible = true;
-                    label_Unit2.Visible = true;
+                    label_Unit2_2.Visible = true;
                     label_Unit3_2.Visible = true;
 
                     // Rows start at initp1, initp2 and initp3 (label, input, unit), and each
                     // further row sits 44 pixels lower.
-                    label_EncoderSingleTurnBitNumber.Location = initp1;
-                    textBox_EncoderSingleTurnBitNumber.Location = initp2;
-                    label_Unit2.Location = initp3;
-                    label_EncoderTurnBitNumber2.Top = label_EncoderSingleTurnBitNumber.Top + 44;
-                    textBox_EncoderTurnBitNumber2.Top = textBox_EncoderSingleTurnBitNumber.Top + 44; ;
-                    label_Unit3_2.Top = label_Unit2.Top + 44;
+                    label_EncoderSingleTurnBitNumber2.Location = initp1;
+                    comboBox_EncoderSingleTurnBitNumber2.Location = initp2;
+                    label_Unit2_2.Location = initp3;
+                    label_EncoderTurnBitNumber2.Top = label_EncoderSingleTurnBitNumber2.Top + 44;
+                    textBox_EncoderTurnBitNumber2.Top = comboBox_EncoderSingleTurnBitNumber2.Top + 44;
+                    label_Unit3_2.Top = label_Unit2_2.Top + 44;
                     checkBox_MultiSingleWatch.Top = textBox_EncoderTurnBitNumber2.Top + 44;
 
                     // Checking the switch always resets the multi-turn count to 16, replacing
@@ -143,17 +143,17 @@ namespace ServoLib.UI.MotorX
                 }
                 else if (!checkBox_MultiSingleWatch.Checked)
                 {
-                    label_EncoderSingleTurnBitNumber.Visible = true;
+                    label_EncoderSingleTurnBitNumber2.Visible = true;
                     label_EncoderTurnBitNumber2.Visible = false;
-                    textBox_EncoderSingleTurnBitNumber.Visible = true;
+                    comboBox_EncoderSingleTurnBitNumber2.Visible = true;
                     textBox_EncoderTurnBitNumber2.Visible = false;
-                    label_Unit2.Visible = true;
+                    label_Unit2_2.Visible = true;
                     label_Unit3_2.Visible = false;
 
-                    label_EncoderSingleTurnBitNumber.Location = initp1;
-                    textBox_EncoderSingleTurnBitNumber.Location = initp2;
-                    label_Unit2.Location = initp3;
-                    checkBox_MultiSingleWatch.Top = textBox_EncoderSingleTurnBitNumber.Top + 44;
+                    label_EncoderSingleTurnBitNumber2.Location = initp1;
+                    comboBox_EncoderSingleTurnBitNumber2.Location = initp2;
+                    label_Unit2_2.Location = initp3;
+                    checkBox_MultiSingleWatch.Top = comboBox_EncoderSingleTurnBitNumber2.Top + 44;
                 }
             }
         }
@@ -227,6 +227,10 @@ namespace ServoLib.UI.MotorX
         {
             // This shows the terminal diagram for the current type in a modal window with its own
             // Graph_Encoder.
+            if (comboBox_EncoderType.SelectedItem == null)
+            {
+                return;
+            }
             Form f = new Form();
             f.Size = new Size(730, 420);
             Graph_Encoder test= new Graph_Encoder();
@@ -483,7 +487,7 @@ namespace ServoLib.UI.MotorX
             buffer = theWizardData.GetMotorParamByID(trackID);
             if (buffer != null && comboBox_CodeFormat.Visible && comboBox_EncoderType.SelectedIndex != -1)
             {
-                int codeformat = (ushort)comboBox_CodeFormat.SelectedIndex;
+                int codeformat = comboBox_CodeFormat.SelectedIndex;
 
                 if (codeformat < 0)
                 {
@@ -758,6 +762,11 @@ namespace ServoLib.UI.MotorX
                 textBox_EncoderTurnBitNumber2.Text = value.ToString();
                 textBox_EncoderTurnBitNumber.BackColor = colorNormal;
                 textBox_EncoderTurnBitNumber2.BackColor = colorNormal;
+                // The layout is rebuilt now that the stored multi-turn count is in the fields.
+                if (comboBox_EncoderType.SelectedItem != null)
+                {
+                    changeParamState(comboBox_EncoderType.SelectedItem.ToString());
+                }
             }
 
             trackID = (1609 + ax_base) * 100 + 1;
