@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
 using ServoLib.UI.LanguageX;
@@ -616,9 +617,10 @@ namespace ServoLib.UI.MotorX
             else if (param.DataType == 5)
             {
                 float val = 0.0f;
-                // The parse uses the current culture, so the decimal separator follows the user's
-                // regional settings. With a comma-decimal culture, "0.95" is not read as intended.
-                if (float.TryParse(valueText, out val))
+                // The parse tries the current culture first, without group separators, and then
+                // the invariant culture, so "0.95" is read as 0.95 under any regional settings.
+                if (float.TryParse(valueText, NumberStyles.Float, CultureInfo.CurrentCulture, out val)
+                    || float.TryParse(valueText, NumberStyles.Float, CultureInfo.InvariantCulture, out val))
                 {
                     bytes = BitConverter.GetBytes(val);
                     Array.Copy(bytes, paramBuffer.WriteBuffer, 4);
