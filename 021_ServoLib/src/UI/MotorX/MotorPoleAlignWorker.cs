@@ -177,8 +177,9 @@ namespace ServoLib.UI.MotorX
         #endregion
 
         /// <summary>
-        /// Only sets a flag. The identification wait and the alignment loop check it on their next
-        /// poll; the operator-answer waits and the flash confirm do not.
+        /// Only sets a flag. The identification wait, the start confirmation wait and the alignment
+        /// loop check it on their next poll; the second operator-answer wait and the flash confirm
+        /// do not.
         /// </summary>
         public void StopTest()
         {
@@ -186,13 +187,13 @@ namespace ServoLib.UI.MotorX
         }
 
 
-        private bool theStopTestCtrl = false;
+        private volatile bool theStopTestCtrl = false;
         /// <summary>
         /// This is written by the UI thread and read in busy-wait loops on the worker thread. Each
         /// wait treats None as "no answer yet", so it must be set back to None after every answer
         /// is consumed.
         /// </summary>
-        public DialogResult dialogResult = DialogResult.None;
+        public volatile DialogResult dialogResult = DialogResult.None;
         #region DoWork
         protected override void DoWork()
         {
@@ -314,9 +315,9 @@ namespace ServoLib.UI.MotorX
                     {
                         #region  step: wait for confirm of start magneticpole align work
                         // This waits until the UI thread sets dialogResult; the worker stays here
-                        // until the operator answers, and nothing else ends the wait, not even
-                        // StopTest or isWaitToStop.
-                        while (dialogResult == DialogResult.None)
+                        // until the operator answers, or until StopTest or isWaitToStop ends the
+                        // wait, which is then treated as a refusal.
+                        while (dialogResult == DialogResult.None && !isWaitToStop && !theStopTestCtrl)
                         {
                         }
 
