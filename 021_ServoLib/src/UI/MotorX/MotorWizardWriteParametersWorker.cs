@@ -357,7 +357,7 @@ namespace ServoLib.UI.MotorX
             {
                 ushort testValue = (ushort)data.EnableHallSelfLearn;
                 byte[] com = BitConverter.GetBytes(testValue);
-                ins = CreateDrvCommIns_WritePn(46, 1, com);
+                ins = CreateDrvCommIns_WritePn((ushort)(46 + axisInfo.PnAddrBase), 1, com);
                 task.AddCommIns(ins);
             }
 
@@ -366,7 +366,7 @@ namespace ServoLib.UI.MotorX
             {
                 ushort testValue = (ushort)data.BrakeEnableSwitch;
                 byte[] com = BitConverter.GetBytes(testValue);
-                ins = CreateDrvCommIns_WritePn(829, 1, com);
+                ins = CreateDrvCommIns_WritePn((ushort)(829 + axisInfo.PnAddrBase), 1, com);
                 task.AddCommIns(ins);
             }
             dataBuffer.CheckWordWrite = validData;
