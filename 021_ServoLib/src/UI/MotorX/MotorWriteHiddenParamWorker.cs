@@ -150,8 +150,9 @@ namespace ServoLib.UI.MotorX
             // 10	CalibStep      Pn1601               设置为 2,即 Mode 2
             ushort testValue = 2;
             Buffer = BitConverter.GetBytes(testValue);
-            // This instruction is never added to the task, so Pn1601 is not written.
+            // This instruction writes the calibration mode to Pn1601.
             ins = CreateDrvCommIns_WritePn(1601 + pnAddrBase, 1, Buffer);
+            task.AddCommIns(ins);
 
             // 11	CalibTimeOut   Pn1602                 转子强制拉偏时间，单位ms  300
             testValue = 300;
