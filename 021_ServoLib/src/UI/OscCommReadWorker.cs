@@ -45,17 +45,31 @@ namespace ServoLib.UI
                 {
                     shouldCancelTask = false;
 
-                    // Run clears the queue while AddTask may enqueue from another thread. Queue<T>
-                    // has no locking, so callers have to keep these calls from overlapping.
-                    taskQueue.Clear();
+                    // Run clears the queue while AddTask may enqueue from another thread, so every
+                    // access to the queue takes a lock on it.
+                    lock (taskQueue)
+                    {
+                        taskQueue.Clear();
+                    }
 
                     RiseTaskCanceledEvent();
                 }
 
-                if (taskQueue.Count > 0)
+                CommTask nextTask = null;
+                bool hasTask = false;
+                lock (taskQueue)
+                {
+                    if (taskQueue.Count > 0)
+                    {
+                        nextTask = taskQueue.Dequeue();
+                        hasTask = true;
+                    }
+                }
+
+                if (hasTask)
                 {
                     //process task
-                    ExecuteTask(taskQueue.Dequeue());
+                    ExecuteTask(nextTask);
                 }
                 else
                 {
@@ -65,7 +79,10 @@ namespace ServoLib.UI
             }
 
             //clear task
-            taskQueue.Clear();
+            lock (taskQueue)
+            {
+                taskQueue.Clear();
+            }
 
             //clear communication
             if (commID != 0)
@@ -79,7 +96,10 @@ namespace ServoLib.UI
         public void AddTask(CommTask task)
         {
             // The task is picked up by the polling loop within about 50 ms.
-            taskQueue.Enqueue(task);
+            lock (taskQueue)
+            {
+                taskQueue.Enqueue(task);
+            }
         }
 
         //Request work thread to stop
