@@ -309,7 +309,7 @@ namespace ServoLib.UI
                 // On expand, grow first and then show the combo boxes. On collapse, hide them
                 // first and then shrink.
                 this.Height = this.expandedHeight;
-                // This enables every combo box, whatever EnableChannel set before.
+                // Each combo box keeps the enabled state that EnableChannel set before.
                 this.UpdateControlsVisibleState(true);
                 this.isCollapsed = false;
             }
@@ -328,7 +328,7 @@ namespace ServoLib.UI
         {
             foreach (GComboBox comboBox in this.comboBoxes)
             {
-                comboBox.CbControl.Enabled = visible;
+                comboBox.CbControl.Enabled = comboBox.Enabled;
                 comboBox.CbControl.Visible = visible;
             }
         }
