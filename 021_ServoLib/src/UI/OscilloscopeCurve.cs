@@ -432,6 +432,7 @@ namespace ServoLib.UI
             public void Intialize(uint maxCount_t)
             {
                 maxCount = maxCount_t;
+                count = 0;
                 samplePoints = new SamplePoint[maxCount];
                 srcDrawPoints = new Point[maxCount];
                 for (int i = 0; i < maxCount; i++)
@@ -1862,7 +1863,7 @@ namespace ServoLib.UI
                 // For example, with 10 ticks, a YOffset of 0 marks the middle label "0" and a
                 // YOffset of -2 marks index 3, labelled "-2". Channels whose offset falls outside
                 // the labels, or that hold fewer than 2 samples, get no marker.
-                if (!layer.Visible || tickIndex < 0 || tickIndex > yTickCount)
+                if (!layer.Visible || leftTickRects == null || tickIndex < 0 || tickIndex > yTickCount)
                     continue;
                 rect = leftTickRects[tickIndex];
 
