@@ -402,12 +402,12 @@ namespace ServoLib.UI
         {
             foreach (GComboBox cb in yScaleComboBoxes)
             {
-                cb.CbControl.Enabled = visible;
+                cb.CbControl.Enabled = visible && cb.Enabled;
                 cb.CbControl.Visible = visible;
             }
             foreach (GComboBox cb in yOffsetComboBoxes)
             {
-                cb.CbControl.Enabled = visible;
+                cb.CbControl.Enabled = visible && cb.Enabled;
                 cb.CbControl.Visible = visible;
             }
             checkBoxAutoYScaleOffset.Enabled = visible;
