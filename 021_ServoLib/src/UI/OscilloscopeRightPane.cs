@@ -1149,34 +1149,33 @@ namespace ServoLib.UI
         }
 
         /// <summary>
-        /// Sets the hosted controls' Enabled directly, bypassing the wrappers. Expanding re-enables
-        /// all of them, whatever the *Enabled properties were set to before. The text boxes and the
-        /// flash check box are not changed here.
+        /// Sets the hosted controls' Visible directly and keeps their Enabled in line with the
+        /// wrappers' *Enabled state. The text boxes and the flash check box are not changed here.
         /// </summary>
         private void UpdateControlsVisibleState(bool visible)
         {
-            comboBoxChannelsCount.CbControl.Enabled = visible;
+            comboBoxChannelsCount.CbControl.Enabled = comboBoxChannelsCount.Enabled;
             comboBoxChannelsCount.CbControl.Visible = visible;
-            comboBoxTrigerType.CbControl.Enabled = visible;
+            comboBoxTrigerType.CbControl.Enabled = comboBoxTrigerType.Enabled;
             comboBoxTrigerType.CbControl.Visible = visible;
-            comboBoxTrigerChannel.CbControl.Enabled = visible;
+            comboBoxTrigerChannel.CbControl.Enabled = comboBoxTrigerChannel.Enabled;
             comboBoxTrigerChannel.CbControl.Visible = visible;
-            comboBoxTrigerCondition.CbControl.Enabled = visible;
+            comboBoxTrigerCondition.CbControl.Enabled = comboBoxTrigerCondition.Enabled;
             comboBoxTrigerCondition.CbControl.Visible = visible;
-            comboBoxPnTrigerType.CbControl.Enabled = visible;
+            comboBoxPnTrigerType.CbControl.Enabled = comboBoxPnTrigerType.Enabled;
             comboBoxPnTrigerType.CbControl.Visible = visible;
-            buttonManulTriger.BtnControl.Enabled = visible;
+            buttonManulTriger.BtnControl.Enabled = buttonManulTriger.Enabled;
             buttonManulTriger.BtnControl.Visible = visible;
-            buttonStartSample.BtnControl.Enabled = visible;
+            buttonStartSample.BtnControl.Enabled = buttonStartSample.Enabled;
             buttonStartSample.BtnControl.Visible = visible;
-            buttonStopSample.BtnControl.Enabled = visible;
+            buttonStopSample.BtnControl.Enabled = buttonStopSample.Enabled;
             buttonStopSample.BtnControl.Visible = visible;
-            buttonDebug.BtnControl.Enabled = visible;
+            buttonDebug.BtnControl.Enabled = buttonDebug.Enabled;
             buttonDebug.BtnControl.Visible = visible;
 
             this.progressBarSample.Enabled = visible;
             this.progressBarSample.Visible = visible;
-            this.buttonReadSampleData.BtnControl.Enabled = visible;
+            this.buttonReadSampleData.BtnControl.Enabled = this.buttonReadSampleData.Enabled;
             this.buttonReadSampleData.BtnControl.Visible = visible;
         }
 
