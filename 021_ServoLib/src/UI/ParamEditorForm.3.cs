@@ -90,9 +90,9 @@ namespace ServoLib.UI
                 commBuffer.ClearWriteErrorAddress();
                 WriteAllParameters_GenerateCommBuffer(commBuffer);
 
-                // Nothing writable means no worker is started, and this path does not call
-                // Communication_End.
-                if (!commBuffer.HasValidCommands()) { return; }
+                // Nothing writable means no worker is started, so this path calls
+                // Communication_End itself.
+                if (!commBuffer.HasValidCommands()) { Communication_End(); return; }
 
                 this.bgWorkerWriteAllParameters.RunWorkerAsync(commBuffer);
             }
