@@ -198,6 +198,15 @@ namespace ServoLib.UI.ParamWizard
 				return false;
 			}
 
+			double gearRatio = (double)eCamNumerator / eCamDenominator;
+			if (gearRatio < 0.001 || gearRatio > 5000)
+            {
+				string msg = ErrorMessage(lbECamNumerator.Text);
+				ShowErrorMessage(msg);
+				SelectControl(tbECamNumerator);
+				return false;
+			}
+
 			if (!CheckMPNumerator2())
             {
 				string msg = ErrorMessage(lbMP2.Text);
