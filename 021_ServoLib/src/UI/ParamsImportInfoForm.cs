@@ -809,10 +809,10 @@ namespace ServoLib.UI
         // 检查导入参数值是否满足要求，且类型和物理范围是否一致
         private bool CheckImportParameter(PnInfo paramInfo_Proj, PnInfo paramInfo_Import, ParamDataX paramData_Import)
         {
-            // Exactly one side having a definition makes the slot unimportable. Each check returns
+            // A slot lacking a definition on either side is unimportable. Each check returns
             // at its first failure, so the order sets which rule decides.
             if (paramInfo_Proj != null && paramInfo_Import == null) return false;
-            if (paramInfo_Proj == null && paramInfo_Import != null) return false;
+            if (paramInfo_Proj == null) return false;
 
             // The access rule comes from the project definition. A read-only or write-only project
             // parameter can never take an imported value, whatever the file holds.
@@ -820,7 +820,7 @@ namespace ServoLib.UI
             if (paramInfo_Proj.EffectiveTime == (uint)PnEffectTiming.WriteOnly) return false;
 
             // An import with no valid set value has nothing to write.
-            if (!paramData_Import.SetValueIsValid) return false;
+            if (paramData_Import == null || !paramData_Import.SetValueIsValid) return false;
 
             // Data types must match exactly. A range check across different widths would compare
             // unlike values.
@@ -967,7 +967,7 @@ namespace ServoLib.UI
         {
             // These null checks also decide which side the note blames for a missing parameter.
             if (paramInfo_Proj != null && paramInfo_Import == null) return GetUiText("ParamsImport_Not_FileNoParam");
-            if (paramInfo_Proj == null && paramInfo_Import != null) return GetUiText("ParamsImport_Not_ProjNoParam");
+            if (paramInfo_Proj == null) return GetUiText("ParamsImport_Not_ProjNoParam");
 
             if (paramInfo_Proj.EffectiveTime == (uint)PnEffectTiming.ReadOnly) return GetUiText("ParamsImport_Not_ReadOnly");  // 只读参数
             if (paramInfo_Proj.EffectiveTime == (uint)PnEffectTiming.WriteOnly) return GetUiText("ParamsImport_Not_WriteOnly");
@@ -976,7 +976,7 @@ namespace ServoLib.UI
             // reported as a type difference.
             if (paramInfo_Proj.DataType != paramInfo_Import.DataType) return GetUiText("ParamsImport_Not_DiffDataType");  // 数据类型
 
-            if (!paramData_Import.SetValueIsValid) return GetUiText("ParamsImport_Not_SetValueNa");
+            if (paramData_Import == null || !paramData_Import.SetValueIsValid) return GetUiText("ParamsImport_Not_SetValueNa");
 
             // 设定值是否超出物理范围
             if (paramInfo_Proj.DataType == (uint)PnDataType.Int16)
