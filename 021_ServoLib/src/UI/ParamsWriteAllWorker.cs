@@ -195,10 +195,10 @@ namespace ServoLib.UI
                 else // 写入成功就将 SetValueIsValid 置假
                 {
                     // After a successful write, the pending set value is cleared so that the next
-                    // write pass does not send it again. The lookup uses the normal parameter
-                    // table only, so extended parameters keep this flag set.
+                    // write pass does not send it again. The extended write task (ID 3) looks up
+                    // the extended parameter table; other tasks use the normal table.
                     pnAddr = (ushort)cmd.CmdList[1];
-                    param = data.GetParam(pnAddr);
+                    param = (task.ID == 3) ? data.GetCustomParam(pnAddr) : data.GetParam(pnAddr);
                     if (param != null)
                     {
                         param.SetValueIsValid = false;
