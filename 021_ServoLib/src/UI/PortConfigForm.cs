@@ -775,7 +775,7 @@ namespace ServoLib.UI
                         }
                         col = 2;
                         // Column numbers follow the layout built in IO_LoadPortConfigGrid: 2, 3
-                        // and 4 are P, S and T, 5 is the PLC_X switch, and 7 is polarity.
+                        // and 4 are P, S and T, 5 is the PLC_X switch, and 7 is polarity (5 without PLC_X).
                         this.grid_IO[row, col].Value = DrvPort300.Get_DI_PFuncItem(funcCode);
 
                         funcCode = 0;
@@ -812,15 +812,15 @@ namespace ServoLib.UI
                             // always read 0.
                             funcCode = (ushort)((plcXPnData >> i) & 0x0001);
 
-                            col = 7;
+                            col = diConfig.PlcXEnabled ? 7 : 5;
                             this.grid_IO[row, col].Value = PortFuncHelper.PolarityName(funcCode);
 
-                            col = 8;
+                            col = diConfig.PlcXEnabled ? 8 : 7;
                             this.grid_IO[row, col].Value = "";
                         }
                         else
                         {
-                            col = 5;
+                            col = diConfig.PlcXEnabled ? 7 : 5;
                             this.grid_IO[row, col].Value = "";
                         }
                     }
@@ -915,15 +915,15 @@ namespace ServoLib.UI
                             // Takes bit i of the DO polarity word, in the same way as for DI.
                             funcCode = (ushort)((polarityPnData >> i) & 0x0001);
 
-                            col = 7;
+                            col = doConfig.PlcYEnabled ? 7 : 5;
                             this.grid_IO[row, col].Value = PortFuncHelper.PolarityName(funcCode);
 
-                            col = 8;
+                            col = doConfig.PlcYEnabled ? 8 : 7;
                             this.grid_IO[row, col].Value = "";
                         }
                         else
                         {
-                            col = 7;
+                            col = doConfig.PlcYEnabled ? 7 : 5;
                             this.grid_IO[row, col].Value = "";
                         }
                     }
