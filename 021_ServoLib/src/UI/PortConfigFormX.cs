@@ -3035,7 +3035,7 @@ namespace ServoLib.UI
             string itemText = combo.Value.ToString();
 
             //显示项目改变，则保存改变的配置数据
-            ushort funcItem = DrvPort700.Get_DO_PFuncCode(itemText);
+            ushort funcItem = theDrvInfo.Is620Series() ? DrvPort620.Get_DO_PFuncCode(itemText) : DrvPort700.Get_DO_PFuncCode(itemText);
 
             int iRow = grid_IO.Selection.ActivePosition.Row;
             if (iRow < 0 || iRow > this.grid_IO.RowsCount)
@@ -3111,7 +3111,7 @@ namespace ServoLib.UI
             string itemText = combo.Value.ToString();
 
             //显示项目改变，则保存改变的配置数据
-            ushort funcItem = DrvPort700.Get_DO_SFuncCode(itemText);
+            ushort funcItem = theDrvInfo.Is620Series() ? DrvPort620.Get_DO_SFuncCode(itemText) : DrvPort700.Get_DO_SFuncCode(itemText);
 
             int iRow = grid_IO.Selection.ActivePosition.Row;
             if (iRow < 0 || iRow > this.grid_IO.RowsCount)
@@ -3187,7 +3187,7 @@ namespace ServoLib.UI
             string itemText = combo.Value.ToString();
 
             //显示项目改变，则保存改变的配置数据
-            ushort funcItem = DrvPort700.Get_DO_TFuncCode(itemText);
+            ushort funcItem = theDrvInfo.Is620Series() ? DrvPort620.Get_DO_TFuncCode(itemText) : DrvPort700.Get_DO_TFuncCode(itemText);
 
             int iRow = grid_IO.Selection.ActivePosition.Row;
             if (iRow < 0 || iRow > this.grid_IO.RowsCount)
@@ -4741,7 +4741,7 @@ namespace ServoLib.UI
                 return;
             }
 
-            feature = driveInfo_Current.GetDriveFeature(axisInfo_Import.AxisIndex);
+            feature = driveinfo_Import.GetDriveFeature(axisInfo_Import.AxisIndex);
             if (feature == null)
             {
                 return;
@@ -5230,7 +5230,7 @@ namespace ServoLib.UI
         private void Read_Start()
         {
             // A second read is ignored while one is running.
-            if (theReadWorker.IsRunning)
+            if (theReadWorker.IsRunning || thePortsData == null)
             {
                 return;
             }
