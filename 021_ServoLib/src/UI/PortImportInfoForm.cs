@@ -158,7 +158,7 @@ namespace ServoLib.UI
             // 工程：左侧，端子配置表格
             DriveFeature drvFeature_Proj = this.theDrvInfo_Proj.GetDriveFeature(this.theAxisInfo_Proj.AxisIndex);
             // 导入：右侧，端子配置表格
-            DriveFeature drvFeature_Import = this.theDrvInfo_Proj.GetDriveFeature(this.theAxisInfo_Import.AxisIndex);
+            DriveFeature drvFeature_Import = this.theDrvInfo_Import.GetDriveFeature(this.theAxisInfo_Import.AxisIndex);
 
             // GetDriveFeature can return null for an axis index, and then no table is built.
             if (drvFeature_Proj == null || drvFeature_Import == null)
