@@ -275,9 +275,9 @@ namespace ServoLib.UI.PositionDebugX
 
             // Write Pn1542
             buffer = BitConverter.GetBytes(data.RunNumber);
-            // Unlike the other writes here, 1542, 1543 and 1545 are fixed addresses taken neither
-            // from the config nor from PnAddrBase.
-            drvCommIns = this.CreateDrvCommIns_WritePn(1542, 1, buffer);
+            // Unlike the other writes here, 1542, 1543 and 1545 are not taken from the config;
+            // they are offset by the axis PnAddrBase.
+            drvCommIns = this.CreateDrvCommIns_WritePn((uint)(1542 + data.AxisInfoObject.PnAddrBase), 1, buffer);
             drvCommTask.AddCommIns(drvCommIns);
 
 
@@ -289,12 +289,12 @@ namespace ServoLib.UI.PositionDebugX
 
             // Write Pn1543
             buffer = BitConverter.GetBytes(data.PositiveTargetPosition);
-            drvCommIns = this.CreateDrvCommIns_WritePn(1543, 2, buffer);
+            drvCommIns = this.CreateDrvCommIns_WritePn((uint)(1543 + data.AxisInfoObject.PnAddrBase), 2, buffer);
             drvCommTask.AddCommIns(drvCommIns);
 
             // Write Pn1545
             buffer = BitConverter.GetBytes(data.NegativeTargetPosition);
-            drvCommIns = this.CreateDrvCommIns_WritePn(1545, 2, buffer);
+            drvCommIns = this.CreateDrvCommIns_WritePn((uint)(1545 + data.AxisInfoObject.PnAddrBase), 2, buffer);
             drvCommTask.AddCommIns(drvCommIns);
 
             // Write Pn1505
