@@ -44,6 +44,7 @@ namespace ServoLib.UI
                 | ControlStyles.OptimizedDoubleBuffer,
                 true
             );
+            ProgressPane_SizeChanged(this, EventArgs.Empty);
         }
 
         public void ShowInfo(string text, Color backColor, Color foreColor)
