@@ -351,7 +351,10 @@ namespace ServoLib.UI.Scope
                 && UInt16.TryParse(stringValue, out temp)
                 && temp != 0x00)
             {
-                theDebugData.JogSpeed = temp;
+                if (theDebugData != null)
+                {
+                    theDebugData.JogSpeed = temp;
+                }
                 textBox_JogSpeed.BackColor = normalBackColor;
             }
             else
@@ -374,7 +377,10 @@ namespace ServoLib.UI.Scope
                 && UInt16.TryParse(stringValue, out temp)
                 && temp != 0x00)
             {
-                theDebugData.JogAccDecTime = temp;
+                if (theDebugData != null)
+                {
+                    theDebugData.JogAccDecTime = temp;
+                }
                 textBox_JogAccDecTime.BackColor = normalBackColor;
             }
             else
