@@ -93,6 +93,8 @@ namespace ServoLib.UI.Scope
                 // text does not run the parse-and-store path.
                 this.comboBox_SampleCycle.TextChanged -=
                     new System.EventHandler(this.ComboBox_SampleCycle_TextChanged);
+                this.comboBox_SampleCycle.SelectionChangeCommitted -=
+                    new System.EventHandler(this.ComboBox_SampleCycle_SelectionChangeCommitted);
 
                 string[] items = DriveOscilloscope.DataX.DriveOscHelper.GetSampleCycleItems();
                 // DropDown lets the user type a cycle count that is not in the list; TextChanged
