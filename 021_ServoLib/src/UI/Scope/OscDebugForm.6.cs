@@ -473,6 +473,8 @@ namespace ServoLib.UI.Scope
         }
         private void SpeedGainWrite_TaskEnd(DrvCommWorkerEventArgs e)
         {
+            if (e.Task == null) return;
+
             // Result 1 is reported as success. Every other value falls back to the shared
             // gain-write failure text.
             if (e.Task.ID == 1)
