@@ -147,10 +147,13 @@ namespace ServoLib.UI.Scope
             }
 
             this.comboBox_TrigerValue.MouseEnter += new EventHandler(this.ComboBox_TrigerValue_MouseEnter);
-            // For type 4, valueText is still empty here, and on a DropDownList an empty text
-            // clears the selection made above. For other types the TextChanged handler is already
+            // Type 4 skips this, since on a DropDownList an empty text would clear the selection
+            // made above. For other types the TextChanged handler is already
             // attached again, so this assignment runs a parse and write-back of the same value.
-            this.comboBox_TrigerValue.Text = valueText;
+            if (trigerSetup.TrigerType != 4)
+            {
+                this.comboBox_TrigerValue.Text = valueText;
+            }
         }
 
         private void ComboBox_TrigerValue_MouseEnter(object sender, EventArgs e)
