@@ -74,8 +74,9 @@ namespace ServoLib.UI.Scope
             } //非法值
             comboBox_CH1_Offset.BackColor = System.Drawing.Color.White;
 
+            if (theOscData_Active == null) { return; }
             int channelNo = 0;//第几路通道
-            // This handler does not test theOscData_Active for null, unlike the data source and
+            // This handler tests theOscData_Active for null, like the data source and
             // visibility handlers.
             DriveOscChannelsSetup chS = this.theOscData_Active.OscSetup_Data.ChannelsSetup;
             DriveOscChannel ch = chS.GetChannel(channelNo);
@@ -118,6 +119,7 @@ namespace ServoLib.UI.Scope
             }
             comboBox_CH1_Scale.BackColor = System.Drawing.Color.White;
 
+            if (theOscData_Active == null) { return; }
             int channelNo = 0;//第几路通道
             DriveOscChannelsSetup chS = this.theOscData_Active.OscSetup_Data.ChannelsSetup;
             DriveOscChannel ch = chS.GetChannel(channelNo);
