@@ -626,7 +626,7 @@ namespace ServoLib.UI.Scope
         //设置绝对位置1
         private void button_SetAbsolutePosition1_Click(object sender, EventArgs e)
         {
-            if (SetAbsPosition1 != null)
+            if (SetAbsPosition1 != null && theDebugData != null)
             {
                 // The index is set before the event is raised, so handlers can read which end
                 // point is meant. It is set only when a handler is subscribed.
@@ -638,7 +638,7 @@ namespace ServoLib.UI.Scope
         //设置绝对位置2
         private void button_SetAbsolutePosition2_Click(object sender, EventArgs e)
         {
-            if (SetAbsPosition2 != null)
+            if (SetAbsPosition2 != null && theDebugData != null)
             {
                 // Same order as for position 1; the index is 2 here.
                 theDebugData.PositionAbsIndex = 2;
@@ -761,6 +761,8 @@ namespace ServoLib.UI.Scope
         //运行次数
         private void textBox_RunNumber_TextChanged(object sender, EventArgs e)
         {
+            if (theDebugData == null)
+                return;
             Color defaultColor = SystemColors.Window;
             Color highLightColor = Color.Orange;
             String strValue = textBox_RunNumber.Text;
@@ -780,6 +782,8 @@ namespace ServoLib.UI.Scope
         //加减速时间
         private void textBox_AccDecTime_TextChanged(object sender, EventArgs e)
         {
+            if (theDebugData == null)
+                return;
             Color defaultColor = SystemColors.Window;
             Color highLightColor = Color.Orange;
             String strValue = textBox_AccDecTime.Text;
@@ -800,6 +804,8 @@ namespace ServoLib.UI.Scope
         //往返切换时间
         private void textBox_MotionToggleTime_TextChanged(object sender, EventArgs e)
         {
+            if (theDebugData == null)
+                return;
             Color defaultColor = SystemColors.Window;
             Color highLightColor = Color.Orange;
             String strValue = textBox_MotionToggleTime.Text;            
@@ -818,6 +824,8 @@ namespace ServoLib.UI.Scope
         //运行速度
         private void textBox_RunSpeed_TextChanged(object sender, EventArgs e)
         {
+            if (theDebugData == null)
+                return;
             Color defaultColor = SystemColors.Window;
             Color highLightColor = Color.Orange;
             String strValue = textBox_RunSpeed.Text;
@@ -837,6 +845,8 @@ namespace ServoLib.UI.Scope
         //目标位置
         private void textBox_TargetPosition_TextChanged(object sender, EventArgs e)
         {
+            if (theDebugData == null)
+                return;
             Color defaultColor = SystemColors.Window;
             Color highLightColor = Color.Orange;
             String strValue = textBox_TargetPosition.Text;
@@ -855,6 +865,8 @@ namespace ServoLib.UI.Scope
         //增益1
         private void textBox_Gain1_TextChanged(object sender, EventArgs e)
         {
+            if (theDebugData == null)
+                return;
             Color defaultColor = SystemColors.Window;
             Color highLightColor = Color.Orange;
             String strValue = textBox_Gain1.Text;
@@ -874,6 +886,8 @@ namespace ServoLib.UI.Scope
         //绝对位置1
         private void textBox_AbsolutePosition1_TextChanged(object sender, EventArgs e)
         {
+            if (theDebugData == null)
+                return;
             Color defaultColor = SystemColors.Window;
             Color highLightColor = Color.Orange;
             String strValue = this.textBox_AbsolutePosition1.Text;
@@ -910,6 +924,8 @@ namespace ServoLib.UI.Scope
         //绝对位置2
         private void textBox_AbsolutePosition2_TextChanged(object sender, EventArgs e)
         {
+            if (theDebugData == null)
+                return;
             Color defaultColor = SystemColors.Window;
             Color highLightColor = Color.Orange;
             String strValue = this.textBox_AbsolutePosition2.Text;
