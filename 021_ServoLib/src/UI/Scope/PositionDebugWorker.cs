@@ -192,9 +192,9 @@ namespace ServoLib.UI.Scope
             task.AddCommIns(ins);
 
             buffer = BitConverter.GetBytes(data.PositionRunMode);
-            // Unlike every other write here, this address is not shifted by PnAddrBase, so it hits
-            // the same parameter whatever the axis.
-            ins = CreateDrvCommIns_WritePn(1519, 1, buffer);
+            // Like every other write here, this address is shifted by PnAddrBase, so it hits
+            // the parameter of the tested axis.
+            ins = CreateDrvCommIns_WritePn(1519 + limitAxisOffset, 1, buffer);
             task.AddCommIns(ins);
 
             // Gain is written only when AutoWriteGain is set; otherwise the drive keeps its
