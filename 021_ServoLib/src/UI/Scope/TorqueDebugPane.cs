@@ -298,7 +298,7 @@ namespace ServoLib.UI.Scope
 
         /// <summary>
         /// The data must be assigned before the Load calls. Setting the text boxes raises their
-        /// TextChanged handlers, and those write into theDebugData without checking it for null.
+        /// TextChanged handlers, and those write into theDebugData.
         /// </summary>
         public void Attach(OscDebugData debugData)
         {
@@ -394,7 +394,10 @@ namespace ServoLib.UI.Scope
             if ((!string.IsNullOrEmpty(editText))
                 && (UInt16.TryParse(editText, out uint16Value)))
             {
-                theDebugData.TorqueReverseTime = uint16Value;
+                if (theDebugData != null)
+                {
+                    theDebugData.TorqueReverseTime = uint16Value;
+                }
                 this.textBox_ReverseTime.BackColor = correct;
             }
             else
@@ -415,7 +418,10 @@ namespace ServoLib.UI.Scope
             {
                 if ((uint16Value >= 0) && (uint16Value <= 100))
                 {
-                    theDebugData.TorqueIns = uint16Value;
+                    if (theDebugData != null)
+                    {
+                        theDebugData.TorqueIns = uint16Value;
+                    }
                     this.textBox_TorqueIns.BackColor = correct;
                 }
                 else
@@ -442,7 +448,10 @@ namespace ServoLib.UI.Scope
             if ((!string.IsNullOrEmpty(editText))
                 && (UInt16.TryParse(editText, out uint16Value)) && (uint16Value > 0))
             {
-                theDebugData.TorqueKp = uint16Value;
+                if (theDebugData != null)
+                {
+                    theDebugData.TorqueKp = uint16Value;
+                }
                 this.textBox_Kp.BackColor = correct;
             }
             else
@@ -461,7 +470,10 @@ namespace ServoLib.UI.Scope
             if ((!string.IsNullOrEmpty(editText))
                 && (UInt16.TryParse(editText, out uint16Value)) && (uint16Value > 0))
             {
-                theDebugData.TorqueKi = uint16Value;
+                if (theDebugData != null)
+                {
+                    theDebugData.TorqueKi = uint16Value;
+                }
                 this.textBox_Ki.BackColor = correct;
             }
             else
