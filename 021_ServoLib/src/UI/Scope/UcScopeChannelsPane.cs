@@ -163,6 +163,8 @@ namespace ServoLib.UI.Scope
 
             #region 插入行
 
+            this.grid_Channels.RowsCount = 0;               //清除已有行
+
             // Starts at -1 so the first increment puts the title at row 0; channel i then lands on
             // row i + 1.
             int rowIndex = -1;                      //当前行索引号
