@@ -797,10 +797,18 @@ namespace ServoLib.UI.Scope
                 && theStateIsSampleFinish == false
                 && result == DrvCommInsResult.OK);
 
-            // If the loop ends with motion still flagged, the flag is cleared locally only. No
-            // stop command is sent.
+            // If the loop ends with motion still flagged, a stop command is sent before the flag
+            // is cleared.
             if (debugData.DebugType != 0 && stopDebugCmdIsDone == false)
             {
+                if (debugData.DebugType == OscDebugType.JogDebug)
+                {
+                    ExecuteDrvCommIns(StopJogDebug(debugData, pnAddrBase));
+                }
+                else
+                {
+                    ExecuteDrvCommIns(StopDebug(debugData, pnAddrBase));
+                }
                 debugData.DebugType = 0;
                 stopDebugCmdIsDone = true;
             }
@@ -1780,8 +1788,8 @@ namespace ServoLib.UI.Scope
             DrvCommIns drvCmdIns = null;
             uiData = 11;// Pn1500 == 11,SR调试运转停止
             tempBuff = BitConverter.GetBytes(uiData);
-            // Unlike the start write, this stop goes to absolute Pn1500 without pnAddrBase.
-            drvCmdIns = CreateDrvCommIns_WritePn((uint)(1500), 1, tempBuff);
+            // Like the start write, this stop goes to Pn1500 + pnAddrBase.
+            drvCmdIns = CreateDrvCommIns_WritePn((uint)(1500 + pnAddrBase), 1, tempBuff);
             return drvCmdIns;
         }
 
@@ -1792,9 +1800,9 @@ namespace ServoLib.UI.Scope
             DrvCommIns drvCmdIns = null;
             uiData = 16;// Pn1519 == 16,Jog运行停止
             tempBuff = BitConverter.GetBytes(uiData);
-            // Jog is stopped through Pn1519 with 16 at the absolute address. The jog start writes
-            // 1519 + pnAddrBase.
-            drvCmdIns = CreateDrvCommIns_WritePn((uint)(1519), 1, tempBuff);
+            // Jog is stopped through Pn1519 with 16, at the same 1519 + pnAddrBase address the jog
+            // start writes.
+            drvCmdIns = CreateDrvCommIns_WritePn((uint)(1519 + pnAddrBase), 1, tempBuff);
             return drvCmdIns;
         }
 
@@ -1870,8 +1878,8 @@ namespace ServoLib.UI.Scope
             task.AddCommIns(drvCmdIns);
 
             tempBuff = BitConverter.GetBytes(data.PositionRunMode);
-            // The run mode is written to absolute Pn1519, with no base offset.
-            drvCmdIns = CreateDrvCommIns_WritePn((uint)(1519), 1, tempBuff);
+            // The run mode is written to Pn1519 + pnAddrBase, like the other writes here.
+            drvCmdIns = CreateDrvCommIns_WritePn((uint)(1519 + pnAddrBase), 1, tempBuff);
             task.AddCommIns(drvCmdIns);
         }
 
