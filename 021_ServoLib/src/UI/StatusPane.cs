@@ -52,6 +52,7 @@ namespace ServoLib.UI
 				true);
 			
 			textColor = Color.FromKnownColor(KnownColor.WindowText);
+			StatusPane_SizeChanged(this, EventArgs.Empty);
 		}
 		#endregion
 		#region properties
