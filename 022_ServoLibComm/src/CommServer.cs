@@ -83,7 +83,7 @@ namespace ServoLib.Comm
         {
             // A failed or empty WMI query reports false here, so the 32-bit driver is bound by
             // default.
-            if (Is64BitOS() == true)
+            if (Is64BitOS() == true && IntPtr.Size == 8)
             {
                 Initialize64();
             }
