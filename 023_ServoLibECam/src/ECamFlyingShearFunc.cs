@@ -13,6 +13,11 @@ namespace ServoLib.ECam
         private ECamMonolithicFunc func;
 
         /// <summary>
+        /// 最近一次加减速段插值是否成功
+        /// </summary>
+        private bool segmentGenerated;
+
+        /// <summary>
         /// 构造函数
         /// </summary>
         public ECamFlyingShearFunc()
@@ -69,6 +74,10 @@ namespace ServoLib.ECam
 
             //作差点列将而设定点列根据位置分解成不同插值段
             VV_CaculateInterpPoints(x_interp, s_interp, v_interp, a_interp, interp_cnt, xs, ys, sp_interp_indices, flyingShearSegmentCount, v_start, v_sync);
+            if (!segmentGenerated)
+            {
+                return false;
+            }
             // The constant-velocity piece is written after the first spline and overwrites the
             // shared index 3 with sync speed.
             if (param.SettingPointsCount == 8)
@@ -97,6 +106,10 @@ namespace ServoLib.ECam
 
             // The slopes are swapped so the cycle returns from sync speed back to the start speed.
             VV_CaculateInterpPoints(x_interp, s_interp, v_interp, a_interp, interp_cnt, xs, ys, sp_interp_indices, flyingShearSegmentCount, v_sync, v_start);
+            if (!segmentGenerated)
+            {
+                return false;
+            }
 
             // Count is set from the caller's total, not from the sub-counts passed to the spline.
             param.CamData.Count = interpCount;
@@ -140,7 +153,7 @@ namespace ServoLib.ECam
             param.CamData.VY = vi;
             param.CamData.AY = ai;
 
-            func.Generate(param);
+            segmentGenerated = func.Generate(param);
         }
 
         /// <summary>
