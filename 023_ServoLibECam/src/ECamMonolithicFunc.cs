@@ -253,7 +253,7 @@ namespace ServoLib.ECam
             {
                 // Wrap-around coupling between the last and first unknowns, which makes the matrix
                 // cyclic rather than tridiagonal.
-                a_matrix[up_boundary - 1, 0] = micro_i[sec_cnt];
+                a_matrix[up_boundary - 1, 0] += micro_i[sec_cnt];
             }
 
             cnt1 = 1;
@@ -264,11 +264,11 @@ namespace ServoLib.ECam
 
             for (int i = 1; i < up_boundary; i++)
             {
-                a_matrix[cnt1++, cnt2++] = lambda_i[cignt++];
+                a_matrix[cnt1++, cnt2++] += lambda_i[cignt++];
             }
             if (head_tail_is_continuous)
             {
-                a_matrix[0, up_boundary - 1] = lambda_i[1];
+                a_matrix[0, up_boundary - 1] += lambda_i[1];
             }
 
             Array.Clear(g_matrix, 0, g_matrix.Length);
@@ -296,8 +296,11 @@ namespace ServoLib.ECam
 
                 // The known end slopes move to the right-hand side so only interior unknowns
                 // remain.
-                g_matrix[0] -= lambda_i[1] * start_slope;
-                g_matrix[up_boundary - 1] -= micro_i[sec_cnt - 1] * end_slope;
+                if (up_boundary > 0)
+                {
+                    g_matrix[0] -= lambda_i[1] * start_slope;
+                    g_matrix[up_boundary - 1] -= micro_i[sec_cnt - 1] * end_slope;
+                }
             }
 
 
