@@ -57,12 +57,13 @@ namespace IXRANEX.UI.Project
         }
 
         /// <summary>
-        /// The selected index is kept, so it may point past the emptied list and the selection
-        /// reads as null.
+        /// The selected index is reset, so the selection reads as null until SelectDriveInfo
+        /// is called again.
         /// </summary>
         public void Clear()
         {
             theDrvInfoList.Clear();
+            selectedDrvInfoIndex = -1;
 
         }
     }
