@@ -29,7 +29,7 @@ namespace IXRANEX.File
             {
                 // 确保路径存在
                 string directory = Path.GetDirectoryName(fileName);
-                if (!Directory.Exists(directory)) Directory.CreateDirectory(directory);
+                if (!string.IsNullOrEmpty(directory) && !Directory.Exists(directory)) Directory.CreateDirectory(directory);
 
                 // 如果已有文件存在，则先备份，并删除可能存在的锁
                 if (System.IO.File.Exists(fileName))
