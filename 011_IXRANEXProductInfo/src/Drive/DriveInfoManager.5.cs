@@ -754,9 +754,7 @@ namespace IXRANEX.ProductInfo.Drive
             ProgPortConfig cfg1 = new ProgPortConfig();
             cfg1.Enabled = true;
             drvFeature.ProgPortEnabled = true;
-            // ProgPortCfg receives a second, fresh instance. The cfg1 object that has Enabled set
-            // is the one passed to RegisterConfig, so the two objects are distinct.
-            drvFeature.ProgPortCfg = new ProgPortConfig();
+            drvFeature.ProgPortCfg = cfg1;
             drvFeature.RegisterConfig(cfg1);
         }
         private void S600_HotRebootConfig_Load(DriveFeature drvFeature)
