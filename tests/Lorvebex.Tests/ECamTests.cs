@@ -108,6 +108,37 @@ namespace Lorvebex.Tests
             Assert.True(VelocityError(p, 0, N - 1) < 0.01);
         }
 
+        // Closed through three points, two sections: the acceleration runs on across the inner
+        // point and across the closure.
+        [Fact]
+        public void MonolithicSplineOfTwoSectionsClosesWithSteadyAcceleration()
+        {
+            var p = OnTable(new ECamMonolithicFuncParam(), new[] { 0.0, 120, 360 }, new[] { 0.0, 500, 0 });
+            p.CurveType = ECamType.Monolithic;
+
+            Assert.True(new ECamGenerator().Generate(p));
+            AssertMeetsSettingPoints(p);
+            Assert.Equal(p.CamData.AY[1199], p.CamData.AY[1201], 3);
+            Assert.Equal(p.CamData.AY[1], p.CamData.AY[N - 2], 3);
+        }
+
+        // Open through two points, one section: it leaves and arrives at the given slopes.
+        [Fact]
+        public void MonolithicSplineOfOneOpenSectionTakesTheGivenEndSlopes()
+        {
+            var p = OnTable(new ECamMonolithicFuncParam(), new[] { 90.0, 270 }, new[] { 0.0, 360 });
+            p.CurveType = ECamType.Monolithic;
+            p.HeadTailIsContinuous = false;
+            p.StartSlope = 1;
+            p.EndSlope = 3;
+
+            Assert.True(new ECamGenerator().Generate(p));
+            AssertMeetsSettingPoints(p);
+            Assert.Equal(1, p.CamData.VY[900], 9);
+            Assert.Equal(3, p.CamData.VY[2700], 9);
+            Assert.True(VelocityError(p, 900, 2700) < 0.01);
+        }
+
         // The seven points the flying-shear layout gives for sync at 90 degrees, start speed 0,
         // sync speed 2 and 360 pulses a cycle.
         [Fact]
