@@ -19,7 +19,7 @@ namespace ServoLib.FileX
             try
             {
                 string dir = Path.GetDirectoryName(fileFullName);
-                if (!Directory.Exists(dir))
+                if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
                     Directory.CreateDirectory(dir);
 
                 if (System.IO.File.Exists(fileFullName))
