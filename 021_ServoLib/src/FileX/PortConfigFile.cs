@@ -348,7 +348,7 @@ namespace ServoLib.FileX
                 // The folder is created when it is missing, so a save into a new project folder
                 // does not fail.
                 string dirPath = Path.GetDirectoryName(fileFullName);
-                if (!Directory.Exists(dirPath))
+                if (!string.IsNullOrEmpty(dirPath) && !Directory.Exists(dirPath))
                 {
                     Directory.CreateDirectory(dirPath);
                 }
