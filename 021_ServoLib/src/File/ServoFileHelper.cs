@@ -56,7 +56,7 @@ namespace ServoLib.File
                 }
 
                 string dirPath = Path.GetDirectoryName(fileName);
-                if (!Directory.Exists(dirPath))
+                if (!string.IsNullOrEmpty(dirPath) && !Directory.Exists(dirPath))
                 {
                     Directory.CreateDirectory(dirPath);
                 }
@@ -100,7 +100,7 @@ namespace ServoLib.File
                 }
 
                 string dirPath = Path.GetDirectoryName(fileName);
-                if (!Directory.Exists(dirPath))
+                if (!string.IsNullOrEmpty(dirPath) && !Directory.Exists(dirPath))
                 {
                     Directory.CreateDirectory(dirPath);
                 }
