@@ -409,6 +409,7 @@ namespace ServoLib.UI
 
             // @Header
             int r = 0;
+            grid.RowsCount = 0;
             grid.Rows.Insert(r);
             grid.Rows[r].AutoSizeMode = SourceGrid.AutoSizeMode.None;
             // The header row is 2 pixels taller than the data rows, so 32 against 30.
