@@ -169,6 +169,44 @@ namespace Lorvebex.Tests
         }
 
         [Fact]
+        public void DraggingAnXCursorRightPutsItOnTheSampleUnderTheMouse()
+        {
+            DriveOscData data = TwoChannelSetup();
+            data.OscSetup_Data.Copy(data.OscSetup_Run);
+            data.OscSetup_Data.ChannelsSetup.GetChannel(0).Enabled = true;
+            DriveOscChData curve = data.OscSampleData.GetActiveGroup().GetChData(0);
+            for (int i = 0; i < 4096; i++) curve.SamplePoints[i].X = i + 1;
+            curve.SamplePtCount = 4096;
+            data.OscSampleData.SamplePtCount = 4096;
+            var view = new DriveOscilloscope.UI.Panes.OscTrigerGraphView();
+            view.LoadOscData(data);
+            view.DrawParameters_Update(new System.Drawing.Rectangle(0, 0, 1000, 600));
+            data.EnableXCursors = true;
+            data.X1CursorSelected = true;
+
+            // a 50-pixel drag to the right ends at x = 450
+            object[] search = { 450, -1 };
+            Assert.True((bool)ProgramHarness.Call(view, "SearchSamplePtIdx_ByDrawX", search));
+            view.MouseMoveSelectedXYCursor(new System.Drawing.Point(400, 300), new System.Drawing.Point(450, 300));
+            Assert.Equal((int)search[1], data.X1CursorPtIdx);
+        }
+
+        [Fact]
+        public void HexTextTooWideForTheValueTypeIsRefused()
+        {
+            ushort u16;
+            short i16;
+            uint u32;
+            int i32;
+            Assert.False(DriveOscilloscope.UI.Forms.ValueTextHelper.TryParse("0x10000", out u16));
+            Assert.False(DriveOscilloscope.UI.Forms.ValueTextHelper.TryParse("12345H", out i16));
+            Assert.False(DriveOscilloscope.UI.FormsX.ValueTextHelper.TryParse("0x100000000", out u32));
+            Assert.False(DriveOscilloscope.UI.FormsX.ValueTextHelper.TryParse("16#100000000", out i32));
+            Assert.True(DriveOscilloscope.UI.FormsX.ValueTextHelper.TryParse("0xFFFF", out u16));
+            Assert.Equal(65535, u16);
+        }
+
+        [Fact]
         public void ReadFromADriveWhoseSamplePointerIsPastTheBufferFails()
         {
             DriveOscData data = new DriveOscData();
