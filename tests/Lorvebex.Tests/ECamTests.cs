@@ -257,5 +257,32 @@ namespace Lorvebex.Tests
             Assert.False(p.Result);
             Assert.All(p.CamData.SY, s => Assert.Equal(0, s));
         }
+
+        // Set points at 0, 2048, 4096, 6144 and 8192 with the chart scrolled to 3000..8000: the
+        // section 4096..6144 holding the current point (5000) is the one highlighted.
+        [Fact]
+        public void ScrolledChartHighlightsTheSectionOfTheCurrentPoint()
+        {
+            var plot = new ServoLib.UI.ECam.ECamPlotController();
+            double[] x = Enumerable.Range(0, 8193).Select(i => i * 360.0 / 8192).ToArray();
+            double[] y = Enumerable.Range(0, 8193).Select(i => (double)i).ToArray();
+            plot.S_Update(x, y, x.Length);
+            plot.SettingPointsInterpIndice_Update(new[] { 0, 2048, 4096, 6144, 8192 });
+            plot.SXVisibleRange_Update(3000, x[3000], 8000, x[8000]);
+            plot.SYVisibleRange_Update(0, 0, 8192, 8192);
+            plot.CurrentInterpIndex_Update(5000);
+            plot.Sections_DrawParams_Update(0, 100, 200, 100);
+
+            using (var bmp = new System.Drawing.Bitmap(200, 100))
+            using (var g = System.Drawing.Graphics.FromImage(bmp))
+            using (var brush = new System.Drawing.SolidBrush(System.Drawing.Color.Black))
+            {
+                var colors = new[] { System.Drawing.Color.Red, System.Drawing.Color.Green, System.Drawing.Color.Blue };
+                plot.DrawSections(g, brush, colors);
+                // 3000..8000 over 200 px: 4096 at x 43, 5000 at 80, 6144 at 125
+                Assert.Equal(System.Drawing.Color.Blue.ToArgb(), bmp.GetPixel(80, 50).ToArgb());
+                Assert.NotEqual(System.Drawing.Color.Blue.ToArgb(), bmp.GetPixel(20, 50).ToArgb());
+            }
+        }
     }
 }
