@@ -22,8 +22,8 @@ namespace ServoLib.UI.ECam
             {
                 cs.LogOut(session);
                 eventArgs.CommStatus = result;
-                Completed_RaiseEvent();
                 isRunning = false;
+                Completed_RaiseEvent();
                 return;
             }
 
@@ -43,8 +43,8 @@ namespace ServoLib.UI.ECam
             // paths.
             cs.LogOut(session);
             eventArgs.CommStatus = result;
-            Completed_RaiseEvent();
             isRunning = false;
+            Completed_RaiseEvent();
         }
 
     }
