@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
@@ -179,6 +180,23 @@ namespace Lorvebex.Tests
             });
         }
 
+        // The torque loop pane shrunk below a text line's height and grown again lays itself out
+        // both times.
+        [Fact]
+        public void PstLoopWizard_TorqueLoopPaneShrinksAndGrowsAgain()
+        {
+            ProgramHarness.Run("GSD300_ECAM", "", form =>
+            {
+                Form page = Open(form, "PSTLoopWizard");
+                var pane = (Control)Field(page, "theTLoopPane");
+                pane.Height = 40;
+                pane.Refresh();
+                pane.Height = 300;
+                pane.Refresh();
+                Assert.NotNull(ProgramHarness.Get(pane, "font"));
+            });
+        }
+
         // Firmware below 700 opens the first identification form: a distance out of range is
         // refused; a good move is written to the drive and runs until the drive's step 4; Stop
         // during a run ends it on the drive (Pn1544 = 1) before its end.
@@ -276,6 +294,39 @@ namespace Lorvebex.Tests
                 WaitIdle(page, "theReadRLevelWorker");
                 Assert.Equal(7, ((TrackBar)Field(page, "trackBar_RigidityLevel")).Value);
             });
+        }
+
+        // V3 tree: the second axis's page opens the identification of the second axis.
+        [Fact]
+        public void TuneFree_OpensTheInertiaWizardOfItsOwnAxis()
+        {
+            ProgramHarness.Run("LTS600_ECAT", "", form =>
+            {
+                var tree = (TreeView)ProgramHarness.Get(form, "advTreeProject");
+                TreeNode item = Nodes(tree.Nodes).First(n => n.Name.EndsWith("_TuneFree")
+                    && ((ServoLib.Data.AxisInfo)n.Tag).AxisIndex == 1);
+                string node = item.Name;
+                ProgramHarness.Call(form, "advTreeProject_NodeDoubleClick", tree,
+                    new DevComponents.AdvTree.TreeNodeMouseEventArgs((DevComponents.AdvTree.Node)item, MouseButtons.Left, 2, 0, 0));
+                Assert.True(ProgramHarness.PumpUntil(() => Page(form, node) != null, 10000), node + " opened");
+                Form page = Page(form, node);
+                WaitIdle(page, "theReadWorker");
+
+                string wizard = node.Replace("_TuneFree", "_InertiaIdentify");
+                Answer(() =>
+                {
+                    Click(page, "button_OpenInertiaWizard");
+                    ProgramHarness.PumpUntil(() => Page(form, wizard) != null, 10000);
+                }, null, DialogResult.Cancel);
+                Form opened = Page(form, wizard);
+                Assert.True(opened != null, wizard + " opened");
+                Assert.Equal(1, ((ServoLib.Data.AxisInfo)Field(opened, "theAxisInfo")).AxisIndex);
+            });
+        }
+
+        static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
         }
 
         // Firmware 800 opens the AdvanceV2 page: mechanic type and rigidity level go to Pn284 and
