@@ -225,8 +225,9 @@ namespace ServoLib.UI.PositionDebugX
 
             // 写次数
             buffer = BitConverter.GetBytes(data.RunNumber);
-            // The count is written to the fixed address 0x0606, not to a PositionTuneConfig field.
-            ins = CreateDrvCommIns_WritePn(0x0606, 1, buffer);
+            // The count is written to 0x0606 offset by the axis PnAddrBase, not to a
+            // PositionTuneConfig field.
+            ins = CreateDrvCommIns_WritePn((uint)(0x0606 + data.AxisInfoObject.PnAddrBase), 1, buffer);
             task.AddCommIns(ins);
 
             // 写方向
