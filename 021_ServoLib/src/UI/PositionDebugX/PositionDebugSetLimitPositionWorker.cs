@@ -100,11 +100,11 @@ namespace ServoLib.UI.PositionDebugX
             // bytes.
             if (data.LimitDirection == 1)
             {
-                ins = CreateDrvCommIns_ReadPn(0x0607, 2);    // 读驱动器目标位置
+                ins = CreateDrvCommIns_ReadPn((uint)(0x0607 + data.AxisInfoObject.PnAddrBase), 2);    // 读驱动器目标位置
             }
             else
             {
-                ins = CreateDrvCommIns_ReadPn(0x0609, 2);    // 读驱动器目标位置
+                ins = CreateDrvCommIns_ReadPn((uint)(0x0609 + data.AxisInfoObject.PnAddrBase), 2);    // 读驱动器目标位置
             }
 
             task.AddCommIns(ins);
