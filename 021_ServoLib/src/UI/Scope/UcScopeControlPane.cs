@@ -1016,6 +1016,7 @@ namespace ServoLib.UI.Scope
             if (sampleSetup.SampleTimeSetMode == 0)
             {
                 comboBox_SampleCycle.TextChanged -= new System.EventHandler(this.ComboBox_SampleCycle_TextChanged);
+                comboBox_SampleCycle.SelectionChangeCommitted -= new System.EventHandler(this.ComboBox_SampleCycle_SelectionChangeCommitted);
                 string[] items = DriveOscHelper.GetSampleCycleItems();
                 comboBox_SampleCycle.DropDownStyle = ComboBoxStyle.DropDown;
                 comboBox_SampleCycle.Items.Clear();
@@ -1887,6 +1888,7 @@ namespace ServoLib.UI.Scope
                     comboBox_TrigerValue.Items.Clear();
                     comboBox_TrigerValue.Items.AddRange(items);
                     string item = DriveOscHelper.DiDoBitTrigerItem(trigerSetup.TrigerBitValue);
+                    text = item;
                     if (comboBox_TrigerValue.Items.Contains(item))
                     {
                         comboBox_TrigerValue.SelectedItem = item;
