@@ -115,6 +115,24 @@ namespace Lorvebex.Tests
             });
         }
 
+        // 620 series: a DO function that only the 620 drop-down offers is stored with its own code
+        [Fact]
+        public void PortConfigStoresThe620sBusOutputFunction()
+        {
+            Run("GSD620_CAN", "", (main, dir) =>
+            {
+                Node(main, "DigitalIoSetting");
+                var form = H.Page<PortConfigFormX>(main);
+                var data = (PortConfigData)H.Get(form, "thePortsData");
+                Assert.True(H.PumpUntil(() => Idle(form, "theReadWorker"), 10000));
+                var drive = (IXRANEX.ProductInfo.Drive.DriveInfo)H.Get(form, "theDrvInfo");
+                uint pn = drive.GetDriveFeature(0).IoCfg.DoConfig.GetDoInfo(0).PFuncPnAddr;
+
+                ChooseDiPFunc(form, "DO0", "BUS_OUT");   // the P column of a DO row
+                Assert.Equal(14, Code(data, pn));
+            });
+        }
+
         [Fact]
         public void PortConfigExportsImportsAndSyncsWithTheParameterEditor()
         {
