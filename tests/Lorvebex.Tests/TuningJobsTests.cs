@@ -652,6 +652,29 @@ namespace Lorvebex.Tests
             });
         }
 
+        // 620 series: a torque test run with the capture is stopped in the drive when the capture
+        // ends, as the form then shows no test running.
+        [Fact]
+        public void ScopeDebug_TorqueTestStopsWhenTheCaptureEnds()
+        {
+            ProgramHarness.Run("GSD620_CAN", "1046=2", form =>
+            {
+                Form page = Open(form, "ScopeDebug");
+                object torque = Field(page, "ucTorqueDebugPane");
+                SetText(torque, "textBox_TorqueIns", "5");
+                SetText(torque, "textBox_Kp", "600");
+                SetText(torque, "textBox_Ki", "50");
+                ProgramHarness.Call(torque, "button_Start_Click", null, EventArgs.Empty);
+                Assert.True(ProgramHarness.PumpUntil(() => ReadPn(1500, 1)[0] == 1, 5000));
+
+                var trigger = (Button)Field(page, "button_ManualTriger");
+                Assert.True(ProgramHarness.PumpUntil(() => trigger.Enabled, 10000));
+                Click(page, "button_ManualTriger");
+                WaitIdle(page, "theRunWorker");
+                Assert.Equal(0, ReadPn(1500, 1)[0]);
+            });
+        }
+
         static Action<Form> FileName(string path)
         {
             return dialog =>
