@@ -39,8 +39,8 @@ namespace ServoLib.UI.ECam
             {
                 cs.LogOut(session);
                 eventArgs.CommStatus = result;
-                Completed_RaiseEvent();
                 isRunning = false;
+                Completed_RaiseEvent();
                 return;
             }
 
@@ -102,8 +102,8 @@ namespace ServoLib.UI.ECam
             // the loop stops early.
             eventArgs.CommParams.DataLength = pos;
             eventArgs.CommStatus = result;
-            Completed_RaiseEvent();
             isRunning = false;
+            Completed_RaiseEvent();
         }
 
     }
@@ -154,6 +154,7 @@ namespace ServoLib.UI.ECam
             {
                 cs.LogOut(session);
                 eventArgs.CommStatus = result;
+                isRunning = false;
                 Completed_RaiseEvent();
                 return;
             }
