@@ -1376,8 +1376,7 @@ namespace ServoLib.UI.Scope
                     }
                     else if (chParam.DataType == (int)DriveOscChDataType.UInt8)
                     {
-                        // UInt8 and Int8 keep only the low byte. Int8 is not sign-extended, so it
-                        // ranges 0..255.
+                        // UInt8 and Int8 keep only the low byte; Int8 takes it as signed.
                         tempUValue = (UInt32)((BitConverter.ToUInt16(tempDataBuf, 0 * 4)) & 0x00FF);
                         samplePts[idx3].UI32Value = tempUValue;
 
@@ -1402,9 +1401,7 @@ namespace ServoLib.UI.Scope
                     }
                     else if (chParam.DataType == (int)DriveOscChDataType.Int8)
                     {
-                        // Masking with 255 yields 0..255. Negative Int8 samples therefore appear
-                        // as large positives.
-                        tempValue = BitConverter.ToInt16(tempDataBuf, 0 * 4) & 255;
+                        tempValue = unchecked((sbyte)(BitConverter.ToInt16(tempDataBuf, 0 * 4) & 255));
                         samplePts[idx3].I32Value = tempValue;
 
                         if (idx3 == 0)
@@ -1580,7 +1577,7 @@ namespace ServoLib.UI.Scope
                     }
                     else if (chParam.DataType == (int)DriveOscChDataType.Int8)
                     {
-                        tempValue = BitConverter.ToInt16(tempDataBuf, 0 * 4) & 255;
+                        tempValue = unchecked((sbyte)(BitConverter.ToInt16(tempDataBuf, 0 * 4) & 255));
                         samplePts[idx3].I32Value = tempValue;
 
                         if (tempValue < val_int32_min)
