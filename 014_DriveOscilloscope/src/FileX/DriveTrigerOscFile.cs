@@ -1323,9 +1323,9 @@ namespace DriveOscilloscope.FileX
 
             // 触发值
             int trigerChannelNo = trigerSetup.TrigerChannelNo - 1;
-            // The parameter is looked up by its position in the manager, not through the channel's
-            // DataSourceId.
-            DriveOscChParam chParam = chParamManager.GetChParamByIdx(trigerChannelNo);
+            // The parameter is looked up through the channel's DataSourceId, as in export.
+            DriveOscChannel channel = channelsSetup.GetChannel(trigerChannelNo);
+            DriveOscChParam chParam = (channel != null) ? chParamManager.GetChParamByU32Id(channel.DataSourceId) : null;
             if (chParam == null)
             {
                 return false;
