@@ -130,10 +130,10 @@ namespace ServoLib.UI
                     g.FillRectangle(sb, backRect);
                     g.DrawRectangle(Pens.DarkGray, backRect);
                 }
-                // Zero or negative progress, progress at or past the maximum, and a non-positive
+                // Zero or negative progress, progress past the maximum, and a non-positive
                 // maximum all give a zero-width bar; the maximum check also keeps the division
                 // away from zero.
-                if (maxProgress > 0 && progress>0 && progress < maxProgress)
+                if (maxProgress > 0 && progress>0 && progress <= maxProgress)
                 {
                     // Fill width as a fraction of the inner span (border excluded), minus half a
                     // pixel, truncated. Example: width 767, progress 50 of 100 gives 765 * 0.5 -
