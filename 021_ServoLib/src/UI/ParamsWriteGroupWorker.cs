@@ -146,7 +146,8 @@ namespace ServoLib.UI
                     // the read-back parsers rely on the same layout.
                     pn_0 = (UInt16)ins.CmdList[1];
 
-                    param_item = data.GetParam(pn_0);
+                    // The custom group's writes look up the extended parameter table.
+                    param_item = ((ParamsWorkerParameter)theWorkerParam).CustomGroup ? data.GetCustomParam(pn_0) : data.GetParam(pn_0);
                     //将设定值设为无效
                     if (param_item != null)
                     {
