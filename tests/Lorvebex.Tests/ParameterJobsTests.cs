@@ -339,6 +339,14 @@ namespace Lorvebex.Tests
                 ProgramHarness.Call(form, "button_ReadAll_Click", null, EventArgs.Empty);
                 Assert.True(WaitForStatus(form, "ParamsForm_ReadAllParametersOK"), Status(form));
                 Assert.Equal(1500, Now(data.GetCustomParam(950)));
+                Assert.False(data.GetCustomParam(950).SetValueIsValid);
+
+                // write all sends it too and leaves it no longer pending
+                EditSetValue(form, 7, 950, "1600");
+                ProgramHarness.Call(form, "button_WriteAll_Click", null, EventArgs.Empty);
+                Assert.True(WaitForStatus(form, "ParamsForm_WriteAndReadBackAllParametersOK"), Status(form));
+                Assert.Equal(1600, Now(data.GetCustomParam(950)));
+                Assert.False(data.GetCustomParam(950).SetValueIsValid);
 
                 grid.Selection.FocusRow(1);
                 ProgramHarness.Call(form, "button_DeleteCustomParameter_Click", null, EventArgs.Empty);
