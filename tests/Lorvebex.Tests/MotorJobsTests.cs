@@ -469,6 +469,8 @@ namespace Lorvebex.Tests
                 Click(page, "button_Write");
                 Assert.Equal(2, Step(page));
                 Assert.Equal(CommonX("Motor_Comm_ParamVerifyError"), Text(page, "label_Message"));
+                // with no encoder type chosen the terminal button shows nothing
+                Assert.Empty(Answer(() => H.Call(Field(page, "theEncoderControl"), "button_MouseClick", null, EventArgs.Empty)));
                 ((ComboBox)Field(page, "theEncoderControl.comboBox_EncoderType")).SelectedItem = CommonX("Ecoder_Incremental");
                 Click(page, "button_Write");
                 WaitAll(page);
