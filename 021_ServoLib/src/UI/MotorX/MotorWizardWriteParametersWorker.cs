@@ -64,7 +64,7 @@ namespace ServoLib.UI.MotorX
         /// Set by the UI from the reset prompt; WriteParameters spins until it leaves None and puts
         /// it back to None afterwards, so a later run waits for a fresh answer.
         /// </summary>
-        public DialogResult dialogResult = DialogResult.None;
+        public volatile DialogResult dialogResult = DialogResult.None;
         public MotorWizardWriteParametersWorker()
         {
         }
@@ -198,8 +198,9 @@ namespace ServoLib.UI.MotorX
             TaskStart_RaiseEvent(task);
             task.Result = WriteParameters_Confirm(axisInfo);
             TaskEnd_RaiseEvent(task);
-            // Busy wait with no timeout: this thread stays here until the UI sets dialogResult.
-            while (dialogResult == DialogResult.None)
+            // Busy wait with no timeout: this thread stays here until the UI sets dialogResult, or
+            // until isWaitToStop ends the wait, which is then treated as a refusal.
+            while (dialogResult == DialogResult.None && !isWaitToStop)
             {
                 //wait
             }
