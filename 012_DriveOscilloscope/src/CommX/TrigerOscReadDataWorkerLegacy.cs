@@ -979,7 +979,7 @@ namespace DriveOscilloscope.CommX
                             tmpSPs[icount].X = icount + 1;
                             byte[] buffer = new byte[4];
                             // 每次采样4个字节
-                            Array.Copy(theSampleData, (k * nChSetCount + irealch) * 4, buffer, 0, 4);
+                            Array.Copy(theSampleData, (k * nChActCount + irealch) * 4, buffer, 0, 4);
 
                             // y values
                             Array.Copy(buffer, 0, tmpSPs[icount].Buffer, 0, 4);
@@ -1213,7 +1213,7 @@ namespace DriveOscilloscope.CommX
                             // x values
                             tmpSPs[icount].X = icount + 1;
                             byte[] buffer = new byte[4];
-                            Array.Copy(theSampleData, (k * nChSetCount + irealch) * 4, buffer, 0, 4);
+                            Array.Copy(theSampleData, (k * nChActCount + irealch) * 4, buffer, 0, 4);
 
                             // y values
                             Array.Copy(buffer, 0, tmpSPs[icount].Buffer, 0, 4);
