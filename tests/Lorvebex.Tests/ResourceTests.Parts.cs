@@ -3,15 +3,13 @@ using Xunit;
 namespace Lorvebex.Tests
 {
     /// <summary>
-    /// The language managers of the parts not yet in the build (021, 024): rename to .cs
-    /// when they compile.
+    /// The language texts of IXRANEX.UI.Project and ServoLib.
     /// </summary>
     public partial class ResourceTests
     {
         [Fact]
         public void ProjectTexts()
         {
-            // zh-cn has no class of its own in the first commit
             EachLanguageGivesText(IXRANEX.UI.Project.Language.LanguageManager.SetLanguage,
                 () => IXRANEX.UI.Project.Language.LanguageManager.GetString("Online_Model"));
         }
