@@ -98,7 +98,7 @@ namespace ServoLib.Device {
         }
 
         /// <summary>
-        /// The PLC, monitor and alarm tables (ParameterInfo.2.cs) give the valid flag as 1.00f.
+        /// The PLC, monitor and alarm tables (ParameterInfo.BuiltInTables.cs) give the valid flag as 1.00f.
         /// </summary>
         public ParameterInfo(ushort address, ushort validTime, ushort pMode, ushort sMode, ushort tMode,
                              ushort dataType, byte[] defValue, byte[] minValue, byte[] maxValue, float valid)
