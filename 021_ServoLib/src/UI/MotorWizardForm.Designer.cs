@@ -2,7 +2,7 @@ namespace ServoLib.UI
 {
     partial class MotorWizardForm
     {
-        // The controls are declared in MotorWizardForm.cs, Dispose is in Form.Export.cs.
+        // The controls are declared in MotorWizardForm.cs, Dispose is in MotorWizardForm.ExportAndMessages.cs.
 
         #region Windows Form Designer generated code
 
