@@ -2,7 +2,7 @@ namespace ServoLib.UI
 {
     partial class ParamEditorForm
     {
-        // The controls are declared in ParamEditorForm.cs, Dispose is in UM.ParamEditorForm.cs.
+        // The controls are declared in ParamEditorForm.cs, Dispose is in ParamEditorForm.ChecksTextsAndMessages.cs.
 
         #region Windows Form Designer generated code
 
