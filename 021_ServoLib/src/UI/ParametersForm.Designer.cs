@@ -2,7 +2,7 @@ namespace ServoLib.UI
 {
     partial class ParametersForm
     {
-        // The controls are declared in ParametersForm.cs, Dispose is in ParametersForm.7.cs.
+        // The controls are declared in ParametersForm.cs, Dispose is in ParametersForm.CustomParamsAndStatus.cs.
 
         #region Windows Form Designer generated code
 
