@@ -1,7 +1,7 @@
 /*
  * Stands in for the servo drive (a device) on its serial programming port: a pseudo-terminal
  * reachable under a port name (a symlink, e.g. /dev/ttyUSB0, which Mono's SerialPort.GetPortNames()
- * lists), answering the frames of CommProtocol.ProgPortProtocol (003_DeviceComm) from a memory of
+ * lists), answering the frames of CommProtocol.ProgPortProtocol (src/CommProtocol) from a memory of
  * 65536 parameter words (Pn) that keeps what is written:
  *   ENQ -> ACK; read '0' -> data frame; write '1' -> ACK (NAK for the read-only identity
  *   Pn1325..1335 or addresses past the memory); baudrate '2' -> ACK, then the drive listens at the

@@ -1,6 +1,6 @@
 /*
  * Stands in for the native serial library SerialComm64.dll / SerialComm32.dll that
- * 018_PortComm/src/Serial/SerialPortNative.NativeMethods.cs imports (five cdecl functions, one port at a time),
+ * src/PortComm/Serial/SerialPortNative.NativeMethods.cs imports (five cdecl functions, one port at a time),
  * on POSIX termios. Status values are those of PortComm.Serial.SerialCommStatus.
  */
 #include <errno.h>

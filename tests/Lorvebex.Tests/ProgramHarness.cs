@@ -18,7 +18,7 @@ namespace Lorvebex.Tests
     {
         static readonly Type ProgramType = typeof(ServoLib.UI.MainForm).Assembly.GetType("Lorvebex.Program");
 
-        // identity words of the shipped drive models (005_Lorvebex/vmsi-src/drives.txt)
+        // identity words of the shipped drive models (Lorvebex/vmsi-src/drives.txt)
         static readonly Dictionary<string, string> Identity = new Dictionary<string, string>
         {
             { "GSD700_ECAT", "1325=700 1327=1 1330=72 1333=2020 1334=1 1335=1" },

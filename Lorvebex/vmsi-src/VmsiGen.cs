@@ -1,7 +1,7 @@
 // Writes the drive info folder (ii.vidx, <id>.vmsi and the five text files per drive) from the plain
 // description drives.txt and params.txt, through the program's own DriveInfoFileHelper.Save.
-//   dotnet build 005_Lorvebex/vmsi-src/VmsiGen.csproj --artifacts-path /tmp/art_vmsi
-//   mono /tmp/art_vmsi/bin/VmsiGen/debug/VmsiGen.exe 005_Lorvebex/vmsi-src 005_Lorvebex/vmsi
+//   dotnet build Lorvebex/vmsi-src/VmsiGen.csproj --artifacts-path /tmp/art_vmsi
+//   mono /tmp/art_vmsi/bin/VmsiGen/debug/VmsiGen.exe Lorvebex/vmsi-src Lorvebex/vmsi
 using System;
 using System.Collections.Generic;
 using System.Globalization;
