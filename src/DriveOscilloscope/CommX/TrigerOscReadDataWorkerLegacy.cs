@@ -1177,7 +1177,7 @@ namespace DriveOscilloscope.CommX
                             else if (chParam.DataType == (Int32)DriveOscChDataType.Int8)
                             {
                                 // The value is the low byte of the 16-bit read, taken as signed.
-                                Int32 tmpIntValue = (Int32)unchecked((sbyte)((BitConverter.ToInt16(buffer, 0)) & 0xff));
+                                Int32 tmpIntValue = unchecked((sbyte)((BitConverter.ToInt16(buffer, 0)) & 0xff));
                                 tmpSPs[icount].I32Value = tmpIntValue;
                                 if (icount == 0)
                                 {
@@ -1344,7 +1344,7 @@ namespace DriveOscilloscope.CommX
                             }
                             else if (chParam.DataType == (Int32)DriveOscChDataType.Int8)
                             {
-                                Int32 tmpIntValue = (Int32)unchecked((sbyte)((BitConverter.ToInt16(buffer, 0)) & 0xff));
+                                Int32 tmpIntValue = unchecked((sbyte)((BitConverter.ToInt16(buffer, 0)) & 0xff));
                                 tmpSPs[icount].I32Value = tmpIntValue;
                                 if (tmpIntValue < minYValueI32)
                                 {
