@@ -13,11 +13,6 @@ namespace ServoLib.ECam
         private ECamMonolithicFunc func;
 
         /// <summary>
-        /// 最近一次加减速段插值是否成功
-        /// </summary>
-        private bool segmentGenerated;
-
-        /// <summary>
         /// 构造函数
         /// </summary>
         public ECamFlyingShearFunc()
@@ -73,8 +68,7 @@ namespace ServoLib.ECam
             int interp_cnt = sp_interp_indices[3] - interp_cnt_start + 1; // 参与插值的点的个数
 
             //作差点列将而设定点列根据位置分解成不同插值段
-            VV_CaculateInterpPoints(x_interp, s_interp, v_interp, a_interp, interp_cnt, xs, ys, sp_interp_indices, flyingShearSegmentCount, v_start, v_sync);
-            if (!segmentGenerated)
+            if (!VV_CaculateInterpPoints(x_interp, s_interp, v_interp, a_interp, interp_cnt, xs, ys, sp_interp_indices, flyingShearSegmentCount, v_start, v_sync))
             {
                 return false;
             }
@@ -105,8 +99,7 @@ namespace ServoLib.ECam
             interp_cnt = sp_interp_indices[3] - interp_cnt_start + 1;
 
             // The slopes are swapped so the cycle returns from sync speed back to the start speed.
-            VV_CaculateInterpPoints(x_interp, s_interp, v_interp, a_interp, interp_cnt, xs, ys, sp_interp_indices, flyingShearSegmentCount, v_sync, v_start);
-            if (!segmentGenerated)
+            if (!VV_CaculateInterpPoints(x_interp, s_interp, v_interp, a_interp, interp_cnt, xs, ys, sp_interp_indices, flyingShearSegmentCount, v_sync, v_start))
             {
                 return false;
             }
@@ -128,9 +121,9 @@ namespace ServoLib.ECam
         }
 
         /// <summary>
-        /// 加减速段插值
+        /// 加减速段插值，返回插值是否成功
         /// </summary>
-        private void VV_CaculateInterpPoints(double[] xi, double[] si, double[] vi, double[] ai, int interp_cnt, double[] xs, double[] ys, int[] sp_interp_indices, int sp_cnt, double start_velocity, double sync_velocity)
+        private bool VV_CaculateInterpPoints(double[] xi, double[] si, double[] vi, double[] ai, int interp_cnt, double[] xs, double[] ys, int[] sp_interp_indices, int sp_cnt, double start_velocity, double sync_velocity)
         {
             // A new parameter object is built per call, but its CamData arrays are the caller's
             // tables, so the spline writes in place.
@@ -153,7 +146,7 @@ namespace ServoLib.ECam
             param.CamData.VY = vi;
             param.CamData.AY = ai;
 
-            segmentGenerated = func.Generate(param);
+            return func.Generate(param);
         }
 
         /// <summary>
