@@ -440,6 +440,8 @@ namespace Lorvebex.Tests
                 Click(form, "button_RunMonitor_Click");
                 Assert.True(H.PumpUntil(() => ((TextBox)H.Get(form, "textBox_ActivePosition")).Text == "1234", 10000));
                 Assert.Equal("1", ((TextBox)H.Get(form, "textBox_ActiveInsIdx")).Text);
+                // the cleared instruction keeps its slot, so its row is the active one
+                Assert.True(H.PumpUntil(() => grid[2, 1].View == H.Get(form, "gridCellView_Active"), 10000));
                 Click(form, "button_StopMonitor_Click");
                 Assert.True(H.PumpUntil(() => Idle(form, "theMonitorWorker"), 10000));
 

@@ -56,12 +56,11 @@ namespace ServoLib.DataX
         }
 
         /// <summary>
-        /// A cleared instruction differs from a new one: Index becomes -1, Enable becomes 0 and
-        /// TargetVelocity becomes 1 instead of 200.
+        /// A cleared instruction differs from a new one: Enable becomes 0 and TargetVelocity
+        /// becomes 1 instead of 200. Index stays, as in CopyFrom.
         /// </summary>
         public void Clear()
         {
-            index = -1;
             enable = 0;
             mode = 0;
             targetPosition = 0;
