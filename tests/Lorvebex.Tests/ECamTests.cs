@@ -237,7 +237,7 @@ namespace Lorvebex.Tests
             {
                 Assert.Equal(p.CamData.VY[1000], p.CamData.VY[i], 9);
             }
-            Assert.True(p.CamData.VY[1000] > 0);
+            Assert.InRange(p.CamData.VY[1000], 1.98, 2.02);
             Assert.True(VelocityError(p, 0, N - 1) < 0.01);
         }
 

@@ -42,16 +42,16 @@ namespace ServoLib.ECam
             }
 
             xs[0] = delta_s0;
-            // The ramp ends exactly at sync start and is split into three equal thirds: jerk-up,
-            // constant, jerk-down. Example: 56.4, 70.9, 85.5, 100.
+            // The ramp ends exactly at sync start and is split as the jerk formula below assumes:
+            // jerk-up k/2, constant 1-k, jerk-down k/2. Example with k=0.5: 56.4, 67.3, 89.1, 100.
             xs[1] = sync_start_phase - ramp_single;
-            xs[2] = xs[1] + ramp_single / 3.0;
-            xs[3] = xs[2] + ramp_single / 3.0;
+            xs[2] = xs[1] + ramp_single * k / 2;
+            xs[3] = xs[2] + ramp_single * (1 - k);
             xs[4] = sync_start_phase;
             xs[5] = sync_end_phase;
             // The ramp down mirrors the ramp up after sync end; the cam then rests until 360.
-            xs[6] = xs[5] + ramp_single / 3.0;
-            xs[7] = xs[6] + ramp_single / 3.0;
+            xs[6] = xs[5] + ramp_single * k / 2;
+            xs[7] = xs[6] + ramp_single * (1 - k);
             xs[8] = sync_end_phase + ramp_single;
             xs[9] = 360;
 
