@@ -76,9 +76,10 @@ namespace PortComm.Ethernet
         /// <param name="settings">NIC communication settings object.</param>
         public void CopyFrom(EthernetCommSettings settings)
         {
-            // Only the name, remote endpoint and timeout are copied; NicMac, NicId and
-            // NicDescription keep their current values.
             nicName = settings.nicName;
+            nicMac = settings.nicMac;
+            nicId = settings.nicId;
+            nicDescription = settings.nicDescription;
 
             // Strings are immutable, so sharing the references with the source object is enough to
             // make an independent copy.

@@ -32,9 +32,10 @@ namespace PortComm.Wifi
         
         //
         public void CopyFrom(WifiToSerialCommSettings settings) {
-            // CopyFrom takes only name, remote address, port and timeout; NicMac, NicId and
-            // NicDescription keep this object's values.
             nicName = settings.nicName;
+            nicMac = settings.nicMac;
+            nicId = settings.nicId;
+            nicDescription = settings.nicDescription;
             remoteIpAddress = settings.remoteIpAddress;
             remotePortNo = settings.remotePortNo;
             timeout = settings.timeout;
