@@ -254,7 +254,8 @@ namespace Lorvebex.Tests
         /// <summary>
         /// The curve settings dialog of a fly-cut cam builds the table for the sync speed typed in
         /// (a speed that is no number is refused and the table stays); the table goes to a CSV file
-        /// and back, and a file of the wrong length is refused.
+        /// and back, and a file of the wrong length is refused. Sections chosen after a hand-made
+        /// table (which hides the setting grid) open the grid to edits the fly-cut cam locked.
         /// </summary>
         [Fact]
         public void CamSettingsDialogBuildsAFlyCutTableThatGoesToAFileAndBack()
@@ -298,6 +299,10 @@ namespace Lorvebex.Tests
                 File.WriteAllLines(Path.Combine(dir, "ramp.csv"), Enumerable.Range(0, 8192).Select(i => i.ToString()));
                 H.Modal(() => H.Call(cam, "buttonItem_ImportECamTable_Click", null, EventArgs.Empty), CamFile(Path.Combine(dir, "ramp.csv")), box => box.DialogResult = DialogResult.OK);
                 Assert.Equal(4000, data.GetIY_S()[4000]);
+
+                CamMode(cam, ServoLib.Data.ECamModel.ECamGenerateType.UserReated);
+                pane = CamMode(cam, ServoLib.Data.ECamModel.ECamGenerateType.Sections);
+                Assert.False(((DataGridView)H.Get(pane, "dgvSetting"))[1, 1].ReadOnly);
             }
             finally
             {

@@ -580,11 +580,11 @@ namespace ServoLib.UI.ECam
 			XYUnit_Show();
 			
 			// SettingPoint:
-			this.SettingGridState_Update();
-			// Row locks are applied while the grid still has its current visibility, before it is
-			// set from the buffer. While the grid is hidden they are not reapplied.
-			this.SettingPointsData_Show();
+			// Row locks are applied after the grid's visibility is set from the buffer, since they
+			// are skipped while the grid is hidden.
 			this.SettingGridState_Update(viewBuffer.SettingGridIsVisible);
+			this.SettingGridState_Update();
+			this.SettingPointsData_Show();
 			this.InterpolationPointsData_Show();
 		}
 
@@ -607,9 +607,9 @@ namespace ServoLib.UI.ECam
             ECamGenerateType_Show();
 			
 			// SettingPoint:
+			this.SettingGridState_Update(viewBuffer.SettingGridIsVisible);
 			this.SettingGridState_Update();
 			this.SettingPointsData_Show();
-			this.SettingGridState_Update(viewBuffer.SettingGridIsVisible);
 			this.InterpolationPointsData_Show();
 			
 			// InterpGrid:
