@@ -255,7 +255,8 @@ namespace Lorvebex.Tests
         /// The curve settings dialog of a fly-cut cam builds the table for the sync speed typed in
         /// (a speed that is no number is refused and the table stays); the table goes to a CSV file
         /// and back, and a file of the wrong length is refused. Sections chosen after a hand-made
-        /// table (which hides the setting grid) open the grid to edits the fly-cut cam locked.
+        /// table (which hides the setting grid) open the grid to edits the fly-cut cam locked. Head
+        /// and tail slopes made settable stay open when the cam comes back to whole curve.
         /// </summary>
         [Fact]
         public void CamSettingsDialogBuildsAFlyCutTableThatGoesToAFileAndBack()
@@ -267,9 +268,16 @@ namespace Lorvebex.Tests
             {
                 mf = H.Start("GSD300_ECAM", port);
                 var cam = OpenCam(mf);
-                object pane = CamMode(cam, ServoLib.Data.ECamModel.ECamGenerateType.Flyingsaw);
+                object pane = CamMode(cam, ServoLib.Data.ECamModel.ECamGenerateType.Monolithic);
                 H.Call(pane, "btnSettingParams_Click", null, EventArgs.Empty);
                 var settings = (Form)H.Get(cam, "eCamSettingDialog");
+                ((CheckBox)H.Get(settings, "checkBox_HeadTailIsSettable")).Checked = true;
+                H.Call(settings, "buttonRefreshECamTable_Click", null, EventArgs.Empty);
+                CamMode(cam, ServoLib.Data.ECamModel.ECamGenerateType.Sections);
+                CamMode(cam, ServoLib.Data.ECamModel.ECamGenerateType.Monolithic);
+                Assert.True(((Control)H.Get(settings, "textBox_StartSlope")).Enabled);
+
+                pane = CamMode(cam, ServoLib.Data.ECamModel.ECamGenerateType.Flyingsaw);
                 var sync = (Control)H.Get(settings, "textBox_SyncVelocity1");
                 var data = ((ServoLib.UI.ECam.ECamController)H.Get(cam, "eCamController")).GetECamData(0);
                 Func<double> syncSlope = () => (data.GetIY_S()[4551] - data.GetIY_S()[3641]) / (data.GetIX()[4551] - data.GetIX()[3641]);

@@ -123,10 +123,10 @@ namespace ServoLib.UI.ECam
         #region MonolithicMode Operation
         public void MonolithicMode_Enable()
         {
+            SelectTabItem(superTabItem_Monolithic);
             MonolithicParams_Enable(true);
             FlyingShearParams_Enable(false);
             TraceShearParams_Enable(false);
-            SelectTabItem(superTabItem_Monolithic);
             RefreshButton_Enable(true);
         }
 
